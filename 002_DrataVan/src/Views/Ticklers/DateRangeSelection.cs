@@ -1,0 +1,32 @@
+using TNValidate;
+using System.Windows.Forms;
+using DrataVan.Common;
+using DrataVan.Controller.Ticklers;
+using DrataVan.Model.Model;
+using DevComponents.DotNetBar;
+using ClientClient.Controller.Base;
+using DrataVan.Controller;
+using DrataVan.Subscribers;
+using DevComponents.DotNetBar.Controls;
+using DrataVan.Services.CommandServices;
+using DrataVan.Services;
+using DrataVan.Common.ApplicationMessage;
+using DrataVan.Properties;
+using DrataVan.Model;
+
+namespace DrataVan.Views.Ticklers
+{
+    /// <summary>
+    /// Span of dates chosen on the tickler list; None and All sit at either end of the fixed spans.
+    /// </summary>
+    public enum DateRangeSelection
+    {
+        None,
+        OneDay,
+        OneWeek,
+        OneMonth,
+        TwoMonths,
+        ThreeMonths,
+        All
+    }
+}

@@ -1,0 +1,11 @@
+namespace DrataVan.Common.Enums
+{
+    /// <summary>
+    /// Whether a form is creating or editing a record.
+    /// </summary>
+    public enum Mode
+    {
+        Insert,
+        Update
+    }
+}

@@ -1,0 +1,12 @@
+namespace DrataVan.Model.Model
+{
+    /// <summary>
+    /// Members are used by name as written.
+    /// </summary>
+    public enum AddressType
+    {
+        Buiness,
+        Home,
+        Other
+    }
+}
