@@ -41,37 +41,36 @@ namespace DrataVan
             var builder = new ContainerBuilder();
 
             //Repository
-            builder.Register<ClientRepository>().As<IClientRepository>();
-            builder.Register<AttachmentRepository>().As<IAttachmentRepository>();
-            builder.Register<UserRepository>().As<IUserRepository>();
-            builder.Register<TicklerRepository>().As<ITicklerRepository>();
-            builder.Register<TemplateRepository>().As<ITemplateRepository>();
-            builder.Register<ReminderRepository>().As<IReminderRepository>();
-            builder.Register<RecurrenceRepository>().As<IRecurrenceRepository>();
-            builder.Register<TicklerTypeRepository>().As<ITicklerTypeRepository>();
-            builder.Register<ClientTypeRepository>().As<IClientTypeRepository>();
-            builder.Register<DictionaryRepository>().As<IDictionaryRepository>();
-            builder.Register<EmailRepository>().As<IEmailRepository>();
-            builder.Register<VersionRepository>().As<IVersionRepository>();
-            builder.Register<ConnectionStringRepository>().As<IConnectionStringRepository>();
-            builder.Register<CompanyRepository>().As<ICompanyRepository>();
-            builder.Register<StateAndCountryRepository>().As<IStateAndCountryRepository>();
-            builder.Register<AddressDetail>().As<IAddressDetail>();
-            builder.Register<EventLogRepository>().As<IEventLogRepository>();
-            builder.Register<UserOptionRepository>().As<IUserOptionRepository>();
-            builder.Register<DatabaseHelperRepository>().As<IDatabaseHelperRepository>();
-            builder.Register<LicenseRepository>().As<ILicenseRepository>();
+            builder.RegisterType<ClientRepository>().As<IClientRepository>().SingleInstance();
+            builder.RegisterType<AttachmentRepository>().As<IAttachmentRepository>().SingleInstance();
+            builder.RegisterType<UserRepository>().As<IUserRepository>().SingleInstance();
+            builder.RegisterType<TicklerRepository>().As<ITicklerRepository>().SingleInstance();
+            builder.RegisterType<TemplateRepository>().As<ITemplateRepository>().SingleInstance();
+            builder.RegisterType<ReminderRepository>().As<IReminderRepository>().SingleInstance();
+            builder.RegisterType<RecurrenceRepository>().As<IRecurrenceRepository>().SingleInstance();
+            builder.RegisterType<TicklerTypeRepository>().As<ITicklerTypeRepository>().SingleInstance();
+            builder.RegisterType<ClientTypeRepository>().As<IClientTypeRepository>().SingleInstance();
+            builder.RegisterType<DictionaryRepository>().As<IDictionaryRepository>().SingleInstance();
+            builder.RegisterType<EmailRepository>().As<IEmailRepository>().SingleInstance();
+            builder.RegisterType<VersionRepository>().As<IVersionRepository>().SingleInstance();
+            builder.RegisterType<ConnectionStringRepository>().As<IConnectionStringRepository>().SingleInstance();
+            builder.RegisterType<CompanyRepository>().As<ICompanyRepository>().SingleInstance();
+            builder.RegisterType<StateAndCountryRepository>().As<IStateAndCountryRepository>().SingleInstance();
+            builder.RegisterType<AddressDetail>().As<IAddressDetail>().SingleInstance();
+            builder.RegisterType<EventLogRepository>().As<IEventLogRepository>().SingleInstance();
+            builder.RegisterType<UserOptionRepository>().As<IUserOptionRepository>().SingleInstance();
+            builder.RegisterType<DatabaseHelperRepository>().As<IDatabaseHelperRepository>().SingleInstance();
+            builder.RegisterType<LicenseRepository>().As<ILicenseRepository>().SingleInstance();
 
             //CommandService
-            builder.Register<ClientCommandService>().As<IClientCommandService>();
-            builder.Register<UserCommandService>().As<IUserCommandService>();
+            builder.RegisterType<ClientCommandService>().As<IClientCommandService>().SingleInstance();
+            builder.RegisterType<UserCommandService>().As<IUserCommandService>().SingleInstance();
             // CalendarCommandService resolves ITicklerRepository and IUserRepository in its
             // constructor, so those registrations must stay in place.
-            builder.Register<CalendarCommandService>().As<ICalendarCommandService>();
-            builder.Register<MainFormCommandService>().As<IMainFormCommandService>();
-            builder.Register<TicklerCommandService>().As<ITicklerCommandService>();
-            builder.Register<EmailCommandService>().As<IEmailCommandService>();
-            builder.Register<FormManagementCommandService>().As<IFormManagementCommandService>();
+            builder.RegisterType<CalendarCommandService>().As<ICalendarCommandService>().SingleInstance();
+            builder.RegisterType<MainFormCommandService>().As<IMainFormCommandService>().SingleInstance();
+            builder.RegisterType<TicklerCommandService>().As<ITicklerCommandService>().SingleInstance();
+            builder.RegisterType<FormManagementCommandService>().As<IFormManagementCommandService>().SingleInstance();
 
             Container = builder.Build();
         }

@@ -28,6 +28,7 @@ using DevComponents.DotNetBar;
 using DevComponents.Schedule.Model;
 using DrataVan.Reports;
 using DrataVan.Services.CommandServices;
+using Version = System.Version;
 
 namespace DrataVan
 {

@@ -494,7 +494,7 @@ namespace DrataVan
 		{
 			if (!ApplicationSettings.IsPro)
 			{
-				Utility.UpgradeDialog(Feature.CustomersByLastContact);
+				Common.Utility.UpgradeDialog(Feature.Billable);
 				return;
 			}
 
@@ -562,18 +562,18 @@ namespace DrataVan
 
 		private void RefreshForms()
 		{
-			if (Utility.IsFormOpen("TicklerGridChildForm"))
+			if (Common.Utility.IsFormOpen("TicklerGridChildForm"))
 			{
 				TicklerGridChildForm.Instance().ReloadData();
 			}
 
-			if (Utility.IsFormOpen("CalendarChildForm"))
+			if (Common.Utility.IsFormOpen("CalendarChildForm"))
 			{
 				var calendarService = new CalendarCommandService();
 				calendarService.LoadTicklers();
 			}
 
-			if (Utility.IsFormOpen("ClientGridChildForm"))
+			if (Common.Utility.IsFormOpen("ClientGridChildForm"))
 			{
 				ClientGridChildForm.Instance().ResetClientGrid();
 			}

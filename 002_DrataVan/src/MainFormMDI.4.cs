@@ -10,23 +10,15 @@ using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
 using Autofac.Core;
-using DrataVan.Environment;
 using DrataVan.Common;
 using DrataVan.Model;
-using DrataVan.Presenters;
 using DrataVan.Properties;
-using DrataVan.Scheduling;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using ErrorHandler;
 using LicensingClient;
 using TNValidate;
-using WinHTMLEditorControl;
-using DrataVan.Reporting;
-using Action = DrataVan.Common.Action;
 using Timer = System.Windows.Forms.Timer;
-using DrataVan.Forms;
-using DrataVan.Reporting.ReportingWebClientService;
 
 #endregion
 

@@ -13,7 +13,6 @@ namespace DrataVan
     using DevComponents.Schedule.Model;
 
     using Common;
-    using Common.Events;
     using Services;
     using Model.Model;
     using Model.Repositories.ClientRepository;
@@ -27,17 +26,11 @@ namespace DrataVan
     using Services.CommandServices;
     using Utility;
     using Views;
-    using Views.BaseClasses;
     using Views.Calendar;
-    using Views.ContactUs;
     using Views.Email;
-    using Views.EmailTemplate;
-    using Views.EditTickler;
     using DevComponents.DotNetBar.SuperGrid;
-    using EmailTemplate.TemplateManagement;
-    using Views.Interfaces;
     using Licensing;
-    using Settings;
+    using License = Licensing.License;
 
     public partial class MainFormMDI : Office2007RibbonForm
     {
@@ -239,6 +232,7 @@ namespace DrataVan
         /// been disposed.
         /// </summary>
         private static MainFormMDI _mainFormMDI;
+        private static string _addEditMode = string.Empty;
         /// <summary>
         /// Each read delegates to CalendarChildForm.Instance. This property caches nothing.
         /// </summary>
@@ -455,34 +449,35 @@ namespace DrataVan
 
             _dictionaryRepository = GlobalSetup.Resolve<IDictionaryRepository>();
 
-            // In project mode, each Project entry (for Client and for Company) is added only when
-            // the current term does not already read "project". That keeps repeated starts from
-            // inserting duplicates. Outside project mode, every entry returned for "Project" is
-            // deleted, but only when the client term still reads "project".
+            // In project mode, the Client and Company entries get the custom term Project when
+            // the current term does not already read "project"; an entry is inserted only when the
+            // standard term has none, since each standard term may appear once. Outside project
+            // mode, every entry returned for "Project" is deleted, but only when the client term
+            // still reads "project".
             if (IsProjectTickler)
             {
                 if (!IsProjectDictionaryEntryExists)
                 {
-                    var entry = new Dictionary
+                    var entry = _dictionaryRepository.GetDictionaries().FirstOrDefault(d => d.DictionaryStandardSingular == @"Client") ?? new Dictionary
                     {
                         DictionaryStandardSingular = @"Client",
-                        DictionaryStandardPlural = @"Clients",
-                        DictionaryCustomSingular = @"Project",
-                        DictionaryCustomPlural = @"Projects"
+                        DictionaryStandardPlural = @"Clients"
                     };
+                    entry.DictionaryCustomSingular = @"Project";
+                    entry.DictionaryCustomPlural = @"Projects";
 
-                    _dictionaryRepository.InsertDictionary(entry);
+                    if (entry.DictionaryId == null) _dictionaryRepository.InsertDictionary(entry); else _dictionaryRepository.UpdateDictionary(entry);
                 }
                 if (!IsCompanyDictionaryEntryExists)
                 {
-                    var entry = new Dictionary
+                    var entry = _dictionaryRepository.GetDictionaries().FirstOrDefault(d => d.DictionaryStandardSingular == @"Company") ?? new Dictionary
                     {
                         DictionaryStandardSingular = @"Company",
-                        DictionaryStandardPlural = @"Companies",
-                        DictionaryCustomSingular = @"Project",
-                        DictionaryCustomPlural = @"Projects"
+                        DictionaryStandardPlural = @"Companies"
                     };
-                    _dictionaryRepository.InsertDictionary(entry);
+                    entry.DictionaryCustomSingular = @"Project";
+                    entry.DictionaryCustomPlural = @"Projects";
+                    if (entry.DictionaryId == null) _dictionaryRepository.InsertDictionary(entry); else _dictionaryRepository.UpdateDictionary(entry);
                 }
             }
             else if (IsProjectDictionaryEntryExists)
@@ -559,7 +554,6 @@ namespace DrataVan
             _commandFormManagement.ShowCompanyForm(buttonItemShowCompany);
             _commandFormManagement.ShowManageDictionaryForm(buttonItemManageDictionary);
             _commandFormManagement.ShowSideBySide(buttonItemSideBySide);
-            _commandFormManagement.ShowEmailTemplateForm(buttonItemShowCorrespondence);
             _commandFormManagement.ShowNewDocumentNoClientForm(buttonItemShowCorrespondence);
             _commandFormManagement.ShowEmailUtilitiesChildForm(buttonItemEmailUtilities);
             _commandFormManagement.ShowEmailUtilitiesChildForm(buttonItemSettings);
@@ -570,8 +564,6 @@ namespace DrataVan
             _commandClient.ShowAllFieldsClientAddForm(buttonItemClientAllFields);
             _commandClient.ShowGeneralClientAddForm(buttonItemClientGeneral);
             _commandClient.ShowDetailClientAddForm(buttonItemClientDetails);
-            _commandClient.ShowGeneralClientAddForm(buttonItemShowUpdateClient);
-            _commandClient.ShowGeneralClientAddForm(buttonItemShowAddClient);
             _commandUser.ShowGeneralUserAddForm(AddUserButtonItem);
             _commandUser.ShowUserListForm(ListUsersButtonItem);
             _commandUser.SaveAndCloseUser(buttonItemSaveAndCloseUser);
@@ -628,7 +620,7 @@ namespace DrataVan
                         demoTickler.OriginalStartDate = DateTime.Today;
                         demoTickler.StartTime = DateTime.Today;
                         demoTickler.EndTime = DateTime.Today.AddDays(1);
-                        _ticklerRepository.SaveTickler(demoTickler, ApplicationSettings.CurrentUserId, false, Model.Model.Enums.Event.Created);
+                        _ticklerRepository.SaveTickler(demoTickler, ApplicationSettings.CurrentUserId, false, Model.Model.Enums.Event.Tickler);
                         BringDemoEventLogCurrent();
                     }
                 }

@@ -52,7 +52,7 @@ namespace DrataVan
             var userOptionRepository = GlobalSetup.Resolve<IUserOptionRepository>();
             var userRepository = GlobalSetup.Resolve<IUserRepository>();
 
-            Utility.DetermineEdition();
+            Common.Utility.DetermineEdition();
             if (!NewInstallation)
             {
                 // Falls back to the first stored user when no current-user pointer exists; if

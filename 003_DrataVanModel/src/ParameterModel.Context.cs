@@ -1,7 +1,7 @@
 namespace DrataVan.Model
 {
-    using System.Data.Objects;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.EntityClient;
 
     /// <summary>
     /// Each constructor enables lazy loading, so navigation properties load on first access.

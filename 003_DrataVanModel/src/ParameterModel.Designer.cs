@@ -1,7 +1,7 @@
 namespace DrataVan.Model
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
 
     [EdmEntityTypeAttribute(NamespaceName = "ParameterModel", Name = "Parameter")]

@@ -42,9 +42,10 @@ namespace DrataVan.Common
             if (Utility.IsInternetConnected())
             {
                 var optionRepository = GlobalSetup.Resolve<IUserOptionRepository>();
-                // Any non-empty UseOutlook value, even "false", routes this overload through
-                // Outlook, unlike the UI overload which parses the value as a boolean.
-                var chkOutlook = !string.IsNullOrEmpty(optionRepository.GetValueByUserIdAndKey(userId, "UseOutlook"));
+                // Only a UseOutlook value of "true", in any case, routes this overload through
+                // Outlook.
+                bool useOutlook;
+                var chkOutlook = bool.TryParse(optionRepository.GetValueByUserIdAndKey(userId, "UseOutlook"), out useOutlook) && useOutlook;
 
                 if (chkOutlook)
                 {

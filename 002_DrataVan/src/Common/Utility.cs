@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DrataVan.Common.Dialog;
 using DrataVan.Licensing;
+using License = DrataVan.Licensing.License;
 using DrataVan.Model.Model;
 using DrataVan.Model.Repositories.CompanyRepository;
 using DrataVan.Model.Repositories.UserOptionRepository;
@@ -508,7 +509,7 @@ namespace DrataVan.Common
             // heading.
             switch (feature)
             {
-                case Feature.TicklerTemplates:
+                case Feature.TicklerTemplate:
                     upgradeDialogMessage = UpgradeTicklerTemplateMessage;
                     break;
                 case Feature.Outlook:
@@ -537,7 +538,7 @@ namespace DrataVan.Common
             // offered as "Pro".
             switch (feature)
             {
-                case Feature.TicklerTemplates:
+                case Feature.TicklerTemplate:
                     version = "Pro";
                     break;
                 case Feature.Outlook:
@@ -581,7 +582,7 @@ namespace DrataVan.Common
             // An unlisted feature gets a help button with no text, no image and no handler.
             switch (feature)
             {
-                case Feature.TicklerTemplates:
+                case Feature.TicklerTemplate:
                     commandButtonUpgradeHelp.Text = string.Format("<font size=\"+2\">What are Tickler Templates?</font><br />See a description of how Tickler Templates can benefit you.");
                     commandButtonUpgradeHelp.Image = Resources.Template;
                     commandButtonUpgradeHelp.Executed += ShowHelpWindowForTicklerTemplates;
@@ -623,7 +624,7 @@ namespace DrataVan.Common
         static void ShowHelpWindowForTicklerTemplates(object sender, EventArgs e)
         {
             TaskDialog.Close(eTaskDialogResult.No);
-            FeatureDescription form = FeatureDescription.Instance(Feature.TicklerTemplates, null);
+            FeatureDescription form = FeatureDescription.Instance(Feature.TicklerTemplate, null);
             FormManagementCommandService.OpenForm(form, true);
         }
 

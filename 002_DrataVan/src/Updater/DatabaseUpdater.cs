@@ -49,6 +49,7 @@ namespace DrataVan.Updater
 		{
 			IEnumerable<Version> newerVersions = GetNewerVersions();
 			RunUpdates(newerVersions, path);
+			if (newerVersions.Any()) InsertCurrentVersion(BaseRepository.GetDatabase(path));
 		}
 
 		private IEnumerable<Version> GetNewerVersions()
@@ -63,10 +64,9 @@ namespace DrataVan.Updater
 			{
 				//get new scripts list
 				IEnumerable<Version> allVersions = GetAllVersions();
-				// Only scripts strictly newer than the stored version are applied; an unparsable
-				// or empty database version string makes the Version constructor throw. Order
-				// follows GetAllVersions, so upgrades run newest first, not oldest first.
-				updateScripts = allVersions.Where(v => v > new Version(databaseVersion)).ToList();
+				// Only scripts strictly newer than the stored version are applied, oldest first; an
+				// unparsable or empty database version string makes the Version constructor throw.
+				updateScripts = allVersions.Where(v => v > new Version(databaseVersion)).OrderBy(v => v).ToList();
 			}
 			return (updateScripts);
 		}
@@ -204,9 +204,9 @@ namespace DrataVan.Updater
 			database.NonQuery<dynamic>(@"Insert Into Version(MajorVersion, MinorVersion, BuildNumber, Revision) Values (@MajorVersion, @MinorVersion, @BuildNumber, @Revision)",
 							  new
 							  {
-								  currentVersion.Major,
-								  currentVersion.Minor,
-								  currentVersion.Build,
+								  MajorVersion = currentVersion.Major,
+								  MinorVersion = currentVersion.Minor,
+								  BuildNumber = currentVersion.Build,
 								  currentVersion.Revision
 							  });
 		}

@@ -7,7 +7,6 @@ using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using TNValidate;
 using DrataVan.Model.Model;
-using DrataVan.Common.SpellChecker;
 using DrataVan.Common;
 using System.Net.Mail;
 

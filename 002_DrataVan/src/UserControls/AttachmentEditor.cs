@@ -147,8 +147,9 @@ namespace DrataVan.UserControls
 			childForm.StartPosition = FormStartPosition.CenterParent;
 			childForm.SaveActionType = ActionType.Save;
 			childForm.Show();
-			// The handler is attached after Show, and again on every click; if Instance returns
-			// the same form each time, one save raises the handler once per earlier click.
+			// Instance returns the same form each time, so the handler is removed before it is
+			// attached again; otherwise one save would raise it once per earlier click.
+			childForm.AttachmentAdded -= AttachmentChildForm_AttachmentAdded;
 			childForm.AttachmentAdded += AttachmentChildForm_AttachmentAdded;
 		}
 
@@ -164,6 +165,7 @@ namespace DrataVan.UserControls
 				childForm.Show();
 				// Same order as Add; the form gets the selected row's attachment, which may be
 				// null if the Tag is not an Attachment.
+				childForm.AttachmentAdded -= AttachmentChildForm_AttachmentAdded;
 				childForm.AttachmentAdded += AttachmentChildForm_AttachmentAdded;
 			}
 			else

@@ -291,13 +291,13 @@ namespace DrataVan.UserControls
             LoadTicklerTypeMaintenanceGrid();
 
             // Check to see if ticklerGrid is open. If it is, subscribe for update.
-            if (Utility.IsFormOpen("TicklerGridChildForm"))
+            if (Common.Utility.IsFormOpen("TicklerGridChildForm"))
             {
                 SubscribeToTicklerTypeUpdates(TicklerGridChildForm.Instance());
             }
 
             // Check to see if addTickler is open. If it is, subscribe for update.
-            if (Utility.IsFormOpen("AddTicklerChildForm"))
+            if (Common.Utility.IsFormOpen("AddTicklerChildForm"))
             {
                 SubscribeToTicklerTypeUpdates(AddTicklerChildForm.Instance());
             }
@@ -442,7 +442,7 @@ namespace DrataVan.UserControls
         protected void buttonClose_Click(object sender, EventArgs e)
         {
             // Raises ButtonClose so the host decides how to close.
-            ButtonClose(sender, e);
+            ButtonClose?.Invoke(sender, e);
         }
 
         /// <summary>

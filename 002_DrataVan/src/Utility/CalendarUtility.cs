@@ -3,6 +3,8 @@ using DrataVan.Services.CommandServices;
 using DrataVan.Utility;
 using DrataVan.Views.Calendar;
 using DevComponents.Schedule.Model;
+using DrataVan.Model.Repositories.RecurrenceRepository;
+using DrataVan.Model.Repositories.ReminderRepository;
 using System.Collections.Generic;
 
 
@@ -11,10 +13,13 @@ namespace DrataVan.Utility
 	public static class CalendarUtility
 	{
 		/// <summary>
-		/// One shared model for the whole application, so every appointment added here lands in the
-		/// same calendar that RefreshCalendar passes on.
+		/// The main window's model, so every appointment added here lands in the same calendar
+		/// that the calendar window shows and RefreshCalendar passes on.
 		/// </summary>
-		private static readonly CalendarModel CalendarModel = new CalendarModel();
+		private static CalendarModel CalendarModel
+		{
+			get { return MainFormMDI.Instance().CalendarModel; }
+		}
 
 		public static void RefreshCalendar()
 		{
@@ -30,22 +35,7 @@ namespace DrataVan.Utility
 
 			Appointment appointment = calendarCommandService.ConvertToAppointment(tickler);
 
-			appointment.Recurrence = new AppointmentRecurrence
-			{
-				RecurrenceType = (eRecurrencePatternType)recurrence.RecurrenceType,
-				RecurrenceStartDate = tickler.StartTime
-			};
-
-			switch (appointment.Recurrence.RecurrenceType)
-			{
-				case eRecurrencePatternType.Yearly:
-					// RepeatOnMonth and RepeatOnDayOfMonth are read with .Value, so a yearly
-					// recurrence needs both set; a null here throws before the appointment is
-					// added.
-					appointment.Recurrence.Yearly.RepeatOnMonth = (int)recurrence.RepeatOnMonth.Value;
-					appointment.Recurrence.Yearly.RepeatOnDayOfMonth = (int)recurrence.RepeatOnDayOfMonth.Value;
-					break;
-			}
+			SetRecurrence(appointment, recurrence, tickler.StartTime);
 
 			foreach (DrataVan.Model.Model.Reminder reminder in reminders)
 			{
@@ -59,6 +49,43 @@ namespace DrataVan.Utility
 
 			// Runs after the add, so the refresh includes the new appointment.
 			RefreshCalendar();
+		}
+
+		/// <summary>
+		/// Gives the appointment of a stored tickler its repeat pattern and reminders, so a yearly
+		/// tickler keeps repeating and reminding after the calendar is reloaded.
+		/// </summary>
+		public static Appointment AddRecurrenceAndReminders(Appointment appointment, Tickler tickler)
+		{
+			if (tickler.RecurrenceId != null)
+			{
+				SetRecurrence(appointment, GlobalSetup.Resolve<IRecurrenceRepository>().GetRecurrenceByRecurrenceId((int)tickler.RecurrenceId.Value), tickler.StartTime);
+			}
+			foreach (var reminder in GlobalSetup.Resolve<IReminderRepository>().GetRemindersByTicklerId((int)tickler.TicklerId))
+			{
+				appointment.Reminders.Add(ConvertReminder(reminder));
+			}
+			return appointment;
+		}
+
+		private static void SetRecurrence(Appointment appointment, Recurrence recurrence, System.DateTime startTime)
+		{
+			appointment.Recurrence = new AppointmentRecurrence
+			{
+				RecurrenceType = (eRecurrencePatternType)recurrence.RecurrenceType,
+				RecurrenceStartDate = startTime
+			};
+
+			switch (appointment.Recurrence.RecurrenceType)
+			{
+				case eRecurrencePatternType.Yearly:
+					// RepeatOnMonth and RepeatOnDayOfMonth are read with .Value, so a yearly
+					// recurrence needs both set; a null here throws before the appointment is
+					// added.
+					appointment.Recurrence.Yearly.RepeatOnMonth = (int)recurrence.RepeatOnMonth.Value;
+					appointment.Recurrence.Yearly.RepeatOnDayOfMonth = (int)recurrence.RepeatOnDayOfMonth.Value;
+					break;
+			}
 		}
 
 		public static DevComponents.Schedule.Model.Reminder ConvertReminder(DrataVan.Model.Model.Reminder reminder)

@@ -17,6 +17,7 @@ using DevComponents.Schedule.Model;
 using DrataVan.Model.Repositories.TicklerTypeRepository;
 using DrataVan.Model.Repositories.RecurrenceRepository;
 using DrataVan.Model.Repositories.ReminderRepository;
+using Reminder = DrataVan.Model.Model.Reminder;
 
 namespace DrataVan.Utility
 {
@@ -350,6 +351,7 @@ namespace DrataVan.Utility
 					EndTime = (isAllDayEvent ? currentBirthday.AddDays(1) : currentBirthday.AddMinutes(1)),
 					IsMultiDayOrAllDayEvent = isAllDayEvent,
 					TicklerTypeId = existingType.TicklerTypeId,
+					TicklerType = existingType,
 					ClientId = client.ClientId,
 					Client = client
 				};

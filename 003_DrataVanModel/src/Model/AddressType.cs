@@ -5,7 +5,7 @@ namespace DrataVan.Model.Model
     /// </summary>
     public enum AddressType
     {
-        Buiness,
+        Business,
         Home,
         Other
     }

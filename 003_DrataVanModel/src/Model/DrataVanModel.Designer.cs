@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
-using System.Data.EntityClient;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using DrataVan.Model.Model;
@@ -11,8 +11,16 @@ using Version = DrataVan.Model.Model.Version;
 [assembly: EdmSchemaAttribute()]
 #region EDM Relationship Metadata
 
-[assembly: EdmRelationshipAttribute("DrataVanModel", "FK_Address_0", "Client", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::DrataVan.Model.Model.Client), "Address", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Address), true)]
-[assembly: EdmRelationshipAttribute("DrataVanModel", "FK_Upgrades_0", "Version", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::DrataVan.Model.Model.Version), "Upgrade", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Upgrade), true)]
+[assembly: EdmRelationshipAttribute("DrataVanModel", "FK_Address_0", "Client", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::DrataVan.Model.Model.Client), "Address", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Address), true)]
+[assembly: EdmRelationshipAttribute("DrataVanModel", "FK_Upgrades_0", "Version", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::DrataVan.Model.Model.Version), "Upgrade", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Upgrade), true)]
+[assembly: EdmRelationshipAttribute("DrataVanModel", "FK_Client_0", "ClientType", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::DrataVan.Model.Model.ClientType), "Client", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Client), true)]
+[assembly: EdmRelationshipAttribute("DrataVanModel", "FK_Reminder_0", "ReminderType", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::DrataVan.Model.Model.ReminderType), "Reminder", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Reminder), true)]
+[assembly: EdmRelationshipAttribute("DrataVanModel", "FK_Reminder_1", "Tickler", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::DrataVan.Model.Model.Tickler), "Reminder", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Reminder), true)]
+[assembly: EdmRelationshipAttribute("DrataVanModel", "FK_Tickler_0", "Client", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::DrataVan.Model.Model.Client), "Tickler", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Tickler), true)]
+[assembly: EdmRelationshipAttribute("DrataVanModel", "FK_Tickler_1", "TicklerType", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::DrataVan.Model.Model.TicklerType), "Tickler", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Tickler), true)]
+[assembly: EdmRelationshipAttribute("DrataVanModel", "FK_Tickler_2", "User", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(global::DrataVan.Model.Model.User), "Tickler", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Tickler), true)]
+[assembly: EdmRelationshipAttribute("DrataVanModel", "UserClient", "User", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.User), "Client", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Client), false)]
+[assembly: EdmRelationshipAttribute("DrataVanModel", "UserRole", "User", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.User), "Role", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::DrataVan.Model.Model.Role), false)]
 
 #endregion
 

@@ -12,8 +12,8 @@ namespace DrataVan.Model.Model
     /// </summary>
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DrataVanModel", Name="UserOption")]
-    public partial class UserOption : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DrataVanModel", Name="UserOption")]
+    public partial class UserOption : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new UserOption object.
@@ -32,7 +32,7 @@ namespace DrataVan.Model.Model
         /// </summary>
         /// <returns>The current value of the UserId property.</returns>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String UserId
         {
             get
@@ -42,7 +42,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("UserId");
-                this._UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("UserId");
             }
         }
@@ -53,7 +53,7 @@ namespace DrataVan.Model.Model
         /// </summary>
         /// <returns>The current value of the Name property.</returns>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String Name
         {
             get
@@ -63,7 +63,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Name");
-                this._Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Name");
             }
         }
@@ -74,7 +74,7 @@ namespace DrataVan.Model.Model
         /// </summary>
         /// <returns>The current value of the Description property.</returns>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Description
         {
             get
@@ -84,7 +84,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Description");
-                this._Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Description");
             }
         }
@@ -95,7 +95,7 @@ namespace DrataVan.Model.Model
         /// </summary>
         /// <returns>The current value of the Value property.</returns>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String Value
         {
             get
@@ -105,7 +105,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Value");
-                this._Value = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._Value = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Value");
             }
         }
@@ -116,7 +116,7 @@ namespace DrataVan.Model.Model
         /// </summary>
         /// <returns>The current value of the UserOptionId property.</returns>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.String UserOptionId
         {
             get
@@ -128,7 +128,7 @@ namespace DrataVan.Model.Model
                 if (this._UserOptionId != value)
                 {
                     this.ReportPropertyChanging("UserOptionId");
-                    this._UserOptionId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    this._UserOptionId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     this.ReportPropertyChanged("UserOptionId");
                 }
             }
@@ -142,8 +142,8 @@ namespace DrataVan.Model.Model
     /// </summary>
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DrataVanModel", Name="Version")]
-    public partial class Version : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DrataVanModel", Name="Version")]
+    public partial class Version : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new Version object.
@@ -163,7 +163,7 @@ namespace DrataVan.Model.Model
         /// </summary>
         /// <returns>The current value of the VersionId property.</returns>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int64 VersionId
         {
             get
@@ -175,7 +175,7 @@ namespace DrataVan.Model.Model
                 if (this._VersionId != value)
                 {
                     this.ReportPropertyChanging("VersionId");
-                    this._VersionId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._VersionId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("VersionId");
                 }
             }
@@ -187,7 +187,7 @@ namespace DrataVan.Model.Model
         /// </summary>
         /// <returns>The current value of the MajorVersion property.</returns>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 MajorVersion
         {
             get
@@ -197,7 +197,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("MajorVersion");
-                this._MajorVersion = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._MajorVersion = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("MajorVersion");
             }
         }
@@ -208,7 +208,7 @@ namespace DrataVan.Model.Model
         /// </summary>
         /// <returns>The current value of the MinorVersion property.</returns>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 MinorVersion
         {
             get
@@ -218,7 +218,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("MinorVersion");
-                this._MinorVersion = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._MinorVersion = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("MinorVersion");
             }
         }
@@ -229,7 +229,7 @@ namespace DrataVan.Model.Model
         /// </summary>
         /// <returns>The current value of the BuildNumber property.</returns>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 BuildNumber
         {
             get
@@ -239,7 +239,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("BuildNumber");
-                this._BuildNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._BuildNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("BuildNumber");
             }
         }
@@ -250,7 +250,7 @@ namespace DrataVan.Model.Model
         /// </summary>
         /// <returns>The current value of the Revision property.</returns>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 Revision
         {
             get
@@ -260,7 +260,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Revision");
-                this._Revision = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Revision = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Revision");
             }
         }

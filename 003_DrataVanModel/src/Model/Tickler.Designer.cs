@@ -8,8 +8,8 @@ namespace DrataVan.Model.Model
     /// </summary>
     [Serializable]
     [System.Runtime.Serialization.DataContractAttribute (IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DrataVanModel", Name="Tickler")]
-    public class Tickler : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DrataVanModel", Name="Tickler")]
+    public class Tickler : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -59,7 +59,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int64 TicklerId
         {
             get
@@ -71,7 +71,7 @@ namespace DrataVan.Model.Model
                 if (_TicklerId != value)
                 {
                     this.ReportPropertyChanging("TicklerId");
-                    this._TicklerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._TicklerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("TicklerId");
                 }
             }
@@ -82,7 +82,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String TicklerTypeId
         {
             get
@@ -92,7 +92,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("TicklerTypeId");
-                this._TicklerTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._TicklerTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("TicklerTypeId");
             }
         }
@@ -102,7 +102,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String ClientId
         {
             get
@@ -112,7 +112,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("ClientId");
-                this._ClientId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._ClientId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("ClientId");
             }
         }
@@ -122,7 +122,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String CategoryColor
         {
             get
@@ -132,7 +132,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("CategoryColor");
-                this._CategoryColor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._CategoryColor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("CategoryColor");
             }
         }
@@ -142,7 +142,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Description
         {
             get
@@ -152,7 +152,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Description");
-                this._Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Description");
             }
         }
@@ -162,7 +162,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String DisplayTemplate
         {
             get
@@ -172,7 +172,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("DisplayTemplate");
-                this._DisplayTemplate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._DisplayTemplate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("DisplayTemplate");
             }
         }
@@ -182,7 +182,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime EndTime
         {
             get
@@ -192,7 +192,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("EndTime");
-                this._EndTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._EndTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("EndTime");
             }
         }
@@ -202,7 +202,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Byte> ImageAlign
         {
             get
@@ -212,7 +212,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("ImageAlign");
-                this._ImageAlign = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._ImageAlign = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("ImageAlign");
             }
         }
@@ -222,7 +222,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ImageKey
         {
             get
@@ -232,7 +232,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("ImageKey");
-                this._ImageKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._ImageKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("ImageKey");
             }
         }
@@ -242,7 +242,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean IsMultiDayOrAllDayEvent
         {
             get
@@ -252,7 +252,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("IsMultiDayOrAllDayEvent");
-                this._IsMultiDayOrAllDayEvent = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._IsMultiDayOrAllDayEvent = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("IsMultiDayOrAllDayEvent");
             }
         }
@@ -262,7 +262,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean IsRecurringInstance
         {
             get
@@ -272,7 +272,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("IsRecurringInstance");
-                this._IsRecurringInstance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._IsRecurringInstance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("IsRecurringInstance");
             }
         }
@@ -282,7 +282,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean IsSelected
         {
             get
@@ -292,7 +292,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("IsSelected");
-                this._IsSelected = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._IsSelected = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("IsSelected");
             }
         }
@@ -302,7 +302,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime LocalEndTime
         {
             get
@@ -312,7 +312,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("LocalEndTime");
-                this._LocalEndTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._LocalEndTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LocalEndTime");
             }
         }
@@ -322,7 +322,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime LocalStartTime
         {
             get
@@ -332,7 +332,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("LocalStartTime");
-                this._LocalStartTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._LocalStartTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LocalStartTime");
             }
         }
@@ -342,7 +342,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean Locked
         {
             get
@@ -352,7 +352,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Locked");
-                this._Locked = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Locked = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Locked");
             }
         }
@@ -362,7 +362,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String OwnerKey
         {
             get
@@ -372,7 +372,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("OwnerKey");
-                this._OwnerKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._OwnerKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("OwnerKey");
             }
         }
@@ -382,7 +382,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int64> RecurrenceId
         {
             get
@@ -392,7 +392,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("RecurrenceId");
-                this._RecurrenceId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._RecurrenceId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("RecurrenceId");
             }
         }
@@ -402,7 +402,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime StartTime
         {
             get
@@ -412,7 +412,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("StartTime");
-                this._StartTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._StartTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("StartTime");
             }
         }
@@ -422,7 +422,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Byte StartTimeAction
         {
             get
@@ -432,7 +432,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("StartTimeAction");
-                this._StartTimeAction = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._StartTimeAction = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("StartTimeAction");
             }
         }
@@ -442,7 +442,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Subject
         {
             get
@@ -452,7 +452,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Subject");
-                this._Subject = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Subject = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Subject");
             }
         }
@@ -462,7 +462,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String TimeMarkedAs
         {
             get
@@ -472,7 +472,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("TimeMarkedAs");
-                this._TimeMarkedAs = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._TimeMarkedAs = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("TimeMarkedAs");
             }
         }
@@ -482,7 +482,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ToolTip
         {
             get
@@ -492,7 +492,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("ToolTip");
-                this._ToolTip = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._ToolTip = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("ToolTip");
             }
         }
@@ -502,7 +502,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean IsCompleted
         {
             get
@@ -512,7 +512,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("IsCompleted");
-                this._IsCompleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._IsCompleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("IsCompleted");
             }
         }
@@ -522,7 +522,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.DateTime> OriginalStartDate
         {
             get
@@ -532,7 +532,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("OriginalStartDate");
-                this._OriginalStartDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._OriginalStartDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("OriginalStartDate");
             }
         }
@@ -542,7 +542,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.DateTime> NotificationSentDate
         {
             get
@@ -552,7 +552,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("NotificationSentDate");
-                this._NotificationSentDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._NotificationSentDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("NotificationSentDate");
             }
         }
@@ -562,7 +562,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean IsAppointment
         {
             get
@@ -572,7 +572,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("IsAppointment");
-                this._IsAppointment = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._IsAppointment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("IsAppointment");
             }
         }
@@ -582,7 +582,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Location
         {
             get
@@ -592,7 +592,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Location");
-                this._Location = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Location = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Location");
             }
         }
@@ -602,7 +602,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean IsPriority
         {
             get
@@ -612,7 +612,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("IsPriority");
-                this._IsPriority = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._IsPriority = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("IsPriority");
             }
         }
@@ -622,7 +622,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String SyncId
         {
             get
@@ -632,7 +632,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("SyncId");
-                this._SyncId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._SyncId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("SyncId");
             }
         }
@@ -642,7 +642,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.DateTime> UTCSyncDate
         {
             get
@@ -652,7 +652,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("UTCSyncDate");
-                this._UTCSyncDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._UTCSyncDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("UTCSyncDate");
             }
         }
@@ -662,7 +662,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.DateTime> CompletedDate
         {
             get
@@ -672,7 +672,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("CompletedDate");
-                this._CompletedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._CompletedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CompletedDate");
             }
         }
@@ -682,7 +682,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String UserId
         {
             get
@@ -692,7 +692,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("UserId");
-                this._UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("UserId");
             }
         }
@@ -702,7 +702,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.Decimal> BillableUnit
         {
             get
@@ -712,7 +712,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("BillableUnit");
-                this._BillableUnit = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._BillableUnit = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("BillableUnit");
             }
         }
@@ -728,16 +728,16 @@ namespace DrataVan.Model.Model
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DrataVanModel", "FK_Tickler_2", "User")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DrataVanModel", "FK_Tickler_2", "User")]
         public User User
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<User>("DrataVanModel.FK_Tickler_2", "User").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<User>("DrataVanModel.FK_Tickler_2", "User").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<User>("DrataVanModel.FK_Tickler_2", "User").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<User>("DrataVanModel.FK_Tickler_2", "User").Value = value;
             }
         }
         /// <summary>
@@ -745,17 +745,17 @@ namespace DrataVan.Model.Model
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<User> UserReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<User> UserReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<User>("DrataVanModel.FK_Tickler_2", "User");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<User>("DrataVanModel.FK_Tickler_2", "User");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<User>("DrataVanModel.FK_Tickler_2", "User", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<User>("DrataVanModel.FK_Tickler_2", "User", value);
                 }
             }
         }
@@ -766,16 +766,16 @@ namespace DrataVan.Model.Model
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DrataVanModel", "FK_Tickler_0", "Client")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DrataVanModel", "FK_Tickler_0", "Client")]
         public Client Client
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Client>("DrataVanModel.FK_Tickler_0", "Client").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Client>("DrataVanModel.FK_Tickler_0", "Client").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Client>("DrataVanModel.FK_Tickler_0", "Client").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Client>("DrataVanModel.FK_Tickler_0", "Client").Value = value;
             }
         }
         /// <summary>
@@ -783,17 +783,17 @@ namespace DrataVan.Model.Model
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Client> ClientReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Client> ClientReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Client>("DrataVanModel.FK_Tickler_0", "Client");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Client>("DrataVanModel.FK_Tickler_0", "Client");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Client>("DrataVanModel.FK_Tickler_0", "Client", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Client>("DrataVanModel.FK_Tickler_0", "Client", value);
                 }
             }
         }
@@ -804,18 +804,18 @@ namespace DrataVan.Model.Model
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DrataVanModel", "FK_Reminder_1", "Reminder")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Reminder> Reminders
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DrataVanModel", "FK_Reminder_1", "Reminder")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Reminder> Reminders
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Reminder>("DrataVanModel.FK_Reminder_1", "Reminder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Reminder>("DrataVanModel.FK_Reminder_1", "Reminder");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Reminder>("DrataVanModel.FK_Reminder_1", "Reminder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Reminder>("DrataVanModel.FK_Reminder_1", "Reminder", value);
                 }
             }
         }
@@ -826,16 +826,16 @@ namespace DrataVan.Model.Model
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DrataVanModel", "FK_Tickler_1", "TicklerType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DrataVanModel", "FK_Tickler_1", "TicklerType")]
         public TicklerType TicklerType
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TicklerType>("DrataVanModel.FK_Tickler_1", "TicklerType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TicklerType>("DrataVanModel.FK_Tickler_1", "TicklerType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TicklerType>("DrataVanModel.FK_Tickler_1", "TicklerType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TicklerType>("DrataVanModel.FK_Tickler_1", "TicklerType").Value = value;
             }
         }
         /// <summary>
@@ -843,17 +843,17 @@ namespace DrataVan.Model.Model
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<TicklerType> TicklerTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TicklerType> TicklerTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TicklerType>("DrataVanModel.FK_Tickler_1", "TicklerType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TicklerType>("DrataVanModel.FK_Tickler_1", "TicklerType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TicklerType>("DrataVanModel.FK_Tickler_1", "TicklerType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TicklerType>("DrataVanModel.FK_Tickler_1", "TicklerType", value);
                 }
             }
         }
@@ -885,8 +885,8 @@ namespace DrataVan.Model.Model
     /// </summary>
     [Serializable]
     [System.Runtime.Serialization.DataContractAttribute (IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DrataVanModel", Name="TicklerType")]
-    public class TicklerType : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DrataVanModel", Name="TicklerType")]
+    public class TicklerType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -916,7 +916,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.String TicklerTypeId
         {
             get
@@ -928,7 +928,7 @@ namespace DrataVan.Model.Model
                 if (_TicklerTypeId != value)
                 {
                     this.ReportPropertyChanging("TicklerTypeId");
-                    this._TicklerTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    this._TicklerTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     this.ReportPropertyChanged("TicklerTypeId");
                 }
             }
@@ -939,7 +939,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String Type
         {
             get
@@ -949,7 +949,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Type");
-                this._Type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._Type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Type");
             }
         }
@@ -959,7 +959,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Description
         {
             get
@@ -969,7 +969,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Description");
-                this._Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Description");
             }
         }
@@ -979,7 +979,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean IsActive
         {
             get
@@ -989,7 +989,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("IsActive");
-                this._IsActive = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._IsActive = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("IsActive");
             }
         }
@@ -999,7 +999,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean IsSystem
         {
             get
@@ -1009,7 +1009,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("IsSystem");
-                this._IsSystem = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._IsSystem = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("IsSystem");
             }
         }
@@ -1019,7 +1019,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 Sequence
         {
             get
@@ -1029,7 +1029,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Sequence");
-                this._Sequence = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Sequence = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Sequence");
             }
         }
@@ -1039,7 +1039,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Color
         {
             get
@@ -1049,7 +1049,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("Color");
-                this._Color = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Color = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Color");
             }
         }
@@ -1059,7 +1059,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String SyncId
         {
             get
@@ -1069,7 +1069,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("SyncId");
-                this._SyncId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._SyncId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("SyncId");
             }
         }
@@ -1079,7 +1079,7 @@ namespace DrataVan.Model.Model
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.DateTime> UTCSyncDate
         {
             get
@@ -1089,7 +1089,7 @@ namespace DrataVan.Model.Model
             set
             {
                 this.ReportPropertyChanging("UTCSyncDate");
-                this._UTCSyncDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._UTCSyncDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("UTCSyncDate");
             }
         }
@@ -1105,18 +1105,18 @@ namespace DrataVan.Model.Model
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DrataVanModel", "FK_Tickler_1", "Tickler")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Tickler> Ticklers
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DrataVanModel", "FK_Tickler_1", "Tickler")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Tickler> Ticklers
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Tickler>("DrataVanModel.FK_Tickler_1", "Tickler");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Tickler>("DrataVanModel.FK_Tickler_1", "Tickler");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Tickler>("DrataVanModel.FK_Tickler_1", "Tickler", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Tickler>("DrataVanModel.FK_Tickler_1", "Tickler", value);
                 }
             }
         }

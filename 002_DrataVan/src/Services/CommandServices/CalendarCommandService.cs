@@ -111,6 +111,7 @@ namespace DrataVan.Services.CommandServices
         /// </summary>
         public void RemoveTickler(ButtonItem button)
         {
+            _commandRemoveTickler.Executed -= CommandRemoveTicklerExecuted;
             _commandRemoveTickler.Executed += CommandRemoveTicklerExecuted;
             button.Command = _commandRemoveTickler;
 
@@ -118,12 +119,14 @@ namespace DrataVan.Services.CommandServices
 
         public void RemoveAppointment(ButtonItem button)
         {
+            _commandRemoveAppointment.Executed -= CommandRemoveAppointmentExecuted;
             _commandRemoveAppointment.Executed += CommandRemoveAppointmentExecuted;
             button.Command = _commandRemoveAppointment;
         }
 
         public void ShowCalendarForm(ButtonItem button)
         {
+            _commandShowCalendarForm.Executed -= CommandShowCalendarFormExecuted;
             _commandShowCalendarForm.Executed += CommandShowCalendarFormExecuted;
             button.Command = _commandShowCalendarForm;
         }
@@ -165,18 +168,21 @@ namespace DrataVan.Services.CommandServices
 
         public void SwitchToCalendarDayView(ButtonItem button)
         {
+            _commandSwitchToCalendarDayView.Executed -= CommandSwitchToCalendarDayViewExecuted;
             _commandSwitchToCalendarDayView.Executed += CommandSwitchToCalendarDayViewExecuted;
             button.Command = _commandSwitchToCalendarDayView;
         }
 
         public void SwitchToCalendarWeekView(ButtonItem button)
         {
+            _commandSwitchToCalendarWeekView.Executed -= CommandSwitchToCalendarWeekViewExecuted;
             _commandSwitchToCalendarWeekView.Executed += CommandSwitchToCalendarWeekViewExecuted;
             button.Command = _commandSwitchToCalendarWeekView;
         }
 
         public void SwitchToCalendarMonthView(ButtonItem button)
         {
+            _commandSwitchToCalendarMonthView.Executed -= CommandSwitchToCalendarMonthViewExecuted;
             _commandSwitchToCalendarMonthView.Executed += CommandSwitchToCalendarMonthViewExecuted;
             button.Command = _commandSwitchToCalendarMonthView;
 
@@ -184,12 +190,14 @@ namespace DrataVan.Services.CommandServices
 
         public void SwitchToCalendarYearView(ButtonItem button)
         {
+            _commandSwitchToCalendarYearView.Executed -= CommandSwitchToCalendarYearViewExecuted;
             _commandSwitchToCalendarYearView.Executed += CommandSwitchToCalendarYearViewExecuted;
             button.Command = _commandSwitchToCalendarYearView;
         }
 
         public void SwitchToCalendarTimelineView(ButtonItem button)
         {
+            _commandSwitchToCalendarTimelineView.Executed -= CommandSwitchToCalendarTimelineViewExecuted;
             _commandSwitchToCalendarTimelineView.Executed += CommandSwitchToCalendarTimelineViewExecuted;
             button.Command = _commandSwitchToCalendarTimelineView;
         }
@@ -236,7 +244,7 @@ namespace DrataVan.Services.CommandServices
                     // Appointments are always shown. Ticklers are shown only when their client is
                     // active.
                     if (t.IsAppointment || (!t.IsAppointment && t.Client.IsActive))
-                        calendarModel.Appointments.Add(ConvertToAppointment(t));
+                        calendarModel.Appointments.Add(DrataVan.Utility.CalendarUtility.AddRecurrenceAndReminders(ConvertToAppointment(t), t));
                 }
 
                 // Reassigning the model makes the view show the reloaded entries.
@@ -312,13 +320,13 @@ namespace DrataVan.Services.CommandServices
                 {
                     appointment.CategoryColor = "#FF6666"; //Red
                 }
-                else if (Utility.ColorCodePreference == ColorCodePreference.TicklerType)
+                else if (ApplicationSettings.ColorCodePreference == ColorCodePreference.TicklerType)
                 {
                     // A type with no color leaves the color already set on the entry.
                     if (tickler.TicklerType.Color != null)
                         appointment.CategoryColor = tickler.TicklerType.Color;
                 }
-                else if (Utility.ColorCodePreference == ColorCodePreference.ClientType)
+                else if (ApplicationSettings.ColorCodePreference == ColorCodePreference.ClientType)
                 {
                     var clientType = clientRepository.GetClientByClientId(tickler.ClientId, true).ClientType;
                     if (clientType.Color != null)

@@ -13,9 +13,7 @@ using DrataVan.Model.Repositories.ReminderRepository;
 using DrataVan.Model.Repositories.TicklerRepository;
 using DrataVan.Model.Repositories.TicklerTypeRepository;
 using DrataVan.Model.Repositories.UserRepository;
-using DrataVan.Model.Repositories.UserRightsRepository;
 using DrataVan.Model.Utility;
-using DrataVan.Services.Cleanup;
 using DrataVan.Views;
 using DrataVan.Views.Calendar;
 using DrataVan.Views.Clients;
@@ -64,12 +62,13 @@ namespace DrataVan.Services.CommandServices
         public void ClientAllChildFormLoad()
         {
             var entity = CurrentClient.GetType();
-            var props = entity.GetProperties();
-            // Each public property of the current client becomes one grid row, with the property
-            // name as key and the value's text.
-            var propsDictionary = props.ToDictionary(p => p.Name, p => p.GetValue(CurrentClient, null).ToString());
-            var grid = (DataGridViewX)ClientAllChildForm.Controls.Find("DataGridViewX", true).FirstOrDefault();
-            grid.DataSource = propsDictionary;
+            // Only the client's own text, date and flag fields, not the entity plumbing.
+            var props = entity.GetProperties().Where(p => p.DeclaringType == entity && (p.PropertyType == typeof(string) || p.PropertyType.IsValueType));
+            // Each of these properties of the current client becomes one grid row, with the property
+            // name as key and the value's text (empty for a null value).
+            var propsDictionary = props.ToDictionary(p => p.Name, p => Convert.ToString(p.GetValue(CurrentClient, null)));
+            var grid = (DataGridViewX)ClientAllChildForm.Controls.Find("ClientAllDataGridViewX", true).FirstOrDefault();
+            grid.DataSource = propsDictionary.ToList();
         }
 
         private static DrataVan.Views.Clients.ClientDetailChildForm ClientDetailChildForm
@@ -228,7 +227,7 @@ namespace DrataVan.Services.CommandServices
                     if (string.IsNullOrEmpty(AddClientChildForm.ProjectName.Trim()))
                     {
                         isValidValue = false;
-                        Dialog.ErrorMessage.Add("No name or company name entered. Name or company name are the minimum information required to save a Project.");
+                        ErrorMessage.Add("No name or company name entered. Name or company name are the minimum information required to save a Project.");
                     }
                 }
                 else
@@ -236,16 +235,18 @@ namespace DrataVan.Services.CommandServices
                     if (string.IsNullOrEmpty(AddClientChildForm.ClientFirstName) && string.IsNullOrEmpty(AddClientChildForm.ClientCompanyName.Trim()))
                     {
                         isValidValue = false;
-                        Dialog.ErrorMessage.Add("No name or company name entered. Name or company name are the minimum information required to save a Client.");
+                        ErrorMessage.Add("No name or company name entered. Name or company name are the minimum information required to save a Client.");
                     }
                 }
                 if (!isValidValue)
                 {
-                    Dialog.ErrorMessage.Show();
+                    ErrorMessage.Show();
                     return;
                 }
                 var client = PopulateClient(CurrentClient);
-                SaveClient(client);
+                if (_isValid) SaveClient(client);
+                // Invalid input, or Cancel in the duplicate warning, keeps the form open unsaved.
+                if (!_isValid) return;
                 ResetGrid();
                 // After a save the cached client is dropped, so the next form opening starts from
                 // a new Client.
@@ -269,9 +270,10 @@ namespace DrataVan.Services.CommandServices
             if ((AddClientChildForm.Mode == Mode.Add) || (AddClientChildForm.Mode == Mode.Update))
             {
                 // Unlike Save and Close, this path doesn't run the name pre-check. Invalid input
-                // is caught by the validator inside PopulateClient.
+                // is caught by the validator inside PopulateClient and nothing is saved.
                 var client = PopulateClient(CurrentClient);
-                SaveClient(client);
+                if (_isValid) SaveClient(client);
+                if (!_isValid) return;
                 ClearForm();
                 ResetGrid();
                 CurrentClient = null;
@@ -283,8 +285,9 @@ namespace DrataVan.Services.CommandServices
         {
             var button = (ButtonItem)sender;
             // The mode comes from the clicked button's caption. A caption containing "Edit " opens
-            // in update mode, and any other caption opens in add mode.
-            AddClientChildForm.Mode = button.Text.Contains("Edit ") ? Mode.Update : Mode.Add;
+            // in update mode, "General" keeps the mode of the open form (it only switches the view
+            // back), and any other caption opens in add mode.
+            if (button.Text != "General") AddClientChildForm.Mode = button.Text.Contains("Edit ") ? Mode.Update : Mode.Add;
             AddClientChildForm.MdiParent = MainFormMDI;
 
 
@@ -337,12 +340,12 @@ namespace DrataVan.Services.CommandServices
         private void CommandDeleteSelectedClientExecuted(object sender, EventArgs e)
         {
             var id = MainFormMDI.SelectedClientId;
-            // The empty Guid string means that no client is selected.
-            if (string.Equals(id, Guid.Empty.ToString()))
+            // No id, or the empty Guid string, means that no client is selected.
+            if (string.IsNullOrEmpty(id) || string.Equals(id, Guid.Empty.ToString()))
             {
-                Dialog.ErrorMessage.Clear();
-                Dialog.ErrorMessage.Add("There is no valid Client loaded to delete.");
-                Dialog.ErrorMessage.Show();
+                ErrorMessage.Clear();
+                ErrorMessage.Add("There is no valid Client loaded to delete.");
+                ErrorMessage.Show();
                 return;
             }
             var userId = Common.ApplicationSettings.CurrentUserId;
@@ -354,9 +357,9 @@ namespace DrataVan.Services.CommandServices
 
         private void CommandDeleteAddClientExecuted(object sender, EventArgs e)
         {
-            // A client that was never saved still has the empty Guid string as its id, so there is
+            // A client that was never saved has no id (or the empty Guid string), so there is
             // nothing to delete.
-            if (string.Equals(CurrentClient.ClientId, Guid.Empty.ToString()))
+            if (string.IsNullOrEmpty(CurrentClient.ClientId) || string.Equals(CurrentClient.ClientId, Guid.Empty.ToString()))
             {
                 DrataVan.Common.Dialog.ErrorMessage.Add("There is no valid Client loaded to delete.");
                 DrataVan.Common.Dialog.ErrorMessage.Show();
@@ -387,18 +390,21 @@ namespace DrataVan.Services.CommandServices
 
         public void ShowGeneralClientAddForm(ButtonItem button)
         {
+            _commandShowGeneralClientAddForm.Executed -= CommandShowGeneralClientAddFormExecuted;
             _commandShowGeneralClientAddForm.Executed += CommandShowGeneralClientAddFormExecuted;
             button.Command = _commandShowGeneralClientAddForm;
         }
 
         public void ShowDetailClientAddForm(ButtonItem button)
         {
+            _commandShowDetailClientAddForm.Executed -= CommandShowDetailClientAddFormExecuted;
             _commandShowDetailClientAddForm.Executed += CommandShowDetailClientAddFormExecuted;
             button.Command = _commandShowDetailClientAddForm;
         }
 
         public void ShowAllFieldsClientAddForm(ButtonItem button)
         {
+            _commandShowAllFieldsClientAddForm.Executed -= CommandShowAllFieldsClientAddFormExecuted;
             _commandShowAllFieldsClientAddForm.Executed += CommandShowAllFieldsClientAddFormExecuted;
             button.Command = _commandShowAllFieldsClientAddForm;
         }
@@ -409,6 +415,7 @@ namespace DrataVan.Services.CommandServices
         /// <param name="button"></param>
         public void ShowClientListForm(ButtonItem button)
         {
+            _commandShowClientListForm.Executed -= CommandShowClientListFormExecuted;
             _commandShowClientListForm.Executed += CommandShowClientListFormExecuted;
             button.Command = _commandShowClientListForm;
         }
@@ -419,6 +426,7 @@ namespace DrataVan.Services.CommandServices
         /// <param name="button"></param>
         public void DeleteSelectedClient(ButtonItem button)
         {
+            _commandDeleteSelectedClient.Executed -= CommandDeleteSelectedClientExecuted;
             _commandDeleteSelectedClient.Executed += CommandDeleteSelectedClientExecuted;
             button.Command = _commandDeleteSelectedClient;
         }
@@ -434,12 +442,14 @@ namespace DrataVan.Services.CommandServices
 
         public void DeleteAddClient(ButtonItem button)
         {
+            _commandDeleteAddClient.Executed -= CommandDeleteAddClientExecuted;
             _commandDeleteAddClient.Executed += CommandDeleteAddClientExecuted;
             button.Command = _commandDeleteAddClient;
         }
 
         public void SaveAndContinueClient(ButtonItem button)
         {
+            _commandSaveAndContinueClient.Executed -= CommandSaveAndContinueClientExecuted;
             _commandSaveAndContinueClient.Executed += CommandSaveAndContinueClientExecuted;
             button.Command = _commandSaveAndContinueClient;
         }
@@ -450,6 +460,7 @@ namespace DrataVan.Services.CommandServices
         /// <param name="button"></param>
         public void CancelAddClient(ButtonItem button)
         {
+            _commandCancelAddClient.Executed -= CommandCancelAddClientExecuted;
             _commandCancelAddClient.Executed += CommandCancelAddClientExecuted;
             button.Command = _commandCancelAddClient;
         }
@@ -479,8 +490,10 @@ namespace DrataVan.Services.CommandServices
         /// </summary>
         public void LoadForm()
         {
-            // The type lists are bound before the form fields are filled, so the selected type id
-            // can be matched against the list.
+            // A new Save button drops the click handler of the previous load. The type lists are
+            // bound before the form fields are filled, so the selected type id can be matched
+            // against the list.
+            AddClientChildForm.ResetForLoad();
             LoadClientType();
             if (AddClientChildForm.Mode == Mode.Update)
             {
@@ -573,6 +586,7 @@ namespace DrataVan.Services.CommandServices
                     {
                         SaveClient(client);
                     }
+                    if (!_isValid) return;
                     // Open tickler lists and calendars are refreshed after a save, because a type
                     // change, a birthday or an inactive status can change their ticklers.
                     var formMgmtTools = GlobalSetup.Resolve<IFormManagementCommandService>();
@@ -674,12 +688,14 @@ namespace DrataVan.Services.CommandServices
         private Client SaveClient(Client client)
         {
             // On update the duplicate-name prompt runs only when the form reports a name or
-            // company change. This avoids prompting on every save of an unchanged record.
+            // company change. This avoids prompting on every save of an unchanged record. Cancel
+            // in the prompt saves nothing and marks the input invalid for the caller.
             if (AddClientChildForm.Mode == Mode.Update)
             {
-                if (AddClientChildForm.CompanyNameChanged || AddClientChildForm.ClientNameChanged)
+                if ((AddClientChildForm.CompanyNameChanged || AddClientChildForm.ClientNameChanged) && !DuplicateClientNameCheckPassed(client))
                 {
-                    DuplicateClientNameCheckPassed(client);
+                    _isValid = false;
+                    return client;
                 }
             }
             // Mode decides between insert and update. The returned entity replaces the argument,
@@ -963,7 +979,7 @@ namespace DrataVan.Services.CommandServices
             bool isDuplicatedName = allClients.Any();
             const string noname = "There is already a project record with the name, {0}.{1}{1}Click Ok to continue.{1}Click Cancel to enter a different project name.";
             return !isDuplicatedName ||
-                   Dialog.ErrorMessage.ShowDialog(string.Format(noname, projectName, Environment.NewLine),
+                   ErrorMessage.ShowDialog(string.Format(noname, projectName, Environment.NewLine),
                        "Duplicate Project Detected", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK;
         }
 
@@ -1071,7 +1087,7 @@ namespace DrataVan.Services.CommandServices
             // The result is true when there is no duplicate, or when the user clicks OK in the
             // warning dialog.
             return !isDuplicatedClient ||
-                   Dialog.ErrorMessage.ShowDialog(message, "Duplicate Detected",
+                   ErrorMessage.ShowDialog(message, "Duplicate Detected",
                        MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK;
         }
 

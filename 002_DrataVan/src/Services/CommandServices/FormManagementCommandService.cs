@@ -4,12 +4,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ClientClient.Views.ClientType;
-using ClientClient.Views.MultiUser;
 using DrataVan.Common;
 using DrataVan.Common.Dialog;
 using DrataVan.Common.Enums;
-using DrataVan.Data;
 using DrataVan.Licensing;
 using DrataVan.Model.Model;
 using DrataVan.Model.Model.Enums;
@@ -338,6 +335,7 @@ namespace DrataVan.Services.CommandServices
 
         public void ShowGeneralClientAddForm(ButtonItem button)
         {
+            _commandShowGeneralClientAddForm.Executed -= ShowGeneralClientAddForm;
             _commandShowGeneralClientAddForm.Executed += ShowGeneralClientAddForm;
             button.Command = _commandShowGeneralClientAddForm;
         }
@@ -448,6 +446,7 @@ namespace DrataVan.Services.CommandServices
 
         public void ShowManageTicklerTypeForm(ButtonItem button)
         {
+            _commandShowManageTicklerTypeForm.Executed -= CommandShowManageTicklerTypeFormExecuted;
             _commandShowManageTicklerTypeForm.Executed += CommandShowManageTicklerTypeFormExecuted;
             button.Command = _commandShowManageTicklerTypeForm;
         }
@@ -460,12 +459,14 @@ namespace DrataVan.Services.CommandServices
 
         public void ShowManageClientTypeForm(ButtonItem button)
         {
+            _commandShowManageClientTypeForm.Executed -= CommandShowManageClientTypeFormExecuted;
             _commandShowManageClientTypeForm.Executed += CommandShowManageClientTypeFormExecuted;
             button.Command = _commandShowManageClientTypeForm;
         }
 
         public void ShowManageClientTypeForm(ButtonX button)
         {
+            _commandShowManageClientTypeForm.Executed -= CommandShowManageClientTypeFormExecuted;
             _commandShowManageClientTypeForm.Executed += CommandShowManageClientTypeFormExecuted;
             button.Command = _commandShowManageClientTypeForm;
         }
@@ -499,7 +500,7 @@ namespace DrataVan.Services.CommandServices
             }
             else
             {
-                Utility.UpgradeDialog(Feature.Multiuser);
+                Common.Utility.UpgradeDialog(Feature.MultiUser);
             }
         }
 
@@ -592,13 +593,13 @@ namespace DrataVan.Services.CommandServices
 
         private void ShowTemplateManagerForm(object sender, EventArgs e)
         {
-            var license = new License();
+            var license = new Licensing.License();
             // Basic and Trial licences are both sent to the upgrade dialog. Only a licence that
             // passes neither check opens the template manager.
             if(license.IsLicenseValid(LicenseType.Basic).IsValid || // is basic
                license.IsLicenseValid(LicenseType.Trial).IsValid) // is trial?
             {
-                Utility.UpgradeDialog(Feature.TemplateManager);
+                Common.Utility.UpgradeDialog(Feature.TicklerTemplate);
             }
             else
             {
@@ -937,7 +938,7 @@ namespace DrataVan.Services.CommandServices
             PopulateTicklerTypeCombo(form.AddTicklerControl.TicklerType);
 
             form.CurrentTicklerId = MainFormMDI.CurrentTicklerId;
-            form.TicklerMode = Mode.Update;
+            form.TicklerMode = Mode.Edit;
             form.Text = string.Format("{0} Tickler", form.TicklerMode);
 
             // PopulateFields loads CurrentTickler, and the client name below is read from it, so
@@ -1049,6 +1050,7 @@ namespace DrataVan.Services.CommandServices
 
         public void ShowEmailUtilitiesChildForm(ButtonItem button)
         {
+            _commandShowEmailUtilitiesChildForm.Executed -= CommandShowEmailUtilitiesChildFormExecuted;
             _commandShowEmailUtilitiesChildForm.Executed += CommandShowEmailUtilitiesChildFormExecuted;
             button.Command = _commandShowEmailUtilitiesChildForm;
         }
@@ -1145,7 +1147,7 @@ namespace DrataVan.Services.CommandServices
 
                 // The placeholder is merged into the repository result, and that result is what
                 // gets bound. The merge helper decides where the placeholder ends up.
-                Utility.MergeDictionaries(result, selectDropdown);
+                Common.Utility.MergeDictionaries(result, selectDropdown);
 
                 // Binding through a BindingSource over the dictionary shows each entry's Value as
                 // text and returns its Key as SelectedValue.

@@ -5,7 +5,6 @@ using DrataVan.Views.Calendar;
 using DrataVan.Views.Clients;
 using DrataVan.Views.User;
 using DrataVan.Views.Ticklers;
-using ClientClient.Views.ClientType;
 using DrataVan.Views.ClientType;
 using DrataVan.Views.Dictionary;
 using DrataVan.Views.TicklerType;

@@ -1,7 +1,6 @@
 using TNValidate;
 using DevComponents.DotNetBar;
 using DrataVan.Model;
-using ClientClient.Controller.Base;
 using DrataVan.Model.Model;
 
 namespace DrataVan.Services.CommandServices

@@ -1,11 +1,9 @@
 using DevComponents.DotNetBar;
 using TNValidate;
 using DrataVan.Model.Model;
-using ClientClient.Controller.Base;
 using DrataVan.Common;
 using System.Windows.Forms;
 using DrataVan.Model;
-using WinUserType = DrataVan.Model.WinUserType;
 
 namespace DrataVan.Services.CommandServices
 {

@@ -176,7 +176,8 @@ namespace DrataVan.Services.CommandServices
         /// </summary>
         private void CommandShowGeneralUserAddFormExecuted(object sender, EventArgs e) {
             var button = (ButtonItem)sender;
-            MainFormMDI.AddEditMode = button.Text.Contains("Edit ") ? "edit" : "add";
+            // "General" only switches the view back and keeps the mode of the open form.
+            if (button.Text != "General") MainFormMDI.AddEditMode = button.Text.Contains("Edit ") ? "edit" : "add";
             AddUserChildForm.MdiParent = MainFormMDI;
             // LoadForm runs only when the short form is already an MDI child, and it runs once for
             // each match found.
@@ -205,6 +206,9 @@ namespace DrataVan.Services.CommandServices
         }
 
         private void CommandShowAllFieldsUserAddFormExecuted(object sender, EventArgs e) {
+            UserAllChildForm.Instance().MdiParent = MainFormMDI;
+            UserAllChildForm.Instance().Show();
+            UserAllChildForm.Instance().Activate();
             AddUserChildForm.Hide();
             UserDetailChildForm.Hide();
         }
@@ -236,7 +240,7 @@ namespace DrataVan.Services.CommandServices
             if (MainFormMDI.AddEditMode == "add" || MainFormMDI.AddEditMode == "edit") {
                 // Blocks saving only when both the name and the company are blank; a company alone
                 // is enough to pass this check.
-                if (string.IsNullOrEmpty(AddUserChildForm.UserName.Trim()) && string.IsNullOrEmpty(AddUserChildForm.CompanyName.Trim())) {
+                if (string.IsNullOrEmpty(AddUserChildForm.UserName.Trim()) && string.IsNullOrEmpty(AddUserChildForm.UserCompanyName.Trim())) {
                     ErrorMessage.Clear();
                     ErrorMessage.Add(
                         "No name entered. Name is the minimum information required to save a User.");
@@ -262,8 +266,8 @@ namespace DrataVan.Services.CommandServices
         private void CommandDeleteSelectedUserExecuted(object sender, EventArgs e) {
             var userIdToDelete = MainFormMDI.SelectedUserId;
 
-            // Guid.Empty as a string means no user is selected.
-            if (userIdToDelete == Guid.Empty.ToString()) {
+            // No id, or Guid.Empty as a string, means no user is selected.
+            if (string.IsNullOrEmpty(userIdToDelete) || userIdToDelete == Guid.Empty.ToString()) {
                 ErrorMessage.Clear();
                 ErrorMessage.Add(
                     "There is no valid User loaded to delete.");
@@ -285,11 +289,11 @@ namespace DrataVan.Services.CommandServices
         }
 
         /// <summary>
-        /// Deletes the user loaded in the form. A blank, never-saved user still has the empty Guid
-        /// id and is rejected here.
+        /// Deletes the user loaded in the form. A blank, never-saved user has no id (or the empty
+        /// Guid) and is rejected here.
         /// </summary>
         private void CommandDeleteAddUserExecuted(object sender, EventArgs e) {
-            if (_currentUser.UserId == Guid.Empty.ToString()) {
+            if (string.IsNullOrEmpty(_currentUser.UserId) || _currentUser.UserId == Guid.Empty.ToString()) {
                 ErrorMessage.Clear();
                 ErrorMessage.Add(
                     "There is no valid User loaded to delete.");
@@ -322,57 +326,66 @@ namespace DrataVan.Services.CommandServices
         }
 
         /// <summary>
-        /// Call this only once per command. Each call subscribes the handler again, and the handler
-        /// then runs once per subscription.
+        /// The handler is detached before it is attached, so binding more buttons to a command
+        /// never runs it twice.
         /// </summary>
         public void ShowGeneralUserAddForm(ButtonItem button) {
+            _commandShowGeneralUserAddForm.Executed -= CommandShowGeneralUserAddFormExecuted;
             _commandShowGeneralUserAddForm.Executed +=
                 CommandShowGeneralUserAddFormExecuted;
             button.Command = _commandShowGeneralUserAddForm;
         }
 
         public void ShowDetailUserAddForm(ButtonItem button) {
+            _commandShowDetailUserAddForm.Executed -= CommandShowDetailUserAddFormExecuted;
             _commandShowDetailUserAddForm.Executed +=
                 CommandShowDetailUserAddFormExecuted;
             button.Command = _commandShowDetailUserAddForm;
         }
 
         public void ShowAllFieldsUserAddForm(ButtonItem button) {
+            _commandShowAllFieldsUserAddForm.Executed -= CommandShowAllFieldsUserAddFormExecuted;
             _commandShowAllFieldsUserAddForm.Executed +=
                 CommandShowAllFieldsUserAddFormExecuted;
             button.Command = _commandShowAllFieldsUserAddForm;
         }
 
         public void ShowUserListForm(ButtonItem button) {
+            _commandShowUserListForm.Executed -= CommandShowUserListFormExecuted;
             _commandShowUserListForm.Executed +=
                 CommandShowUserListFormExecuted;
             button.Command = _commandShowUserListForm;
         }
 
         public void SaveAndCloseUser(ButtonItem button) {
+            _commandSaveAndCloseUser.Executed -= CommandSaveAndCloseUserExecuted;
             _commandSaveAndCloseUser.Executed +=
                 CommandSaveAndCloseUserExecuted;
             button.Command = _commandSaveAndCloseUser;
         }
 
         public void DeleteSelectedUser(ButtonItem button) {
+            _commandDeleteSelectedUser.Executed -= CommandDeleteSelectedUserExecuted;
             _commandDeleteSelectedUser.Executed +=
                 CommandDeleteSelectedUserExecuted;
             button.Command = _commandDeleteSelectedUser;
         }
 
         public void DeleteAddUser(ButtonItem button) {
+            _commandDeleteAddUser.Executed -= CommandDeleteAddUserExecuted;
             _commandDeleteAddUser.Executed +=
                 CommandDeleteAddUserExecuted;
             button.Command = _commandDeleteAddUser;
         }
 
         public void SaveAndContinueUser(ButtonItem button) {
+            _commandSaveAndContinueUser.Executed -= CommandSaveAndContinueUserExecuted;
             _commandSaveAndContinueUser.Executed += CommandSaveAndContinueUserExecuted;
             button.Command = _commandSaveAndContinueUser;
         }
 
         public void CancelAddUser(ButtonItem button) {
+            _commandCancelAddUser.Executed -= CommandCancelAddUserExecuted;
             _commandCancelAddUser.Executed +=
                 CommandCancelAddUserExecuted;
             button.Command = _commandCancelAddUser;
@@ -390,7 +403,14 @@ namespace DrataVan.Services.CommandServices
             }
         }
 
+        /// <summary>
+        /// One grid row per scalar field of the user being added or edited.
+        /// </summary>
         public void UserAllChildFormLoad() {
+            var entity = _currentUser.GetType();
+            var props = entity.GetProperties().Where(p => p.DeclaringType == entity && (p.PropertyType == typeof(string) || p.PropertyType.IsValueType));
+            var grid = (DevComponents.DotNetBar.Controls.DataGridViewX)UserAllChildForm.Instance().Controls.Find("UserAllDataGridViewX", true).FirstOrDefault();
+            grid.DataSource = props.ToDictionary(p => p.Name, p => Convert.ToString(p.GetValue(_currentUser, null))).ToList();
         }
 
 
@@ -464,7 +484,7 @@ namespace DrataVan.Services.CommandServices
         public void SaveUser() {
             // A new user receives its Guid here, before the add-or-update choice, so the client
             // assignments below always have a real id.
-            if (_currentUser.UserId == Guid.Empty.ToString()) {
+            if (string.IsNullOrEmpty(_currentUser.UserId) || _currentUser.UserId == Guid.Empty.ToString()) {
                 _currentUser.UserId = Guid.NewGuid().ToString();
             }
             // The short form is used only if it is the active MDI child; otherwise every field is

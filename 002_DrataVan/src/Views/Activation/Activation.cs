@@ -13,6 +13,8 @@ namespace DrataVan.Views.Activation
     using global::DrataVan.Licensing;
     using global::DrataVan.Properties;
 
+    using License = global::DrataVan.Licensing.License;
+
     /// <summary>
     /// Summary description for Activation.
     /// </summary>
@@ -142,15 +144,15 @@ namespace DrataVan.Views.Activation
         private string GetFriendlyName()
         {
             var licenseName = "Basic";
-            // Pro takes precedence over Multi-User when both flags are set. Neither flag gives
-            // Basic.
-            if (ApplicationSettings.IsPro)
-            {
-                licenseName = "Pro";
-            }
-            else if (ApplicationSettings.IsMultiuser)
+            // Multi-User licences also count as Pro, so Multi-User is tested first. Neither flag
+            // gives Basic.
+            if (ApplicationSettings.IsMultiuser)
             {
                 licenseName = "Multi-User";
+            }
+            else if (ApplicationSettings.IsPro)
+            {
+                licenseName = "Pro";
             }
             return licenseName;
         }

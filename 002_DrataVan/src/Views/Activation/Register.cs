@@ -6,11 +6,12 @@ namespace DrataVan.Views.Activation
 
     using global::DrataVan.Common;
     using global::DrataVan.Common.Dialog;
-    using global::DrataVan.ComponentSetup.Setup;
     using global::DrataVan.Licensing;
     using global::DrataVan.Model.Model;
     using global::DrataVan.Model.Repositories.UserOptionRepository;
     using global::DrataVan.Properties;
+
+    using License = global::DrataVan.Licensing.License;
 
     using Autofac;
     

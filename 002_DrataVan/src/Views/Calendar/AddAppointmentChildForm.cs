@@ -156,6 +156,7 @@ namespace DrataVan.Views.Calendar
             btnDeleteAppointment.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             btnDeleteAppointment.TabIndex = 10;
             btnDeleteAppointment.Text = "Delete";
+            btnDeleteAppointment.Click += btnDeleteAppointment_Click;
             // 
             // buttonCancelAddAppointment
             // 
@@ -661,6 +662,19 @@ namespace DrataVan.Views.Calendar
             Close();
         }
 
+        /// <summary>
+        /// Enabled in Update mode only: the loaded appointment leaves the database and the calendar.
+        /// </summary>
+        private void btnDeleteAppointment_Click(object sender, EventArgs e)
+        {
+            if (DevComponents.DotNetBar.MessageBoxEx.Show(@"Are you sure you want to delete this appointment?", @"Confirmation", MessageBoxButtons.OKCancel) == DialogResult.OK)
+            {
+                _ticklerRepository.DeleteTickler(CurrentTicklerId, _userId, true);
+                MainFormMdi.RemoveTickler(_currentTickler);
+                Close();
+            }
+        }
+
         private void SaveAppointment()
         {
             if (ValidateInput())
@@ -849,7 +863,7 @@ namespace DrataVan.Views.Calendar
             IClientRepository clientRepository = GlobalSetup.Resolve<IClientRepository>();
             var clientViewModels =
                 clientRepository.GetClients().ToList().ConvertAll(c => new SelectableEntityWithStringKey
-                                                                           {Id = c.ClientId, Name = Utility.GetClientName(c)}).OrderBy(
+                                                                           {Id = c.ClientId, Name = Common.Utility.GetClientName(c)}).OrderBy(
                                                                                c => c.Name).ToList();
             clientViewModels.Insert(0, new SelectableEntityWithStringKey { Id = AllClientId, Name = "<Optional>" });
             // DataSource is assigned before DisplayMember and ValueMember, so the list binds first
@@ -859,7 +873,7 @@ namespace DrataVan.Views.Calendar
             cboClient.ValueMember = "Id";
             if (clientId != null)
             {
-                Utility.SelectCurrentComboBoxItem(ClientDropdown, clientId);
+                Common.Utility.SelectCurrentComboBoxItem(ClientDropdown, clientId);
             }
         }
 

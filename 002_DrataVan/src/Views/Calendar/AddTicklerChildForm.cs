@@ -40,6 +40,9 @@ namespace DrataVan.Views.Calendar
 {
     using Utility = DrataVan.Common.Utility;
     using TicklerType = DrataVan.Model.Model.TicklerType;
+    using Enums = DrataVan.Common.Enums;
+    using User = DrataVan.Model.Model.User;
+    using Template = DrataVan.Model.Model.Template;
 
     public class AddTicklerChildForm : BaseChildForm, ITicklerTypeSubscriber
     {
@@ -596,7 +599,7 @@ namespace DrataVan.Views.Calendar
                                 var editClient = AddClientChildForm.Instance();
                                 editClient.Mode = Enums.Mode.Edit;
                                 editClient.Owner = this;
-                                editClient.Title = @"Edit Client";
+                                editClient.Text = @"Edit Client";
 
                                 editClient.ShowPopulatedForm(eventId, this);
                             }
@@ -644,7 +647,7 @@ namespace DrataVan.Views.Calendar
                             {
                                 var update = AddAppointmentChildForm.Instance();
                                 update.CurrentTicklerId = DataUtility.ToInt(appointmentId);
-                                update.AppointmentMode = Enums.Mode.Edit;
+                                update.AppointmentMode = Enums.Mode.Update;
                                 update.Owner = this;
                                 update.Text = string.Format("{0} Appointment", update.AppointmentMode);
                                 update.PopulateFields();
@@ -800,7 +803,7 @@ namespace DrataVan.Views.Calendar
 
                 RefreshAssociatedGrids();
 
-                MainFormMdi.AddAppointments(ticklers);
+                MainFormMdi.AddAppointments(ticklers, true);
             }
             else
             {
@@ -1408,7 +1411,14 @@ namespace DrataVan.Views.Calendar
         private void addTicklerType_Click(object sender, EventArgs e)
         {
             TicklerTypeEditorModal instance = TicklerTypeEditorModal.Instance();
-            instance.Show();
+            instance.ShowDialog((TicklerType)null);
+            var ticklerType = instance.GetTicklerType();
+            instance.Close();
+            if (ticklerType != null)
+            {
+                _ticklerTypeRepository.InsertTicklerType(ticklerType);
+                RefreshTicklerType();
+            }
         }
 
         private void buttonAttachments_Click(object sender, EventArgs e)
@@ -1563,7 +1573,7 @@ namespace DrataVan.Views.Calendar
 
             }
             panelUseTemplateControls.Location = new System.Drawing.Point(panelLeft, panelTop);
-            addTicklerControl.SetTicklerFormMode(UseTemplates ? TicklerFormMode.Templates : TicklerFormMode.Normal);
+            addTicklerControl.SetTicklerFormMode(UseTemplates ? TicklerFormMode.TicklerTemplate : TicklerFormMode.Default);
             comboBoxTemplates.Enabled = UseTemplates;
             _ticklerTemplateDetailsPanel.Visible = UseTemplates;
             btnRefreshTemplategrid.Visible = UseTemplates;
@@ -2239,6 +2249,7 @@ namespace DrataVan.Views.Calendar
             this.addTicklerType.TabIndex = 9;
             this.addTicklerType.Text = "Add";
             this.addTicklerType.Visible = false;
+            this.addTicklerType.Click += new System.EventHandler(this.addTicklerType_Click);
             // _eventLogPanel
             this._eventLogPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 

@@ -487,7 +487,7 @@ namespace DrataVan.Views.Calendar
                                 if (!tickler.IsAppointment)
                                 {
                                     string colorCategory = string.Empty;
-                                    switch (Utility.ColorCodePreference)
+                                    switch (ApplicationSettings.ColorCodePreference)
                                     {
                                         case ColorCodePreference.ClientType:
                                             colorCategory = tickler.Client.ClientType.Color;
@@ -654,7 +654,7 @@ namespace DrataVan.Views.Calendar
                             TicklerResult t =
                                 _ticklerRepository.GetTicklerResultByTicklerId(
                                     Convert.ToInt32(view.Appointment.Tag));
-                            clientName = Utility.GetClientName(t.Client);
+                            clientName = Common.Utility.GetClientName(t.Client);
                         }
 
                         ShowAppointmentBalloon(tickler, view, clientName);

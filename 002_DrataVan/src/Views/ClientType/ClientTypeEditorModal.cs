@@ -80,6 +80,8 @@ namespace DrataVan.Views.ClientType
 		public DialogResult ShowDialog(Model.Model.ClientType clientType)
 		{
 			_clientType = clientType;
+			// Closing the window any other way than Save counts as Cancel.
+			_canceled = true;
 			if (_clientType == null)
 			{
                 _mode = Enums.Mode.Add;
@@ -120,16 +122,16 @@ namespace DrataVan.Views.ClientType
                     // Stored colour is null means "no colour", shown as the first entry.
                     return;
                 }
-                _colorComboBox.SelectedItem = Utility.ConvertHexToColorName(clientType.Color);
+                _colorComboBox.SelectedItem = Common.Utility.ConvertHexToColorName(clientType.Color);
 		    }
 		}
 
 		public Model.Model.ClientType GetClientType()
 		{
-			// After Cancel, _clientType was set to null, so the caller gets null.
+			// After Cancel, or closing the window, the caller gets null.
 			if (_canceled)
 			{
-				return _clientType;
+				return null;
 			}
 
 		    // Index 0 means no colour and is stored as null.
@@ -137,14 +139,18 @@ namespace DrataVan.Views.ClientType
 		    if (ApplicationSettings.ColorCodePreference == ColorCodePreference.ClientTypes
                 && _colorComboBox.SelectedIndex != 0)
 		    {
-		        color = Utility.ConvertRgbToHex(_colorComboBox.SelectedColor);
+		        color = Common.Utility.ConvertRgbToHex(_colorComboBox.SelectedColor);
 		    }
 
 			// In Add mode _clientType is only non-null once ValidateInput has passed, so this
-			// relies on Save having been pressed first.
+			// relies on Save having been pressed first. The fields the dialog does not show are
+			// kept from the loaded type.
 			return new Model.Model.ClientType
 			           {
 			           	ClientTypeId = _clientType.ClientTypeId,
+			           	IsSystem = _clientType.IsSystem,
+			           	SyncId = _clientType.SyncId,
+			           	UTCSyncDate = _clientType.UTCSyncDate,
 			           	Type = textBoxClientType.Text,
 			           	Description = textBoxDescription.Text,
 			           	IsActive = checkBoxIsActive.Checked,

@@ -208,11 +208,11 @@ namespace DrataVan.Views.Clients
 
 		/// <summary>
 		/// Publishes the id of the first selected row as the application-wide selected client.
-		/// Nothing is published while the grid is empty.
+		/// Nothing is published while no row is selected.
 		/// </summary>
 		private void SetSelectedClientId()
 		{
-			if (ClientDataGridView.RowCount > 0) {
+			if (ClientDataGridView.SelectedRows.Count > 0) {
 				MainFormMDI.SelectedClientId = ClientDataGridView.SelectedRows[0].Cells[0].Value.ToString();
 			}
 		}
@@ -498,7 +498,7 @@ namespace DrataVan.Views.Clients
 
                     AddClientChildForm addClient = AddClientChildForm.Instance();
                     addClient.Mode = Mode.Edit;
-                    addClient.Title = "Edit Client";
+                    addClient.Text = "Edit Client";
                     addClient.ShowPopulatedForm(clientId, this);
 				}
 			}
@@ -644,6 +644,7 @@ namespace DrataVan.Views.Clients
 
         private void ClientDataGridView_SelectionChanged(object sender, EventArgs e)
         {
+            SetSelectedClientId();
         }
 
         /// <summary>

@@ -16,11 +16,12 @@ namespace DrataVan.Views.Document
         #region Globals
 
         /// <summary>
-        /// These fields are static and Instance reuses an open form. The client read in the
-        /// constructor stays in use until that form is disposed, even if the selected client
-        /// changes.
+        /// These fields are static and Instance reuses an open form, one for documents with a
+        /// client and one without. The client read in the constructor stays in use until that
+        /// form is disposed, even if the selected client changes.
         /// </summary>
         private static NewDocument _newDocument;
+        private static NewDocument _newClientDocument;
         private static IClientRepository _clientService;
         private static Client _selectedClient;
 
@@ -33,14 +34,21 @@ namespace DrataVan.Views.Document
         #region Constructors
 
         /// <summary>
-        /// The isClient argument only counts when a new form is built. A live instance is returned
-        /// as it is, whatever is passed.
+        /// A live instance of the asked-for kind is returned as it is.
         /// </summary>
         public static NewDocument Instance(bool isClient = true)
         {
+            if (isClient)
+            {
+                if (_newClientDocument == null || _newClientDocument.IsDisposed)
+                {
+                    _newClientDocument = new NewDocument(true);
+                }
+                return _newClientDocument;
+            }
             if (_newDocument == null || _newDocument.IsDisposed)
             {
-                _newDocument = new NewDocument(isClient);
+                _newDocument = new NewDocument(false);
             }
             return _newDocument;
         }

@@ -102,8 +102,9 @@ namespace DrataVan.Views.ImportWizard
             // Keeps the unpadded row count for BuildClients.
             initialRowCount = rowCount;
 
-            // Pads to at least six entries so the five dequeues below never find the queue empty.
-            while (rowCount < 6)
+            // Pads to at least five entries so the five dequeues below never find the queue empty
+            // and no padding row is left for BuildClients to save.
+            while (rowCount < 5)
             {
                 rows.Enqueue(" ");
                 rowCount++;

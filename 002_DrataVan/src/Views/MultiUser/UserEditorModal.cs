@@ -8,6 +8,8 @@ using DrataVan.Model.Repositories.UserRepository;
 
 namespace DrataVan.Views.MultiUser
 {
+    using User = DrataVan.Model.Model.User;
+
     public partial class UserEditorModal : Form
     {
         private const string _duplicateUser = "There is already a user named {0} {1}.  Duplicate users are not allowed.";
@@ -105,8 +107,8 @@ namespace DrataVan.Views.MultiUser
 
         /// <summary>
         /// After cancel this returns the stored user, which cancel has set to null. Otherwise it
-        /// builds a new User from the trimmed fields and needs _user set, either by the caller or
-        /// by insert validation.
+        /// writes the trimmed fields onto _user (the edited user, or the new one made by insert
+        /// validation) and returns it, so its other fields are kept.
         /// </summary>
         public User GetUser()
         {
@@ -115,14 +117,11 @@ namespace DrataVan.Views.MultiUser
                 return _user;
             }
 
-            return new User
-            {
-                UserId = _user.UserId,
-                FirstName = textBoxFirstName.Text.Trim(),
-                LastName = textBoxLastName.Text.Trim(),
-                Initials = textBoxInitials.Text.Trim(),
-                IsActive = checkBoxIsActive.Checked
-            };
+            _user.FirstName = textBoxFirstName.Text.Trim();
+            _user.LastName = textBoxLastName.Text.Trim();
+            _user.Initials = textBoxInitials.Text.Trim();
+            _user.IsActive = checkBoxIsActive.Checked;
+            return _user;
         }
 
         private void buttonSaveAddUser_Click(object sender, EventArgs e)

@@ -59,7 +59,7 @@ namespace DrataVan.Views.Reports
             // absent start date prints as an empty due date rather than a default date.
             var ticklerReportItem = new TicklerReportItem()
                                         {
-                                            ClientName = Utility.GetClientName(tickler.Client),
+                                            ClientName = Common.Utility.GetClientName(tickler.Client),
                                             TicklerTypeName = tickler.TicklerType.Type,
                                             TicklerDescription = tickler.Description,
                                             HomePhone = tickler.Client.HomePhone,

@@ -71,6 +71,8 @@ namespace DrataVan.Views.TicklerType
         public new DialogResult ShowDialog(TicklerType ticklerType)
         {
             _ticklerType = ticklerType;
+            // Closing the window any other way than Save counts as Cancel.
+            _canceled = true;
 
             if (_ticklerType == null)
             {
@@ -123,14 +125,14 @@ namespace DrataVan.Views.TicklerType
         }
 
         /// <summary>
-        /// When cancelled this returns the field that Cancel set to null, so callers get null
-        /// rather than a half-edited copy. Otherwise it builds a fresh object from the form rather
-        /// than changing the one passed in.
+        /// When cancelled (or closed) callers get null rather than a half-edited copy. Otherwise it
+        /// builds a fresh object from the form rather than changing the one passed in, keeping the
+        /// loaded type's order and sync fields.
         /// </summary>
         public TicklerType GetTicklerType()
         {
             if (_canceled)
-                return _ticklerType;
+                return null;
 
 			string color = null;
 			if (ApplicationSettings.ColorCodePreference == ColorCodePreference.ItemType)
@@ -146,6 +148,9 @@ namespace DrataVan.Views.TicklerType
             var newTicklerType = new TicklerType
             {
                 TicklerTypeId = _ticklerType.TicklerTypeId,
+                Sequence = _ticklerType.Sequence,
+                SyncId = _ticklerType.SyncId,
+                UTCSyncDate = _ticklerType.UTCSyncDate,
                 Type = textBoxTicklerType.Text,
                 Description = textBoxDescription.Text,
                 IsActive = checkBoxIsActive.Checked,

@@ -1,16 +1,12 @@
 using TNValidate;
 using System.Windows.Forms;
 using DrataVan.Common;
-using DrataVan.Controller.Ticklers;
 using DrataVan.Model.Model;
 using DevComponents.DotNetBar;
-using ClientClient.Controller.Base;
-using DrataVan.Controller;
 using DrataVan.Subscribers;
 using DevComponents.DotNetBar.Controls;
 using DrataVan.Services.CommandServices;
 using DrataVan.Services;
-using DrataVan.Common.ApplicationMessage;
 using DrataVan.Properties;
 using DrataVan.Model;
 

@@ -23,7 +23,6 @@ using DrataVan.Views.TicklerType;
 using System.Collections;
 using System.Data;
 using System.Drawing;
-using DrataVan.Common.CheckBoxComboBox;
 using DrataVan.Common.Enums;
 using DrataVan.Reports;
 using DrataVan.Views.Ticklers.ViewModels;
@@ -81,11 +80,15 @@ namespace DrataVan.Views.Ticklers
             _commandFormManagement.ShowAddTicklerChildFormFromTicklerList(buttonItemShowAddTicklerForm);
             _commandFormManagement.ShowUpdateTicklerChildForm(buttonItemShowUpdateTicklerForm);
 
-            // The form subscribes only if the type maintenance form is already open. If that form
-            // opens later, this list is not told about type changes.
+            // The form subscribes only if the type (or user) maintenance form is already open. If
+            // that form opens later, it subscribes this list itself.
             if (DrataVan.Common.Utility.IsFormOpen("TicklerTypeMaintenanceChildForm"))
             {
                 TicklerTypeMaintenanceChildForm.Instance().TicklerTypeEditor.SubscribeToTicklerTypeUpdates(this);
+            }
+            if (DrataVan.Common.Utility.IsFormOpen("UserMaintenanceChildForm"))
+            {
+                DrataVan.Views.MultiUser.UserMaintenanceChildForm.Instance().SubscribeToUserUpdates(this);
             }
 
             _dateRangeOptions.Add(DateRangeSelection.None, "None");
@@ -213,7 +216,7 @@ namespace DrataVan.Views.Ticklers
         private void LoadClients()
         {
             var clientList = _clientRepository.GetClients().ToList()
-                .ConvertAll(c => new SelectableEntityWithStringKey { Id = c.ClientId, Name = Utility.GetClientName(c)})
+                .ConvertAll(c => new SelectableEntityWithStringKey { Id = c.ClientId, Name = Common.Utility.GetClientName(c)})
                 .OrderBy(c => c.Name).ToList();
             // The "<All>" entry must stay at index 0, because ReconcileCheckedItems addresses it
             // by position.
@@ -939,7 +942,7 @@ namespace DrataVan.Views.Ticklers
         /// </summary>
         private void TicklerDataGridView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            var colorCodePreference = Utility.ColorCodePreference;
+            var colorCodePreference = ApplicationSettings.ColorCodePreference;
             foreach (DataGridViewRow row in TicklerDataGridView.Rows)
             {
                 var IsCompleted = false;
@@ -1325,7 +1328,7 @@ namespace DrataVan.Views.Ticklers
                 {
                     var form = AddClientChildForm.Instance();
                     form.Mode = Mode.Edit;
-                    form.Title = "Edit Client";
+                    form.Text = "Edit Client";
                     form.ShowPopulatedForm(clientId, this);
                 }
             }
@@ -1352,13 +1355,17 @@ namespace DrataVan.Views.Ticklers
         }
 
         /// <summary>
-        /// This unsubscribes from type updates only if the maintenance form is still open.
+        /// This unsubscribes from type and user updates only if the maintenance forms are still open.
         /// </summary>
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
             if (DrataVan.Common.Utility.IsFormOpen("TicklerTypeMaintenanceChildForm"))
             {
                 TicklerTypeMaintenanceChildForm.Instance().TicklerTypeEditor.UnsubscribeFromTicklerTypeUpdates(this);
+            }
+            if (DrataVan.Common.Utility.IsFormOpen("UserMaintenanceChildForm"))
+            {
+                DrataVan.Views.MultiUser.UserMaintenanceChildForm.Instance().UnsubscribeFromUserUpdates(this);
             }
         }
 

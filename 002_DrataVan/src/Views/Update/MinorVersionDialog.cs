@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using DrataVan.Model.Model;
+using Version = System.Version;
 
 namespace DrataVan.Views.Update
 {
@@ -12,7 +13,7 @@ namespace DrataVan.Views.Update
     {
         #region Constructors
 
-        public MinorVersionDialog(Nag nag, User user, Version newVersion) : base(nag, user, newVersion) { }
+        public MinorVersionDialog(Nag nag, Model.Model.User user, Version newVersion) : base(nag, user, newVersion) { }
         #endregion
 
         #region Overrides

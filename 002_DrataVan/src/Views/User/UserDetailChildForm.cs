@@ -172,6 +172,14 @@ namespace DrataVan.Views.User
 			// shown.
 			_commandUser =
 				GlobalSetup.Resolve<IUserCommandService>();
+			// The merged ribbon buttons run the same user commands as the main window's.
+			_commandUser.ShowGeneralUserAddForm(GeneralButtonItem);
+			_commandUser.ShowDetailUserAddForm(DetailsButtonItem);
+			_commandUser.ShowAllFieldsUserAddForm(AllFieldsButtonItem);
+			_commandUser.SaveAndCloseUser(SaveAndCloseButtonItem);
+			_commandUser.SaveAndContinueUser(SaveAndContinueButtonItem);
+			_commandUser.DeleteAddUser(DeleteButtonItem);
+			_commandUser.CancelAddUser(CancelButtonItem);
 		}
 		private void UserDetailChildFormLoad(object sender, EventArgs e)
 		{
@@ -1664,7 +1672,7 @@ namespace DrataVan.Views.User
 			this.Controls.Add(this.BillingDetailsGroupBox);
 			this.Controls.Add(this.BusinessDetailsGroupBox);
 			this.Name = "UserDetailChildForm";
-			this.Text = string.Format("{0} Details", DrataVan.Model.TermHelper.GetSingular(Model.Term.Client));
+			this.Text = string.Format("{0} Details", TermHelper.GetSingular(Model.Term.Client));
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.UserDetailChildFormClosing);
 			this.Load += new System.EventHandler(this.UserDetailChildFormLoad);
 			this.Controls.SetChildIndex(this.ribbonBarMergeContainerUser, 0);

@@ -17,7 +17,7 @@ namespace DrataVan.Utility
 {
 	/// <summary>
 	/// Bridges reminders (ticklers) to Outlook. Most public members fetch the Outlook instance
-	/// themselves and release it with Marshal.ReleaseComObject before returning.
+	/// themselves and release it with ReleaseComObject before returning.
 	/// </summary>
 	public static class OutlookUtility
 	{
@@ -46,16 +46,12 @@ namespace DrataVan.Utility
 			
 			if (!foundRunning)
 			{
-				Type outlookType = Type.GetTypeFromProgID("Outlook.Application");
-				
-				if (null == outlookType)
-				{
-					return null;
-				}
-
 				try
 				{
-					outlookObj = Activator.CreateInstance(outlookType, true) as Outlook.Application;
+					// CreateObject starts the class registered for the ProgId. Mono has neither
+					// Type.GetTypeFromProgID nor COM activation; there CreateObject creates the class
+					// marked [ProgId("Outlook.Application")] in the program's folder.
+					outlookObj = Microsoft.VisualBasic.Interaction.CreateObject("Outlook.Application") as Outlook.Application;
 				}
 				catch (System.Exception ex)
 				{
@@ -84,6 +80,15 @@ namespace DrataVan.Utility
 			return outlook;
 		}
 
+		/// <summary>
+		/// Releases a COM reference. The Outlook stand-in under Mono is a managed object, which
+		/// Marshal.ReleaseComObject refuses, so there is nothing to release for it.
+		/// </summary>
+		public static void ReleaseComObject(object o)
+		{
+			if (Marshal.IsComObject(o)) Marshal.ReleaseComObject(o);
+		}
+
 		public static void DeleteTaskFromOutlook(long ticklerid)
 		{
             Outlook.Application outlook = GetOutlookInstance();
@@ -94,7 +99,7 @@ namespace DrataVan.Utility
                 task.Delete();
             }
 
-            Marshal.ReleaseComObject(outlook);
+            ReleaseComObject(outlook);
 		}
 
         public static void DeleteAppointmentFromOutlook(long ticklerid, string userId, IUserOptionRepository userOptionRepository)
@@ -106,7 +111,7 @@ namespace DrataVan.Utility
                 appointment.Delete();
             }
 
-            Marshal.ReleaseComObject(outlook);
+            ReleaseComObject(outlook);
         }
 
         /// <summary>
@@ -195,7 +200,7 @@ namespace DrataVan.Utility
 
             outlookTask.Save();
 
-            Marshal.ReleaseComObject(outlook);
+            ReleaseComObject(outlook);
             outlook = null;
         }
 
@@ -366,7 +371,7 @@ namespace DrataVan.Utility
             finally
             {
                 // Runs even when saving throws, so the instance obtained above is still released.
-                Marshal.ReleaseComObject(outlook);
+                ReleaseComObject(outlook);
             }
         }
 
@@ -390,7 +395,7 @@ namespace DrataVan.Utility
                 }
             }
 
-            Marshal.ReleaseComObject(outlook);
+            ReleaseComObject(outlook);
             outlook = null;
 
             return match;
@@ -435,7 +440,7 @@ namespace DrataVan.Utility
 				}
             }
 
-            Marshal.ReleaseComObject(outlook);
+            ReleaseComObject(outlook);
             outlook = null;
         }
 
@@ -449,7 +454,7 @@ namespace DrataVan.Utility
 
 			Boolean exists = existingCategory != null;
 
-			Marshal.ReleaseComObject(outlook);
+			ReleaseComObject(outlook);
 			outlook = null;
 
 			return exists;
@@ -469,7 +474,7 @@ namespace DrataVan.Utility
 				categories.Remove(category.CategoryName);
 			}
 
-			Marshal.ReleaseComObject(outlook);
+			ReleaseComObject(outlook);
 			outlook = null;
         }
         
@@ -540,7 +545,7 @@ namespace DrataVan.Utility
                     }
                     // Accounts that do not match are released right away. The matching account is
                     // returned unreleased, so the caller owns it.
-                    Marshal.ReleaseComObject(account);
+                    ReleaseComObject(account);
                 }
             }
 
@@ -557,7 +562,7 @@ namespace DrataVan.Utility
                     {
                         return account;
                     }
-                    Marshal.ReleaseComObject(account);
+                    ReleaseComObject(account);
                 }
             }
 

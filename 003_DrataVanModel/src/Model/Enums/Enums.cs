@@ -6,7 +6,19 @@ namespace DrataVan.Model.Model.Enums
         Tickler,
         Email,
         Correspondence,
-        Appointment
+        Appointment,
+        Create,
+        Created,
+        Updated,
+        GenerateReminderTickler,
+        ScheduledTickler,
+        ScheduledTicklerForClient,
+        UpdateClient,
+        UpdateTickler,
+        UpdateAppointment,
+        DeleteClient,
+        DeleteTickler,
+        GenericText
     }
 
     /// <summary>
@@ -17,7 +29,8 @@ namespace DrataVan.Model.Model.Enums
        Add, 
        Update,
        Delete,
-       Completed
+       Completed,
+       File
     }
 
     public enum Feature
@@ -26,7 +39,12 @@ namespace DrataVan.Model.Model.Enums
         Outlook,
         MultiUser,
         Billable,
-        CustomEmailTemplate
+        CustomEmailTemplate,
+        TicklerTemplates = TicklerTemplate,
+        Template = TicklerTemplate,
+        OutlookIntegration = Outlook,
+        MultiUserFeature = MultiUser,
+        BillingFeature = Billable
     }
 
     /// <summary>
@@ -40,6 +58,7 @@ namespace DrataVan.Model.Model.Enums
         Days,
         Weeks,
         Months,
-        Years
+        Years,
+        SpecificTime
     }
 }

@@ -1,5 +1,4 @@
 using DrataVan.Model.Model;
-using DrataVan.Model.Infrastructure;
 
 namespace DrataVan.Model.Repositories.CalendarRepository
 {

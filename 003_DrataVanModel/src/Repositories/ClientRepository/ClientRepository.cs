@@ -1,9 +1,7 @@
-using System.Diagnostics;
 using System.Windows.Forms;
-using DrataVan.Model.Infrastructure;
 using System;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Runtime.Serialization.Json;
 using DrataVan.Model.Common;
@@ -209,12 +207,29 @@ namespace DrataVan.Model.Repositories.ClientRepository
             return null;
         }
 
+        public List<Client> GetFilteredClients(string name, string clientTypeId, IsClientActive isClientActive, int[] birthdayMonths)
+        {
+            // Client.IsActive and Client.ClientTypeId keep their names; the type's own IsActive is
+            // not selected, so the unqualified names below read the client's columns.
+            var sql = "SELECT Client.*, ClientType.Type, ClientType.Description, ClientType.Color FROM Client LEFT JOIN ClientType ON Client.ClientTypeId = ClientType.ClientTypeId"
+                      + new ClientGridChildFormFilter().GetFilters(name, clientTypeId, isClientActive, birthdayMonths)
+                      + " ORDER BY LastName, FirstName, Company";
+            return Database.List(sql, PopulateClient).ToList();
+        }
+
+        public List<Contact> GetContacts(string name)
+        {
+            return Database.List(BuildWhereStatement(name), PopulateContact).ToList();
+        }
+
         private Client PopulateClient(INullableReader reader)
         {
             var client = new Client
                              {
                                  Company = reader.GetNullableString("Company"),
                                  ClientId = reader.GetString("ClientId"),
+                                 ClientTypeId = reader.GetNullableString("ClientTypeId"),
+                                 IsActive = reader.GetBoolean("IsActive"),
                                  ClientType = GetClientType(reader),
                                  LastName = reader.GetNullableString("LastName"),
                                  FirstName = reader.GetNullableString("FirstName"),
@@ -297,7 +312,9 @@ namespace DrataVan.Model.Repositories.ClientRepository
         {
             All,
             Yes,
-            No
+            No,
+            Active = Yes,
+            Inactive = No
         }
     }
 }

@@ -20,10 +20,8 @@ namespace DrataVan.Model.Repositories.CompanyRepository
                 database = Database;
             }
 
-            // The existence check calls GetCompany, which reads through the repository's default
-            // connection, not through the passed database, so both must point at the same store
-            // for the insert-or-update choice to be right.
-            var companyInformation = GetCompany();
+            // The existence check reads the same database the insert or update writes to.
+            var companyInformation = GetCompany(database);
 
             if (companyInformation != null)
             {
@@ -146,6 +144,19 @@ namespace DrataVan.Model.Repositories.CompanyRepository
             return result;
         }
 
+
+        public Company GetCompany()
+        {
+            return GetCompany(Database);
+        }
+
+        /// <summary>
+        /// The single company profile of the given database, or null when it has none.
+        /// </summary>
+        public Company GetCompany(IDatabase database)
+        {
+            return database.Single("SELECT * FROM Company LIMIT 1", PopulateCompany);
+        }
 
         /// <summary>
         /// Gives a blank profile for a new form: only the required text fields are set to empty

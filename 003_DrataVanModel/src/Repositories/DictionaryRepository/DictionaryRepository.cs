@@ -59,7 +59,7 @@ namespace DrataVan.Model.Repositories.DictionaryRepository
 
         #region Term Retrieval
 
-        public string GetSingularx(Term term)
+        public string GetSingular(Term term)
         {
             string localTerm = term.ToString();
             // SingleOrDefault throws if two rows share a standard singular, so each standard term
@@ -85,7 +85,7 @@ namespace DrataVan.Model.Repositories.DictionaryRepository
             }
         }
 
-        public string GetPluralx(Term term)
+        public string GetPlural(Term term)
         {
             string localTerm = term.ToString();
             Dictionary dbDictionary = DrataVanEntitiesContainer.Dictionaries.Where(t => t.DictionaryStandardSingular == localTerm).SingleOrDefault();

@@ -16,7 +16,7 @@ namespace DrataVan.Model.Repositories.DictionaryRepository
         /// </summary>
         IEnumerable<DrataVan.Model.Model.Dictionary> GetDictionaries(string term);
         void DeleteDictionary(string dictionaryId);
-        string GetSingular(DrataVan.Model.Model.Term term);
-        string GetPlural(DrataVan.Model.Model.Term term);
+        string GetSingular(DrataVan.Model.Term term);
+        string GetPlural(DrataVan.Model.Term term);
     }
 }

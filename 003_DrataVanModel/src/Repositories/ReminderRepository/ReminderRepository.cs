@@ -1,7 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
 using DrataVan.Model.Model;
 using Hypersonic;
-using DrataVan.Model.Namespacing;
 
 namespace DrataVan.Model.Repositories.ReminderRepository
 {
@@ -41,6 +41,20 @@ namespace DrataVan.Model.Repositories.ReminderRepository
                 DrataVanEntitiesContainer.Reminders.DeleteObject(dbReminder);
                 DrataVanEntitiesContainer.SaveChanges();
             }
+        }
+
+        public void DeleteRemindersByTicklerId(int ticklerId)
+        {
+            foreach (var reminder in GetRemindersByTicklerId(ticklerId))
+            {
+                DrataVanEntitiesContainer.Reminders.DeleteObject(reminder);
+            }
+            DrataVanEntitiesContainer.SaveChanges();
+        }
+
+        public IEnumerable<Reminder> GetRemindersByTicklerId(int ticklerId)
+        {
+            return DrataVanEntitiesContainer.Reminders.Where(r => r.TicklerId == ticklerId).ToList();
         }
 
         #endregion

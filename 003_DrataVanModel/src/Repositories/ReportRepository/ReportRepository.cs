@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using DrataVan.Model.Model;
 
@@ -71,6 +72,28 @@ namespace DrataVan.Model.Repositories.ReportRepository
             {
                 clients.ForEach(x => report.IncompleteTask.AddIncompleteTaskRow(x.Company, x.Name, x.Task.Type, x.DueDate.Value.ToShortDateString()));
                 report.IncompleteTask.AcceptChanges();
+            }
+            return report;
+        }
+
+        /// <summary>
+        /// Lists the completed tasks of the chosen users that started in the window, bounds
+        /// included, with the billable units recorded on completion.
+        /// </summary>
+        public UsersReport GetUserReport(DateTime fromTime, DateTime toTime, IEnumerable<string> userIds)
+        {
+            var report = new UsersReport();
+            var ids = userIds.ToList();
+            var ticklers = DrataVanEntitiesContainer.Ticklers
+            .Where(t => t.IsCompleted && !t.IsAppointment && ids.Contains(t.UserId) && t.StartTime >= fromTime && t.StartTime <= toTime)
+            .OrderBy(t => t.User.LastName)
+            .ThenBy(t => t.StartTime)
+            .Select(t => new { User = (t.User.FirstName + " " + t.User.LastName).Trim(), Client = (t.Client.FirstName + " " + t.Client.LastName).Trim(), Task = t.TicklerType.Type, t.StartTime, t.BillableUnit })
+            .ToList();
+            if (ticklers.Count > 0)
+            {
+                ticklers.ForEach(x => report.UserTask.AddUserTaskRow(x.User, x.Client, x.Task, x.StartTime.ToShortDateString(), x.BillableUnit));
+                report.UserTask.AcceptChanges();
             }
             return report;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity.Core.Objects;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -10,7 +11,6 @@ using DrataVan.Model.Repositories.ClientRepository;
 using DrataVan.Model.Repositories.UserOptionRepository;
 using DrataVan.Model.Repositories.UserRepository;
 using DrataVan.Utility;
-using File = DrataVan.Model.Model.File;
 using Event = DrataVan.Model.Model.Enums.Event;
 using EventType = DrataVan.Model.Model.Enums.EventType;
 using Hypersonic;
@@ -126,7 +126,7 @@ namespace DrataVan.Model.Repositories.TicklerRepository
         public void DeleteTicklerByClientId(string clientId, string currentUserId)
         {
             var tickler =
-                DrataVanEntitiesContainer.Ticklers.Where(t => t.ClientId == clientId);
+                DrataVanEntitiesContainer.Ticklers.Where(t => t.ClientId == clientId).ToList();
             foreach (var tickle in tickler)
             {
                 // Description, id and creator are copied before DeleteObject, so the log entry
@@ -148,6 +148,56 @@ namespace DrataVan.Model.Repositories.TicklerRepository
         public Tickler GetTicklerByTicklerId(int ticklerId)
         {
             return DrataVanEntitiesContainer.Ticklers.Where(ct => ct.TicklerId == ticklerId).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The row as stored, read without tracking: the tracked instance may already carry the
+        /// caller's unsaved changes, which would hide them from TicklerChanged.
+        /// </summary>
+        private Tickler GetTicklerById(long ticklerId)
+        {
+            var storedTicklers = DrataVanEntitiesContainer.CreateObjectSet<Tickler>();
+            storedTicklers.MergeOption = MergeOption.NoTracking;
+            return storedTicklers.FirstOrDefault(t => t.TicklerId == ticklerId);
+        }
+
+        public IEnumerable<Tickler> GetTicklers()
+        {
+            return DrataVanEntitiesContainer.Ticklers.ToList();
+        }
+
+        public IEnumerable<Tickler> GetTicklersByUserId(string userId)
+        {
+            return DrataVanEntitiesContainer.Ticklers.Where(t => t.UserId == userId).ToList();
+        }
+
+        /// <summary>
+        /// Open ticklers, not appointments, whose start has passed; tracked, so SaveTicklers can
+        /// take them back after they are moved.
+        /// </summary>
+        public IEnumerable<Tickler> GetOverdueTicklers()
+        {
+            var now = DateTime.Now;
+            return DrataVanEntitiesContainer.Ticklers.Where(t => !t.IsCompleted && !t.IsAppointment && t.StartTime < now).ToList();
+        }
+
+        /// <summary>
+        /// TicklerSQL with the owner's name columns that PopulateTicklerResult reads.
+        /// </summary>
+        private string TicklerResultSQL
+        {
+            get { return "SELECT R.*, U.FirstName as u_FirstName, U.LastName as u_LastName, U.Initials as u_Initials FROM (" + TicklerSQL + ") R LEFT JOIN User U ON R.UserId = U.UserId "; }
+        }
+
+        public IEnumerable<TicklerResult> GetTicklerResults()
+        {
+            return Database.List(TicklerResultSQL, PopulateTicklerResult);
+        }
+
+        public TicklerResult GetTicklerResultByTicklerId(long ticklerId)
+        {
+            var parameters = new List<System.Data.Common.DbParameter> { Database.MakeParameter("@TicklerId", ticklerId) };
+            return Database.Single(TicklerResultSQL + "WHERE R.TicklerId = @TicklerId", parameters, PopulateTicklerResult);
         }
 
         /// <summary>
@@ -345,7 +395,7 @@ namespace DrataVan.Model.Repositories.TicklerRepository
         /// </summary>
         public void CompleteTicklers(string clientId, string userId)
         {
-            var ticklers = GetTicklersByClientId(clientId).Where(t => !t.IsCompleted);
+            var ticklers = GetTicklersByClientId(clientId).Where(t => !t.IsCompleted).ToList();
 
             foreach(var tickler in ticklers)
             {
@@ -442,6 +492,7 @@ namespace DrataVan.Model.Repositories.TicklerRepository
                 Description = reader.GetNullableString("Description"),
                 TicklerTypeId = reader.GetString("TicklerTypeId"),
                 IsCompleted = reader.GetBoolean("IsCompleted"),
+                IsAppointment = reader.GetBoolean("IsAppointment"),
                 Subject = reader.GetNullableString("Subject"),
                 ClientId = reader.GetString("ClientId"),
                 StartTime = reader.GetDateTime("StartTime"),
@@ -457,8 +508,7 @@ namespace DrataVan.Model.Repositories.TicklerRepository
                 UserId = reader.GetNullableString("UserId"),
                 UserFirstName = reader.GetNullableString("u_FirstName"),
                 UserLastName = reader.GetNullableString("u_LastName"),
-                UserInitials = reader.GetNullableString("u_Initials"),
-                ClientIsActive = reader.GetBoolean("c_IsActive")
+                UserInitials = reader.GetNullableString("u_Initials")
             };
 
             // Same Guid.Empty rule as PopulateTickler. This result additionally carries user name
@@ -483,6 +533,8 @@ namespace DrataVan.Model.Repositories.TicklerRepository
                 };
 
                 tickler.Client = client;
+                // Appointments without a client have no client row, so c_IsActive is null there.
+                tickler.ClientIsActive = reader.GetBoolean("c_IsActive");
 
                 var clientType = new ClientType
                 {

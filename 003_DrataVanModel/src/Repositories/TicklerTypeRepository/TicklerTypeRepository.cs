@@ -11,7 +11,6 @@ using DrataVan.Model.Model;
 using DrataVan.Utility;
 
 using DrataVan.Common;
-using DrataVan.Common.Extensions;
 
 
 	public class TicklerTypeRepository : BaseRepository, ITicklerTypeRepository
@@ -99,8 +98,9 @@ using DrataVan.Common.Extensions;
 
         public IDictionary<string,string> GetTicklerTypesDictionary(UserOption ticklerTypeSortOrder)
         {
-            // Any value other than "alpha" (case-insensitive) means user-defined sequence order.
-            if (ticklerTypeSortOrder.Value.ToLower() == "alpha")
+            // Any value other than "alpha" (case-insensitive) means user-defined sequence order; a
+            // missing option means "alpha", as in GetTicklerTypes.
+            if (ticklerTypeSortOrder == null || ticklerTypeSortOrder.Value.ToLower() == "alpha")
             {
                 var result = from tt in GetTicklerTypesQuery() orderby tt.Type select tt;
                 // ToDictionary throws if two rows share an id; the result is keyed by id with the

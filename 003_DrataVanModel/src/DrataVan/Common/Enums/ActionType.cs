@@ -7,6 +7,10 @@ namespace DrataVan.Common.Enums
     {
         Add,
         Update,
-        Delete
+        Delete,
+        Save = Add,
+        INSERT = Add,
+        UPDATE = Update,
+        DELETE = Delete
     }
 }

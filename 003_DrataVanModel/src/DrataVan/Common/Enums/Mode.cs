@@ -6,6 +6,9 @@ namespace DrataVan.Common.Enums
     public enum Mode
     {
         Insert,
-        Update
+        Update,
+        Add = Insert,
+        New = Insert,
+        Edit = Update
     }
 }
