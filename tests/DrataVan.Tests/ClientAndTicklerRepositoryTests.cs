@@ -160,8 +160,9 @@ namespace DrataVan.Tests
         [Fact]
         public void TicklerResultsCarryTheOwnerAndKeepAppointmentsWithoutAClient()
         {
-            var users = new UserRepository();
-            users.UpdateUser(new User { UserId = _fixture.UserId, FirstName = "Una", LastName = "Owner", Initials = "UO" });
+            var owner = new UserRepository().GetUserByUserId(_fixture.UserId);
+            owner.Initials = "UO";
+            new UserRepository().UpdateUser(owner);
             var client = SaveClient("Results");
             var repository = new TicklerRepository();
             var tickler = repository.SaveTickler(NewTickler(client, DateTime.Today, "Owned"), _fixture.UserId);

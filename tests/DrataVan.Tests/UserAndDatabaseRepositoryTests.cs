@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using DrataVan.Common;
 using DrataVan.Model;
@@ -23,7 +24,7 @@ using Xunit;
 namespace DrataVan.Tests
 {
     [Collection("Database")]
-    public class UserAndDatabaseRepositoryTests
+    public class UserAndDatabaseRepositoryTests : IDisposable
     {
         private readonly DatabaseFixture _fixture;
         private readonly string _tag = Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -36,20 +37,41 @@ namespace DrataVan.Tests
             UserRepository.ResetCurrentUser();
         }
 
+        /// <summary>
+        /// The user tests run on a database of their own, so the shared one keeps its single user.
+        /// </summary>
+        public void Dispose()
+        {
+            _fixture.UseDatabase(_fixture.DatabasePath);
+            ApplicationSettings.CurrentUserId = _fixture.UserId;
+            UserRepository.ResetCurrentUser();
+            File.Delete(Path.Combine(new ApplicationPaths().UserAppDataPath(), "DrataVan", "user.txt"));
+        }
+
         private string NewDatabase()
         {
             string userId;
             return _fixture.CreateDatabase(out userId);
         }
 
+        private string UseNewDatabase()
+        {
+            string userId;
+            _fixture.UseDatabase(_fixture.CreateDatabase(out userId));
+            ApplicationSettings.CurrentUserId = userId;
+            UserRepository.ResetCurrentUser();
+            return userId;
+        }
+
         [Fact]
         public void CurrentUserFollowsTheCurrentUserIdThenThePointer()
         {
+            var first = UseNewDatabase();
             var other = new UserRepository().SaveUser(new User { UserId = Guid.NewGuid().ToString(), FirstName = "Cal", LastName = _tag });
-            Assert.Equal(_fixture.UserId, UserRepository.CurrentUser.UserId);
+            Assert.Equal(first, UserRepository.CurrentUser.UserId);
 
             ApplicationSettings.CurrentUserId = other.UserId;
-            Assert.Equal(_fixture.UserId, UserRepository.CurrentUser.UserId);
+            Assert.Equal(first, UserRepository.CurrentUser.UserId);
             UserRepository.ResetCurrentUser();
             Assert.Same(other, UserRepository.CurrentUser);
 
@@ -64,6 +86,7 @@ namespace DrataVan.Tests
         [Fact]
         public void UserIsUpdatedFromAFormCopyGivenClientsAndDeletedWithItsLinks()
         {
+            UseNewDatabase();
             var users = new UserRepository();
             var user = users.SaveUser(new User { UserId = Guid.NewGuid().ToString(), FirstName = "Dee", LastName = _tag });
             users.UpdateUser(new User { UserId = user.UserId, FirstName = "Dee", LastName = _tag + "Renamed", IsActive = false });
