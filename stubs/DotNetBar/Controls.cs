@@ -37,7 +37,11 @@ namespace DevComponents.DotNetBar
             get { return _command; }
             set { _command?.Targets.Remove(this); _command = value; _command?.Targets.Add(this); }
         }
-        public bool Checked { get { return _checked; } set { _checked = value; Font = new Font(Font, value ? FontStyle.Bold : FontStyle.Regular); } }
+        public bool Checked
+        {
+            get { return _checked; }
+            set { _checked = value; BackColor = value ? Color.FromArgb(255, 213, 140) : SystemColors.Control; UseVisualStyleBackColor = !value; }
+        }
         public eButtonColor ColorTable { get; set; }
         public eImagePosition ImagePosition
         {

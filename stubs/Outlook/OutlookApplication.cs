@@ -41,7 +41,7 @@ namespace OutlookStandIn
 
     internal class OutlookSession : NameSpace
     {
-        public static readonly string Folder = Environment.GetEnvironmentVariable("OUTLOOK_STANDIN_DIR") ?? Path.Combine(Path.GetTempPath(), "outlook-standin");
+        public static readonly string OutputFolder = Environment.GetEnvironmentVariable("OUTLOOK_STANDIN_DIR") ?? Path.Combine(Path.GetTempPath(), "outlook-standin");
         public readonly OutlookFolder Calendar, Tasks;
         public readonly List<OutlookMail> Sent = new List<OutlookMail>();
         private readonly OutlookFolder _store;
@@ -82,7 +82,7 @@ namespace OutlookStandIn
         /// </summary>
         public void Write()
         {
-            Directory.CreateDirectory(Folder);
+            Directory.CreateDirectory(OutputFolder);
             Write("mail.txt", Sent);
             Write("tasks.txt", Tasks.Saved);
             Write("appointments.txt", Calendar.Saved);
@@ -91,7 +91,7 @@ namespace OutlookStandIn
 
         private static void Write<T>(string file, IEnumerable<T> items)
         {
-            File.WriteAllText(Path.Combine(Folder, file), string.Join(Environment.NewLine, items.Select(i => i.ToString())));
+            File.WriteAllText(Path.Combine(OutputFolder, file), string.Join(Environment.NewLine, items.Select(i => i.ToString())));
         }
     }
 

@@ -75,12 +75,13 @@ namespace PresentationControls
                 var item = new CheckBoxComboBoxItem(this, data)
                 {
                     Text = string.IsNullOrEmpty(DisplayMemberSingleItem) ? Convert.ToString(data) : Convert.ToString(Property(data, DisplayMemberSingleItem).GetValue(data)),
-                    Checked = IsSelected(data), AutoSize = true, ForeColor = CheckBoxProperties.ForeColor
+                    AutoSize = true, ForeColor = CheckBoxProperties.ForeColor
                 };
-                var notify = data as INotifyPropertyChanged;
-                if (notify != null) notify.PropertyChanged += (s, a) => { if (a.PropertyName == ValueMember) item.Checked = IsSelected(s); };
                 CheckBoxItems.Add(item);
                 _list.Controls.Add(item);
+                item.Checked = IsSelected(data);
+                var notify = data as INotifyPropertyChanged;
+                if (notify != null) notify.PropertyChanged += (s, a) => { if (a.PropertyName == ValueMember) item.Checked = IsSelected(s); };
             }
         }
 

@@ -1,4 +1,3 @@
-#!/usr/bin/env python3
 # Stand-in for the licence server and the vendor's web site, reached as the HTTP proxy of a run
 # (http_proxy=http://127.0.0.1:PORT), so the program's own URLs stay as written.
 #   python3 webhost.py PORT VERSION   (PORT 0 picks a free port; the port is printed on the first line)

@@ -465,7 +465,7 @@ namespace DrataVan.Common
             form.ReloadOpenGrids();
         }
 
-        private static Task RefreshOpenGrids(RefreshGrids form)
+        public static Task RefreshOpenGrids(RefreshGrids form)
         {
             // The task is created unstarted, so the caller must call Start. The close continuation
             // runs on the capturing UI context, so this must be built on the UI thread.

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using DrataVan.Common;
@@ -12,7 +11,7 @@ namespace ErrorHandler
 {
     /// <summary>
     /// The application's global exception handler: an exception nobody caught, on the UI thread
-    /// or anywhere in the domain, is written to the trace and shown to the user.
+    /// or anywhere in the domain, is written to the error output and shown to the user.
     /// </summary>
     public static class ExceptionHandler
     {
@@ -50,7 +49,7 @@ namespace ErrorHandler
 
         private static void Handle(Exception exception)
         {
-            Trace.TraceError("Unhandled exception (database {0}): {1}", _connectionString, exception);
+            Console.Error.WriteLine("Unhandled exception (database {0}): {1}", _connectionString, exception);
             if (_showDialog && exception != null)
             {
                 ErrorMessage.ShowDialog(

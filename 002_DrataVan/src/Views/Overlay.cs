@@ -18,7 +18,7 @@ namespace DrataVan.Views
             FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.Manual;
-            BackColor = Color.Black;
+            BackColor = Color.DimGray;
             Opacity = 0.5;
             Bounds = owner.Bounds;
             owner.Move += OwnerBoundsChanged;

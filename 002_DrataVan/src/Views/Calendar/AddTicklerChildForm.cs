@@ -33,7 +33,6 @@ using DrataVan.Controls;
 using DrataVan.Properties;
 using DrataVan.Views.Reports;
 using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
 using ColumnAutoSizeMode = DevComponents.DotNetBar.SuperGrid.ColumnAutoSizeMode;
 
 namespace DrataVan.Views.Calendar

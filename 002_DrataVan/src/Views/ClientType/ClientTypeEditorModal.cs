@@ -160,12 +160,13 @@ namespace DrataVan.Views.ClientType
 
 		private void buttonSaveAddClient_Click(object sender, EventArgs e)
 		{
-			// The dialog is hidden, not closed, so the instance and its entered values survive for
-			// GetClientType.
-			_canceled = false;
+			// The dialog result ends the modal loop and hides the dialog, so the instance and its
+			// entered values survive for GetClientType (a bare Hide leaves the other windows disabled
+			// under Mono).
 			if (ValidateInput())
 			{
-				Hide();
+				_canceled = false;
+				DialogResult = DialogResult.OK;
 			}
 		}
 

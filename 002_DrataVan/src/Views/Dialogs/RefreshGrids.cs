@@ -1,12 +1,12 @@
 using System.Drawing;
-using System.Threading.Tasks;
 using System.Windows.Forms;
+using DrataVan.Services.CommandServices;
 
 namespace DrataVan.Views.Dialogs
 {
     /// <summary>
     /// A small "please wait" window shown while the open tickler, calendar and client grids are
-    /// reloaded; the reload task closes it when done.
+    /// reloaded.
     /// </summary>
     public class RefreshGrids : BaseChildForm
     {
@@ -32,14 +32,18 @@ namespace DrataVan.Views.Dialogs
             Text = "Refresh";
         }
 
+        /// <summary>
+        /// Shows this window, reloads the open grids once it is painted and closes it.
+        /// </summary>
         public void ReloadOpenGrids()
         {
-            var task = Common.Utility.RefreshOpenGrids(this);
             Show();
             Refresh();
-            // The grids belong to the UI thread, so the reload is queued there and runs once this
-            // window has been painted.
-            task.Start(TaskScheduler.FromCurrentSynchronizationContext());
+            var forms = GlobalSetup.Resolve<IFormManagementCommandService>();
+            if (forms.IsFormOpen("TicklerGridChildForm")) forms.TicklerGridChildForm.ReloadData();
+            if (forms.IsFormOpen("CalendarChildForm")) new CalendarCommandService().LoadTicklers();
+            if (forms.IsFormOpen("ClientGridChildForm")) forms.ClientGridChildForm.ResetClientGrid();
+            Close();
         }
     }
 }

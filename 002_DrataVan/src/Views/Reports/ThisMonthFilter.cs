@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.SuperGrid;
 using DrataVan.Model;
-using DevComponents.DotNetBar.SuperGrid.Style;
 
 namespace DrataVan.Views.Reports
 {

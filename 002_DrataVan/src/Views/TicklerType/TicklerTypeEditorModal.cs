@@ -19,7 +19,7 @@ namespace DrataVan.Views.TicklerType
         private readonly ColorComboBox _colorComboBox = new ColorComboBox(false);
         private TicklerType _ticklerType;
         /// <summary>
-        /// Set by Cancel and cleared by Save; GetTicklerType depends on it.
+        /// Set when the dialog opens and by Cancel, cleared by a valid Save; GetTicklerType depends on it.
         /// </summary>
         private bool _canceled;
         private Mode _mode;
@@ -165,14 +165,14 @@ namespace DrataVan.Views.TicklerType
 
         private void buttonSaveAddTickler_Click(object sender, EventArgs e)
         {
-            _canceled = false;
-
             // Validate
             if (ValidateInput())
             {
-                // Hide rather than Close keeps the cached form alive so the caller can still read
-                // GetTicklerType after ShowDialog returns.
-                Hide();
+                // The dialog result hides the modal form rather than closing it, so the caller can
+                // still read GetTicklerType after ShowDialog returns (a bare Hide leaves the other
+                // windows disabled under Mono).
+                _canceled = false;
+                DialogResult = DialogResult.OK;
             }
         }
 
