@@ -225,6 +225,7 @@ namespace DrataVan
 
 		private void SaveAsDatabase(object sender, EventArgs e)
 		{
+			TaskDialog.Close(eTaskDialogResult.Custom1);
 			saveFileDialog.InitialDirectory = Application.UserAppDataPath;
 			saveFileDialog.Title = string.Format("Select {0} Database File", TermHelper.TermDrataVan);
 			saveFileDialog.Filter = string.Format("{0} Files (.tik)|*.tik", TermHelper.TermDrataVan);
@@ -452,7 +453,7 @@ namespace DrataVan
 
 		/// <summary>
 		/// With the default false, IsRestarting is saved through the current repository before the
-		/// restart. Application.Restart closes this instance and starts a new one.
+		/// restart. A new instance is started and this one ends.
 		/// </summary>
 		private void RestartDrataVan(bool doNotSetUserOptions = false)
 		{
@@ -465,7 +466,12 @@ namespace DrataVan
 				};
 				_userOptionRepository.SaveUserOptionValue(userOption, null);
 			}
-			Application.Restart();
+			// Application.Restart under Mono disposes the forms while a dialog's message loop is
+			// still running, and the old copy stays alive; the new copy is started with the same
+			// runtime and arguments and this one ends at once.
+			System.Diagnostics.Process.Start(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName,
+				string.Join(" ", Environment.GetCommandLineArgs().Select(arg => "\"" + arg + "\"")));
+			Environment.Exit(0);
 		}
 
 		private void buttonItem10_Click(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
@@ -82,7 +83,7 @@ namespace DrataVan
                 // blocking.
                 using (Mutex mutex = new Mutex(false, "Global\\" + AppGuid))
                 {
-                    if (!mutex.WaitOne(0, false))
+                    if (!mutex.WaitOne(0, false) || IsAnotherInstanceRunning())
                     {
                         ErrorMessage.ShowDialog(
                             Messages.ApplicationOnlyOneInstanceAllowed,
@@ -110,6 +111,39 @@ namespace DrataVan
 
 
         private const string AppGuid = "356B0D22-264E-44CA-AC09-3EB87126CEC8";
+
+        /// <summary>
+        /// Mono keeps a named mutex inside its own process, so the running copy also leaves its
+        /// process id beside the database pointer; a live process under that id is another copy.
+        /// </summary>
+        private static bool IsAnotherInstanceRunning()
+        {
+            var pidPath = Path.Combine(new ApplicationPaths().UserAppDataPath(), "DrataVan", "instance.pid");
+            int pid;
+            if (File.Exists(pidPath) && int.TryParse(File.ReadAllText(pidPath), out pid) && pid != Process.GetCurrentProcess().Id)
+            {
+                // A copy that is restarting is given up to five seconds to end.
+                for (var wait = 0; IsRunning(pid); wait++)
+                {
+                    if (wait == 50) return true;
+                    Thread.Sleep(100);
+                }
+            }
+            File.WriteAllText(pidPath, Process.GetCurrentProcess().Id.ToString());
+            return false;
+        }
+
+        private static bool IsRunning(int pid)
+        {
+            try
+            {
+                return !Process.GetProcessById(pid).HasExited;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+        }
 
         /// <summary>
         /// Returns true when startup must stop. With more than one user and no current user, the

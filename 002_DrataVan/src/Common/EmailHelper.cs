@@ -494,7 +494,7 @@ namespace DrataVan.Common
                 {
                     // Releases the COM reference to Outlook whether or not the send succeeded or
                     // threw.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(outlook);
+                    OutlookUtility.ReleaseComObject(outlook);
                     outlook = null;
                 }
             }

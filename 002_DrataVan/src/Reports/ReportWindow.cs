@@ -18,8 +18,9 @@ namespace DrataVan.Reports
     {
         private readonly Label labelTitle = new Label { Name = "labelTitle", Dock = DockStyle.Top, Height = 30, Font = new Font(SystemFonts.DefaultFont.FontFamily, 14F, FontStyle.Bold) };
         private readonly Label labelPeriod = new Label { Name = "labelPeriod", Dock = DockStyle.Top, Height = 22 };
-        private readonly DataGridView gridReport = new DataGridView { Name = "gridReport", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
+        private readonly DataGridView gridReport = new DataGridView { Name = "gridReport", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
         private readonly Button buttonPrint = new Button { Name = "buttonPrint", Text = "&Print...", Dock = DockStyle.Right, Width = 90 };
+        private readonly Button buttonClose = new Button { Name = "buttonClose", Text = "&Close", Dock = DockStyle.Right, Width = 90 };
         private readonly PrintDocument _printDocument = new PrintDocument();
         private DataTable _table;
         private int _printRow;
@@ -35,10 +36,12 @@ namespace DrataVan.Reports
             panelTop.Controls.Add(labelPeriod);
             panelTop.Controls.Add(labelTitle);
             panelTop.Controls.Add(buttonPrint);
+            panelTop.Controls.Add(buttonClose);
             Controls.Add(gridReport);
             Controls.Add(panelTop);
             ClientSize = new Size(900, 560);
             StartPosition = FormStartPosition.CenterScreen;
+            CancelButton = buttonClose;
 
             gridReport.DataBindingComplete += (s, e) =>
             {
@@ -49,6 +52,7 @@ namespace DrataVan.Reports
                 }
             };
             buttonPrint.Click += buttonPrint_Click;
+            buttonClose.Click += (s, e) => Close();
             _printDocument.BeginPrint += (s, e) => _printRow = 0;
             _printDocument.PrintPage += PrintPage;
         }

@@ -637,7 +637,7 @@ namespace DrataVan.UserControls
                 _states.Add(String.Empty, String.Empty);
 
                 // Sorting by value puts the empty entry first, so an unset state shows as blank.
-                comboBoxCompanyState.DataSource = new BindingSource(_states.OrderBy(cl => cl.Value), null);
+                comboBoxCompanyState.DataSource = new BindingSource(_states.OrderBy(cl => cl.Value).ToList(), null);
                 comboBoxCompanyState.DisplayMember = "Value";
                 comboBoxCompanyState.ValueMember = "Key";
             }

@@ -13,12 +13,13 @@ namespace DrataVan.Utility
 	public static class CalendarUtility
 	{
 		/// <summary>
-		/// The main window's model, so every appointment added here lands in the same calendar
-		/// that the calendar window shows and RefreshCalendar passes on.
+		/// The model the calendar window shows (the main window's, once the window has loaded its
+		/// ticklers), so every appointment added here lands in that calendar and RefreshCalendar
+		/// passes it on.
 		/// </summary>
 		private static CalendarModel CalendarModel
 		{
-			get { return MainFormMDI.Instance().CalendarModel; }
+			get { return CalendarChildForm.Instance().CalendarViewControl.CalendarModel; }
 		}
 
 		public static void RefreshCalendar()

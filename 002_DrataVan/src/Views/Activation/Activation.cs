@@ -57,8 +57,6 @@ namespace DrataVan.Views.Activation
             this.trialButton.Visible = showTrial && !isValid && isValidTrial;
             this.buyNowButton.Visible = this.activateButton.Visible = !Utility.IsMultiuserVersion;
             this.closeButton.Visible = true;
-            // A button first shown after the window is built can land behind the picture on Mono.
-            this.closeButton.BringToFront();
         }
 
         private string GetActivationText(bool isBasicVersion)

@@ -52,6 +52,8 @@ namespace DrataVan.Views.Company
             // 
             // CompanyChildForm
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(501, 373);
             this.Controls.Add(this.companyEditor);
             this.Name = "CompanyChildForm";

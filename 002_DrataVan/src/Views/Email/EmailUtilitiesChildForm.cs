@@ -151,6 +151,7 @@ namespace DrataVan.Views.Email
             panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             Action<string, Control> addRow = (caption, control) =>
             {
+                panel.RowStyles.Add(new RowStyle(SizeType.Absolute, 26F));
                 panel.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left });
                 control.Dock = DockStyle.Fill;
                 panel.Controls.Add(control);

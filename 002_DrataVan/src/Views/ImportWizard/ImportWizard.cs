@@ -78,7 +78,7 @@ namespace DrataVan.Views.ImportWizard
             {
                 var header = _importData.gridFiller[0, i].Trim();
                 var field = ClientFields.FirstOrDefault(f => string.Equals(f.Value, header, StringComparison.OrdinalIgnoreCase));
-                choices.Cells[i] = new DataGridViewComboBoxCell { DataSource = ClientFields, ValueMember = "Key", DisplayMember = "Value", Value = field.Key };
+                choices.Cells[i] = new DataGridViewComboBoxCell { DataSource = ClientFields.Select(f => f.Value).ToList(), Value = field.Value ?? ClientFields[0].Value };
                 for (var row = 0; row < 5; row++)
                 {
                     gridColumns.Rows[row + 1].Cells[i].Value = _importData.gridFiller[row, i];
@@ -90,7 +90,7 @@ namespace DrataVan.Views.ImportWizard
         private void buttonImport_Click(object sender, EventArgs e)
         {
             gridColumns.EndEdit();
-            var choices = gridColumns.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToInt32(c.Value)).ToArray();
+            var choices = gridColumns.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => ClientFields.First(f => f.Value == (string)c.Value).Key).ToArray();
             if (choices.All(c => c == 0))
             {
                 ErrorMessage.ShowDialog("Choose the client field of at least one column.", "Import Clients", MessageBoxButtons.OK, MessageBoxIcon.Warning, this);

@@ -1571,7 +1571,8 @@ namespace DrataVan.Views.Ticklers
             this.TicklerDataGridView.Size = new System.Drawing.Size(614, 429);
             this.TicklerDataGridView.TabIndex = 3;
             this.TicklerDataGridView.DataSourceChanged += new System.EventHandler(this.TicklerDataGridView_DataSourceChanged);
-            this.TicklerDataGridView.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.TicklerDataGridView_CellContentDoubleClick);
+            // CellDoubleClick: Mono never raises CellContentDoubleClick for text cells.
+            this.TicklerDataGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.TicklerDataGridView_CellContentDoubleClick);
             this.TicklerDataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.TicklerDataGridView_CellFormatting);
             this.TicklerDataGridView.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.TicklerDataGridView_DataBindingComplete);
             this.TicklerDataGridView.SelectionChanged += new System.EventHandler(this.TicklerDataGridView_SelectionChanged);
