@@ -101,7 +101,7 @@ namespace DrataVan
             Show();
             DrataVanNotifyIcon.Visible = false;
 
-            CalendarForm.CalendarViewControl.AppointmentReminder += TicklerReminder;
+            MdiChildActivate += HookTicklerReminder;
 
             _commandFormManagement.ShowSideBySide(null, null);
 
@@ -311,6 +311,18 @@ namespace DrataVan
         public void RefreshCalendar()
         {
             _commandCalendar.RefreshCalendar(_calendarModel);
+        }
+
+        /// <summary>
+        /// Hooks the reminder on each calendar window, also on one opened again after the first
+        /// was closed; unhooking first keeps one subscription per window.
+        /// </summary>
+        private void HookTicklerReminder(object sender, EventArgs e)
+        {
+            var calendar = ActiveMdiChild as CalendarChildForm;
+            if (calendar == null) return;
+            calendar.CalendarViewControl.AppointmentReminder -= TicklerReminder;
+            calendar.CalendarViewControl.AppointmentReminder += TicklerReminder;
         }
 
         /// <summary>

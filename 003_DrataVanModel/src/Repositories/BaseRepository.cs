@@ -13,14 +13,15 @@ using Hypersonic.SqLite;
 namespace DrataVan.Model.Repositories
 {
     /// <summary>
-    /// Base of every repository: one shared object context for the database the pointer file
-    /// names, made on first use (repositories are created before the first database exists), and
-    /// plain SQL handles on that file or any other.
+    /// Base of every repository: one object context per thread for the database the pointer file
+    /// names, made on first use (repositories are created before the first database exists), so
+    /// the background notification worker does not share the window's context; and plain SQL
+    /// handles on that file or any other.
     /// </summary>
     public class BaseRepository
     {
-        private static DrataVanEntities _drataVanEntitiesContainer;
-        private static string _containerDatabasePath;
+        [System.ThreadStatic] private static DrataVanEntities _drataVanEntitiesContainer;
+        [System.ThreadStatic] private static string _containerDatabasePath;
 
         static BaseRepository()
         {
@@ -28,7 +29,7 @@ namespace DrataVan.Model.Repositories
         }
 
         /// <summary>
-        /// The shared context; a new one is made only when the pointer names another file.
+        /// This thread's context; a new one is made only when the pointer names another file.
         /// </summary>
         protected static DrataVanEntities DrataVanEntitiesContainer
         {

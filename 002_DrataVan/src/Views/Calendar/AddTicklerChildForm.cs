@@ -577,9 +577,11 @@ namespace DrataVan.Views.Calendar
             {
                 var eventLog = _eventLogRepository.GetEventLogById(eventLogId);
 
-                if(eventLog != null && Enum.IsDefined(typeof(Event), eventLog.Event))
+                // A log row keeps the action and the record apart ("Update", "Client"); joined they
+                // name the event to open ("UpdateClient").
+                if(eventLog != null && Enum.IsDefined(typeof(Event), eventLog.EventType + eventLog.Event))
                 {
-                    var everEvent = (Event)Enum.Parse(typeof(Event), eventLog.Event, true);
+                    var everEvent = (Event)Enum.Parse(typeof(Event), eventLog.EventType + eventLog.Event, true);
 
                     switch(everEvent)
                     {

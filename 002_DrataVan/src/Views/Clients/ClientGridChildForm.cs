@@ -85,6 +85,8 @@ namespace DrataVan.Views.Clients
 
 			CreateColumns(ClientDataGridView);
 			InitializeCheckboxColumn();
+			// A ticked "Select" box counts at once, before the row is left, so the bulk actions see it.
+			ClientDataGridView.CurrentCellDirtyStateChanged += (o, s) => ClientDataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit);
 
 			// The command service attaches its own handler to the add button. The matching removal
 			// is in ClientGridChildFormDisposed.

@@ -71,6 +71,7 @@ namespace DrataVan.Views.ImportWizard
             for (var i = 0; i < _importData.columnCount; i++)
             {
                 gridColumns.Columns.Add("Column" + i, "Column " + (i + 1));
+                gridColumns.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
             gridColumns.Rows.Add(6);
             var choices = gridColumns.Rows[0];
@@ -90,7 +91,7 @@ namespace DrataVan.Views.ImportWizard
         private void buttonImport_Click(object sender, EventArgs e)
         {
             gridColumns.EndEdit();
-            var choices = gridColumns.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => ClientFields.First(f => f.Value == (string)c.Value).Key).ToArray();
+            var choices = gridColumns.Rows[0].Cells.OfType<DataGridViewComboBoxCell>().Select(c => ClientFields.First(f => f.Value == (string)c.Value).Key).ToArray();
             if (choices.All(c => c == 0))
             {
                 ErrorMessage.ShowDialog("Choose the client field of at least one column.", "Import Clients", MessageBoxButtons.OK, MessageBoxIcon.Warning, this);

@@ -17,9 +17,9 @@ namespace DrataVan.Views.Reports
         private readonly Action<IEnumerable<IFilter>, IEnumerable<string>> _apply;
         private readonly RadioButton radioThisMonth = new RadioButton { Name = "radioThisMonth", Text = "This Month", Checked = true, Location = new Point(12, 12), AutoSize = true };
         private readonly RadioButton radioCustom = new RadioButton { Name = "radioCustom", Text = "Custom:", Location = new Point(12, 38), AutoSize = true };
-        private readonly DateTimePicker dateFrom = new DateTimePicker { Name = "dateFrom", Format = DateTimePickerFormat.Short, Location = new Point(90, 36), Width = 110, Enabled = false };
-        private readonly DateTimePicker dateTo = new DateTimePicker { Name = "dateTo", Format = DateTimePickerFormat.Short, Location = new Point(210, 36), Width = 110, Enabled = false };
-        private readonly CheckedListBox listUsers = new CheckedListBox { Name = "listUsers", Location = new Point(12, 70), Size = new Size(308, 120), CheckOnClick = true, DisplayMember = "Value", ValueMember = "Key" };
+        private readonly DateTimePicker dateFrom = new DateTimePicker { Name = "dateFrom", Format = DateTimePickerFormat.Short, Location = new Point(110, 36), Width = 110, Enabled = false };
+        private readonly DateTimePicker dateTo = new DateTimePicker { Name = "dateTo", Format = DateTimePickerFormat.Short, Location = new Point(230, 36), Width = 110, Enabled = false };
+        private readonly CheckedListBox listUsers = new CheckedListBox { Name = "listUsers", Location = new Point(12, 70), Size = new Size(328, 120), CheckOnClick = true, DisplayMember = "Value", ValueMember = "Key" };
         private readonly Button buttonOk = new Button { Name = "buttonOk", Text = "OK", Size = new Size(75, 23) };
         private readonly Button buttonCancel = new Button { Name = "buttonCancel", Text = "Cancel", Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
 
@@ -46,9 +46,9 @@ namespace DrataVan.Views.Reports
                 }
                 bottom = listUsers.Bottom + 10;
             }
-            buttonOk.Location = new Point(164, bottom);
-            buttonCancel.Location = new Point(245, bottom);
-            ClientSize = new Size(332, bottom + 35);
+            buttonOk.Location = new Point(184, bottom);
+            buttonCancel.Location = new Point(265, bottom);
+            ClientSize = new Size(352, bottom + 35);
             Controls.AddRange(new Control[] { radioThisMonth, radioCustom, dateFrom, dateTo, listUsers, buttonOk, buttonCancel });
 
             radioCustom.CheckedChanged += (s, e) => dateFrom.Enabled = dateTo.Enabled = radioCustom.Checked;

@@ -161,7 +161,6 @@ namespace DrataVan.Views.Template
             this.gridDetails.PrimaryGrid.AllowRowInsert = true;
             this.gridDetails.PrimaryGrid.AutoGenerateColumns = false;
             this.gridDetails.PrimaryGrid.MultiSelect = false;
-            this.gridDetails.PrimaryGrid.ShowInsertRow = true;
             ticklerTypeColumn.EditorType = typeof(TicklerTypeGridComboBoxEditControl);
             ticklerTypeColumn.EditorParams = new object[] { null };
             ticklerTypeColumn.HeaderText = "Tickler Type";
@@ -181,6 +180,7 @@ namespace DrataVan.Views.Template
             this.gridDetails.PrimaryGrid.Columns.Add(delayColumn);
             this.gridDetails.PrimaryGrid.Columns.Add(unitColumn);
             this.gridDetails.PrimaryGrid.Columns.Add(descriptionColumn);
+            this.gridDetails.PrimaryGrid.ShowInsertRow = true;
             // buttonSave, buttonCancel
             buttonSave.Anchor = buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             buttonSave.Location = new Point(374, 298);
