@@ -222,7 +222,7 @@ namespace DrataVan
             _commandFormManagement.CommandShowGeneralClientAddForm.Checked = (_commandFormManagement.IsFormOpen("AddClientChildForm")) ? _commandFormManagement.AddClientChildForm == _mainFormMDI.ActiveMdiChild : false;
             _commandFormManagement.CommandShowNewEmailForm.Checked = (_commandFormManagement.IsFormOpen("NewEmail")) ? _commandFormManagement.NewEmailForm == _mainFormMDI.ActiveMdiChild : false;
             _commandFormManagement.CommandShowTemplateManager.Checked = (_commandFormManagement.IsFormOpen("TemplateManagerChildForm")) ? _commandFormManagement.TemplateManagerChildForm == _mainFormMDI.ActiveMdiChild : false;
-            _commandFormManagement.CommandShowUserManager.Checked = (_commandFormManagement.IsFormOpen("UserMaintenanceChildForm")) ? _commandFormManagement.UserEditorModal == _mainFormMDI.ActiveMdiChild : false;
+            _commandFormManagement.CommandShowUserManager.Checked = (_commandFormManagement.IsFormOpen("UserMaintenanceChildForm")) ? _commandFormManagement.UserMaintenanceChildForm == _mainFormMDI.ActiveMdiChild : false;
         }
         public void RefreshCompany()
         {
@@ -396,6 +396,7 @@ Database Path: {2}",
 
                     DrataVan.Model.Repositories.ReportRepository.ReportRepository reportReposotory
                         = new Model.Repositories.ReportRepository.ReportRepository();
+                    SetReportingPeriod(range.From, range.To);
                     var r = reportReposotory.GetCurrentTasks(range.From, range.To);
                     report.Set(r, "DrataVan.Reports.CurrentTasks.frx");
                     report.Show();

@@ -161,8 +161,7 @@ namespace DrataVan
 
                 if (userCount > 1)
                 {
-                    // Drops the user already set as current, compared without regard to case.
-                    var users = repository.GetActiveUsers().Where(u => !string.Equals(u.UserId, ApplicationSettings.CurrentUserId, StringComparison.InvariantCultureIgnoreCase)).ToList();
+                    var users = repository.GetActiveUsers().ToList();
                     var form = SelectUserChildForm.Instance();
                     form.LoadUserMaintenanceGrid(users);
                     var result = form.ShowDialog();
@@ -173,6 +172,7 @@ namespace DrataVan
                         if (!string.IsNullOrEmpty(selectedUserId))
                         {
                             ApplicationSettings.CurrentUserId = form.SelectedUserId;
+                            new ApplicationPaths().CreateCurrentUserPointer(selectedUserId);
                         }
                     }
                     else

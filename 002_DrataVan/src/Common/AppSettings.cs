@@ -489,7 +489,7 @@ namespace DrataVan.Common
                 ApplicationSettings.UseOutlook = option.ToLower() == "true";
                 if (outlookAccount != null)
                 {
-                    ApplicationSettings.OutlookAccount = outlookAccount.ToString();
+                    ApplicationSettings.OutlookAccount = outlookAccount.Value;
                 }
             }
 

@@ -426,6 +426,7 @@ namespace DrataVan.Common
             {
                 var license = new License();
                 return license.IsLicenseValid(Licensing.LicenseType.Pro).IsValid ||
+                       license.IsLicenseValid(Licensing.LicenseType.BasicToPro).IsValid ||
                        license.IsLicenseValid(Licensing.LicenseType.Multiuser).IsValid ||
                        license.IsLicenseValid(Licensing.LicenseType.BasicToMultiuser).IsValid ||
                        license.IsLicenseValid(Licensing.LicenseType.ProToMultiuser).IsValid;

@@ -404,6 +404,7 @@ namespace DrataVan.Services.CommandServices
 
         private void ShowGeneralUserUpdateForm(object sender, EventArgs e)
         {
+            MainFormMDI.AddEditMode = "edit";
             OpenForm(AddUserChildForm);
             MainFormMDI.UpdateSelectionCommandsState();
         }

@@ -80,6 +80,7 @@ namespace DrataVan.Services.CommandServices
         DrataVan.Views.ClientType.ClientTypeEditorModal ClientTypeEditorModal { get; }
         TicklerTypeEditorModal TicklerTypeEditorModal { get; }
         UserEditorModal UserEditorModal { get; }
+        UserMaintenanceChildForm UserMaintenanceChildForm { get; }
         EmailUtilitiesChildForm EmailUtilitiesChildForm { get; }
         TemplateManagerChildForm TemplateManagerChildForm { get; }
 

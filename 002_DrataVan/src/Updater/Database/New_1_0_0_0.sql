@@ -478,7 +478,7 @@ INSERT INTO Dictionary (DictionaryId, DictionaryStandardSingular, DictionaryStan
     ('6a0c3f0e-2f8b-4d35-9c1e-5b7e0f3a9d06', 'Name', 'Names');
 
 INSERT INTO ClientType (ClientTypeId, Type, Description, IsActive, IsSystem, Color) VALUES
-    ('0f4b6c1e-8d2a-4e57-a3b9-7c5d1e2f6a80', 'Uncategorized', 'Uncategorized Client Type', 1, 1, '#ACD8E6');
+    ('ld378ec7-7a0b-41e6-a97c-454586456eaa', 'Uncategorized', 'Uncategorized Client Type', 1, 1, '#ACD8E6');
 
 INSERT INTO TicklerType (TicklerTypeId, Type, Description, IsActive, IsSystem, Sequence, Color) VALUES
     ('3c9e2b7a-5f14-4d8e-b6a2-1e0f9c8d7b01', 'Birthday', 'Birthday reminder', 1, 1, 1, '#FFD700'),

@@ -1454,6 +1454,7 @@ namespace DrataVan.Views.Calendar
         {
             if (TicklerMode == Enums.Mode.Edit)
             {
+                e.Attachment.ParentId = _currentTickler.TicklerId.ToString();
                 PersistAttachmentChange(e);
             }
             else
