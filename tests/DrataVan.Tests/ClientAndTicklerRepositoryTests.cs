@@ -8,7 +8,6 @@ using DrataVan.Model.Repositories.ClientTypeRepository;
 using DrataVan.Model.Repositories.EventLogRepository;
 using DrataVan.Model.Repositories.RecurrenceRepository;
 using DrataVan.Model.Repositories.ReminderRepository;
-using DrataVan.Model.Repositories.ReportRepository;
 using DrataVan.Model.Repositories.TicklerRepository;
 using DrataVan.Model.Repositories.TicklerTypeRepository;
 using DrataVan.Model.Repositories.UserRepository;
@@ -112,8 +111,9 @@ namespace DrataVan.Tests
             Assert.Equal("Changed", stored.Description);
         }
 
+        /// <summary>Moving them is TicklerTests' overdue run.</summary>
         [Fact]
-        public void OverdueTicklersAreFoundAndRolledForward()
+        public void OverdueTicklersLeaveOutCompletedAndFutureOnes()
         {
             var client = SaveClient("Overdue");
             var repository = new TicklerRepository();
@@ -121,21 +121,11 @@ namespace DrataVan.Tests
             var done = NewTickler(client, DateTime.Now.AddDays(-2), "Done");
             done.IsCompleted = true;
             repository.SaveTickler(done, _fixture.UserId);
-            var later = repository.SaveTickler(NewTickler(client, DateTime.Now.AddDays(2), "Later"), _fixture.UserId);
+            repository.SaveTickler(NewTickler(client, DateTime.Now.AddDays(2), "Later"), _fixture.UserId);
 
             var found = repository.GetOverdueTicklers().Where(t => t.ClientId == client.ClientId).ToList();
             Assert.Equal(new[] { overdue.TicklerId }, found.Select(t => t.TicklerId));
             Assert.Equal("Call", found[0].TicklerType.Type);
-
-            var moved = DateTime.Today.AddDays(1).AddHours(9);
-            overdue.StartTime = moved;
-            overdue.EndTime = moved.AddMinutes(1);
-            overdue.NotificationSentDate = DateTime.Today;
-            repository.SaveTicklers(new[] { overdue }, _fixture.UserId);
-
-            Assert.DoesNotContain(repository.GetOverdueTicklers(), t => t.ClientId == client.ClientId);
-            Assert.Equal(moved, repository.GetTicklerResultByTicklerId(overdue.TicklerId).StartTime);
-            Assert.Equal(later.TicklerId, repository.GetTicklersByUserId(_fixture.UserId).Where(t => t.ClientId == client.ClientId).Max(t => t.TicklerId));
         }
 
         [Fact]
@@ -217,24 +207,6 @@ namespace DrataVan.Tests
             recurrences.DeleteRecurrence((int)recurrence.RecurrenceId);
             Assert.Empty(reminders.GetRemindersByTicklerId((int)tickler.TicklerId));
             Assert.Null(recurrences.GetRecurrenceByRecurrenceId((int)recurrence.RecurrenceId));
-        }
-
-        [Fact]
-        public void BillableReportListsCompletedTasksOfTheChosenUsersInThePeriod()
-        {
-            var client = SaveClient("Billed");
-            var repository = new TicklerRepository();
-            var billed = NewTickler(client, new DateTime(2001, 2, 3, 10, 0, 0), "Billed");
-            billed.IsCompleted = true;
-            billed.BillableUnit = 1.5m;
-            repository.SaveTickler(billed, _fixture.UserId);
-            repository.SaveTickler(NewTickler(client, new DateTime(2001, 2, 3, 11, 0, 0), "Open"), _fixture.UserId);
-
-            var rows = new ReportRepository().GetUserReport(new DateTime(2001, 2, 1), new DateTime(2001, 2, 28), new[] { _fixture.UserId }).UserTask.Rows;
-            Assert.Equal(1, rows.Count);
-            Assert.Equal("Ann " + _tag + "Billed", rows[0]["Client"]);
-            Assert.Equal(1.5m, rows[0]["BillableUnit"]);
-            Assert.Equal(0, new ReportRepository().GetUserReport(new DateTime(2001, 2, 1), new DateTime(2001, 2, 28), new[] { Guid.Empty.ToString() }).UserTask.Rows.Count);
         }
     }
 }

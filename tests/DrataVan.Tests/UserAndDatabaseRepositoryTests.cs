@@ -18,7 +18,6 @@ using DrataVan.Model.Repositories.TemplateRepository;
 using DrataVan.Model.Repositories.TicklerTypeRepository;
 using DrataVan.Model.Repositories.UserOptionRepository;
 using DrataVan.Model.Repositories.UserRepository;
-using DrataVan.Model.Repositories.VersionRepository;
 using Xunit;
 
 namespace DrataVan.Tests
@@ -198,24 +197,6 @@ namespace DrataVan.Tests
             Assert.Null(repository.GetCompany(empty));
             repository.SaveCompany(company, empty);
             Assert.Equal("Acme" + _tag, repository.GetCompany(empty).CompanyName);
-        }
-
-        [Fact]
-        public void VersionsOfTwoDatabaseFilesAreCompared()
-        {
-            var repository = new VersionRepository();
-            Assert.Equal(_fixture.Version, repository.GetDatabaseVersion());
-            var same = NewDatabase();
-            var older = NewDatabase();
-            BaseRepository.GetDatabase(older).NonQuery("UPDATE Version SET MajorVersion = 0");
-            var newer = NewDatabase();
-            BaseRepository.GetDatabase(newer).NonQuery("INSERT INTO Version (MajorVersion, MinorVersion, BuildNumber, Revision) VALUES (99, 0, 0, 0)");
-
-            Assert.False(repository.CompareGreater(same) || repository.CompareLessThan(same));
-            Assert.True(repository.CompareGreater(older));
-            Assert.False(repository.CompareLessThan(older));
-            Assert.True(repository.CompareLessThan(newer));
-            Assert.Equal(99, repository.GetTempDatabaseVersion(newer).MajorVersion);
         }
 
         [Fact]

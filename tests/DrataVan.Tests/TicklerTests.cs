@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrataVan.Common;
+using DrataVan.Common.Dialog;
+using DrataVan.Common.Enums;
+using DrataVan.Model.Model;
+using DrataVan.Model.Model.Enums;
+using DrataVan.Model.Repositories.ClientRepository;
+using DrataVan.Model.Repositories.TicklerRepository;
+using DrataVan.Model.Repositories.TicklerTypeRepository;
+using DrataVan.UserControls;
+using DrataVan.Utility;
+using DrataVan.Views.Calendar;
+using DrataVan.Views.TicklerType;
+using Xunit;
+
+namespace DrataVan.Tests
+{
+    /// <summary>
+    /// Runs on a database of its own: the overdue run moves every overdue tickler it finds.
+    /// </summary>
+    [Collection("Database")]
+    public class TicklerTests : IDisposable
+    {
+        private readonly DatabaseFixture _fixture;
+        private readonly string _tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly ITicklerRepository _ticklers = GlobalSetup.Resolve<ITicklerRepository>();
+
+        public TicklerTests(DatabaseFixture fixture)
+        {
+            _fixture = fixture;
+            string userId;
+            fixture.UseDatabase(fixture.CreateDatabase(out userId));
+            ApplicationSettings.CurrentUserId = userId;
+        }
+
+        public void Dispose()
+        {
+            _fixture.UseDatabase(_fixture.DatabasePath);
+            ApplicationSettings.CurrentUserId = _fixture.UserId;
+        }
+
+        private string CallTypeId
+        {
+            get { return GlobalSetup.Resolve<ITicklerTypeRepository>().GetTicklerTypeByType("Call").TicklerTypeId; }
+        }
+
+        private Tickler SaveTickler(bool isActiveClient, DateTime start)
+        {
+            var client = GlobalSetup.Resolve<IClientRepository>().SaveClient(new Client { ClientId = Guid.NewGuid().ToString(), LastName = _tag, IsActive = isActiveClient });
+            return _ticklers.SaveTickler(new Tickler { ClientId = client.ClientId, Client = client, TicklerTypeId = CallTypeId, StartTime = start, EndTime = start.AddMinutes(1),
+                OriginalStartDate = start, LocalStartTime = start, LocalEndTime = start, UserId = ApplicationSettings.CurrentUserId }, ApplicationSettings.CurrentUserId);
+        }
+
+        /// <summary>The tickler window's own checks, with the messages they collect.</summary>
+        private static string[] Validate(AddTicklerChildForm form)
+        {
+            var valid = (bool)Press.Call(form, "ValidateInput", false);
+            var messages = (List<string>)typeof(ErrorMessage).GetField("Messages", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var result = valid ? new string[0] : messages.ToArray();
+            ErrorMessage.Clear();
+            return result;
+        }
+
+        private static AddTicklerChildForm TicklerForm(Mode mode, Tickler tickler, DateTime due)
+        {
+            var form = AddTicklerChildForm.Instance();
+            form.TicklerMode = mode;
+            form.CurrentTicklerId = (int)tickler.TicklerId;
+            typeof(AddTicklerChildForm).GetProperty("ClientId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, tickler.ClientId);
+            form.TicklerDate.Value = due;
+            form.AddTicklerControl.TicklerType.SelectedIndex = 1;
+            return form;
+        }
+
+        [Fact]
+        public void TicklerTypeIsAddedInTheTypesWindowAndKeepsItsOrderOnEdit()
+        {
+            var editor = new TicklerTypeEditor();
+            var window = new Form();
+            window.Controls.Add(editor);
+            window.Show();
+            var modal = TicklerTypeEditorModal.Instance();
+            FormDriver.WhileShown(modal, () =>
+            {
+                FormDriver.Find<TextBox>(modal, "textBoxTicklerType").Text = "Type" + _tag;
+                FormDriver.Find<Button>(modal, "buttonSaveAddTickler").PerformClick();
+            });
+            Press.Button(FormDriver.Find<Control>(editor, "buttonAdd"));
+            var added = GlobalSetup.Resolve<ITicklerTypeRepository>().GetTicklerTypeByType("Type" + _tag);
+
+            var list = FormDriver.Find<ListView>(editor, "listViewTicklerType");
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == added.Type).Selected = true;
+            modal = TicklerTypeEditorModal.Instance();
+            FormDriver.WhileShown(modal, () =>
+            {
+                FormDriver.Find<TextBox>(modal, "textBoxDescription").Text = "Edited";
+                FormDriver.Find<Button>(modal, "buttonSaveAddTickler").PerformClick();
+            });
+            Press.Button(FormDriver.Find<Control>(editor, "buttonUpdate"));
+
+            window.Dispose();
+            var edited = GlobalSetup.Resolve<ITicklerTypeRepository>().GetTicklerType(added.TicklerTypeId);
+            Assert.True(added.Sequence > 0);
+            Assert.Equal(new object[] { "Edited", added.Sequence }, new object[] { edited.Description, edited.Sequence });
+        }
+
+        [Fact]
+        public void TicklerInThePastIsRefused()
+        {
+            var tickler = SaveTickler(true, DateTime.Today.AddDays(5));
+            var form = TicklerForm(Mode.Add, tickler, DateTime.Today.AddDays(-1));
+            Assert.Equal(new[] { "Tickler must be scheduled with a future date." }, Validate(form));
+
+            form.TicklerDate.Value = DateTime.Today.AddDays(1);
+            Assert.Empty(Validate(form));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ActiveClientKeepsAnOpenTickler()
+        {
+            var tickler = SaveTickler(true, DateTime.Today.AddDays(5));
+            var form = TicklerForm(Mode.Edit, tickler, tickler.StartTime);
+            form.AddTicklerControl.IsCompleted.Checked = true;
+            Assert.Equal(new[] { "Next Tickler Date is required. At least one open tickler is required for each active client." }, Validate(form));
+
+            _ticklers.SaveTickler(new Tickler { ClientId = tickler.ClientId, TicklerTypeId = CallTypeId, StartTime = DateTime.Today.AddDays(9), EndTime = DateTime.Today.AddDays(9),
+                LocalStartTime = DateTime.Today, LocalEndTime = DateTime.Today }, ApplicationSettings.CurrentUserId);
+            Assert.Empty(Validate(form));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void OverdueTicklersOfActiveClientsMoveToToday()
+        {
+            var overdue = SaveTickler(true, DateTime.Today.AddDays(-2).AddHours(9.5));
+            var inactive = SaveTickler(false, DateTime.Today.AddDays(-2).AddHours(9.5));
+            Press.Call(new TicklerUtility(), "TicklerOverdueNotificationProcess", null, null);
+
+            var moved = _ticklers.GetTicklerByTicklerId((int)overdue.TicklerId);
+            Assert.Equal(DateTime.Today.AddHours(9.5), moved.StartTime);
+            Assert.Equal(DateTime.Today, moved.NotificationSentDate);
+            Assert.Equal(DateTime.Today.AddDays(-2).AddHours(9.5), _ticklers.GetTicklerByTicklerId((int)inactive.TicklerId).StartTime);
+        }
+
+        [Fact]
+        public void TemplateSeriesIsDatedFromItsFirstTickler()
+        {
+            var details = new List<TemplateDetail>
+            {
+                new TemplateDetail { Sequence = 0, TicklerTypeId = CallTypeId, Description = "first", StartDate = new DateTime(2030, 1, 7), StartTime = new DateTime(1, 1, 1, 9, 0, 0) },
+                new TemplateDetail { Sequence = 1, TicklerTypeId = CallTypeId, Description = "two days on", Delay = 2, Unit = TicklerUnit.Days },
+                new TemplateDetail { Sequence = 2, TicklerTypeId = CallTypeId, Description = "a week on, at 14:30", Delay = 1, Unit = TicklerUnit.Weeks, StartTime = new DateTime(1, 1, 1, 14, 30, 0) }
+            };
+            var form = AddTicklerChildForm.Instance();
+            var series = ((IEnumerable<Tickler>)Press.Call(form, "CreateTicklersFromScratch", new Template { TemplateDetails = details }, true)).ToList();
+            form.Dispose();
+
+            Assert.Equal(new[] { new DateTime(2030, 1, 7, 9, 0, 0), new DateTime(2030, 1, 9, 9, 0, 0), new DateTime(2030, 1, 16, 14, 30, 0) }, series.Select(t => t.StartTime));
+            Assert.Equal(new[] { false, true, false }, series.Select(t => t.IsMultiDayOrAllDayEvent));
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DrataVan.Common;
+using DrataVan.Model.Model;
+using DrataVan.Model.Repositories.TicklerRepository;
+using DrataVan.Model.Repositories.TicklerTypeRepository;
+using DrataVan.Model.Repositories.UserRepository;
+using DrataVan.Services.CommandServices;
+using DrataVan.Utility;
+using DrataVan.Views.MultiUser;
+using Xunit;
+
+namespace DrataVan.Tests
+{
+    /// <summary>
+    /// Runs on a database of its own, so the shared one keeps its single user.
+    /// </summary>
+    [Collection("Database")]
+    public class UserTests : IDisposable
+    {
+        private readonly DatabaseFixture _fixture;
+        private readonly string _tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly IUserRepository _users = GlobalSetup.Resolve<IUserRepository>();
+
+        public UserTests(DatabaseFixture fixture)
+        {
+            _fixture = fixture;
+            string userId;
+            fixture.UseDatabase(fixture.CreateDatabase(out userId));
+            ApplicationSettings.CurrentUserId = userId;
+        }
+
+        public void Dispose()
+        {
+            _fixture.UseDatabase(_fixture.DatabasePath);
+            ApplicationSettings.CurrentUserId = _fixture.UserId;
+        }
+
+        private User SaveUser(string firstName)
+        {
+            return _users.InsertUser(new User { UserId = Guid.NewGuid().ToString(), FirstName = firstName, LastName = _tag, Initials = "AL", IsActive = true, EmailAddress = "ann@example.com" });
+        }
+
+        /// <summary>
+        /// Shows the user editor on the user (null: a new one), types the three fields and presses
+        /// Save; the message boxes raised are closed and their captions returned. The editor is
+        /// cancelled when Save left it open.
+        /// </summary>
+        private static List<string> Edit(User user, string firstName, string lastName, string initials, bool isActive = true)
+        {
+            var editor = UserEditorModal.Instance();
+            var captions = FormDriver.WhileShown(editor, () =>
+            {
+                FormDriver.Find<TextBox>(editor, "textBoxFirstName").Text = firstName;
+                FormDriver.Find<TextBox>(editor, "textBoxLastName").Text = lastName;
+                FormDriver.Find<TextBox>(editor, "textBoxInitials").Text = initials;
+                FormDriver.Find<CheckBox>(editor, "checkBoxIsActive").Checked = isActive;
+                FormDriver.Find<Button>(editor, "buttonSaveAddUser").PerformClick();
+                if (editor.Visible) FormDriver.Find<Button>(editor, "buttonCancelAddUser").PerformClick();
+            });
+            if (editor.ShowDialog(user, "User") == DialogResult.OK) captions.Add("Saved");
+            return captions;
+        }
+
+        [Fact]
+        public void UserDetailsAreSavedWithoutLosingTheOtherFields()
+        {
+            var user = SaveUser("Ann");
+            Assert.Equal(new[] { "Saved" }, Edit(user, " Bea ", _tag, "BL"));
+            _users.UpdateUser(UserEditorModal.Instance().GetUser());
+
+            Assert.Equal("Bea|BL|ann@example.com", Model.Repositories.BaseRepository.GetDatabase().Scalar<string>(
+                "SELECT FirstName || '|' || Initials || '|' || EmailAddress FROM User WHERE UserId = '" + user.UserId + "'"));
+        }
+
+        [Fact]
+        public void NamesAndInitialsAreRequiredAndNamesUnique()
+        {
+            SaveUser("Ann");
+            Assert.Equal(new[] { "Error" }, Edit(null, "Ann", "", "AL"));
+            Assert.Equal(new[] { "Error" }, Edit(null, "Ann", _tag, ""));
+            Assert.Equal(new[] { "Error" }, Edit(null, "ann", _tag.ToUpper(), "AL"));
+            Assert.Single(_users.GetUsers(), u => u.LastName == _tag);
+        }
+
+        [Fact]
+        public void CurrentUserCannotInactivateHimself()
+        {
+            var current = SaveUser("Ann");
+            ApplicationSettings.CurrentUserId = current.UserId;
+            Assert.Equal(new[] { "Error" }, Edit(current, "Ann", _tag, "AL", false));
+            Assert.Equal(new[] { "Saved" }, Edit(SaveUser("Cy"), "Cy", _tag, "CL", false));
+        }
+
+        [Fact]
+        public void DeletedUsersTicklersPassToTheCurrentUser()
+        {
+            var user = SaveUser("Ann");
+            var tickler = GlobalSetup.Resolve<ITicklerRepository>().SaveTickler(new Tickler { TicklerTypeId = GlobalSetup.Resolve<ITicklerTypeRepository>().GetTicklerTypeByType("Call").TicklerTypeId,
+                StartTime = DateTime.Today.AddDays(3), EndTime = DateTime.Today.AddDays(3), LocalStartTime = DateTime.Today, LocalEndTime = DateTime.Today, UserId = user.UserId,
+                ClientId = GlobalSetup.Resolve<Model.Repositories.ClientRepository.IClientRepository>().SaveClient(new Client { ClientId = Guid.NewGuid().ToString(), LastName = _tag, IsActive = true }).ClientId }, user.UserId);
+
+            var deleteButton = new ButtonItem();
+            GlobalSetup.Resolve<IUserCommandService>().DeleteSelectedUser(deleteButton);
+            MainFormMDI.SelectedUserId = user.UserId;
+            Press.Item(deleteButton);
+
+            Assert.Null(_users.GetUserByUserId(user.UserId));
+            Press.Call(new TicklerUtility(), "TicklerOverdueNotificationProcess", null, null);
+            Assert.Equal(ApplicationSettings.CurrentUserId, Model.Repositories.BaseRepository.GetDatabase().Scalar<string>("SELECT UserId FROM Tickler WHERE TicklerId = " + tickler.TicklerId));
+        }
+    }
+}
