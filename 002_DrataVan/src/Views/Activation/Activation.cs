@@ -114,7 +114,7 @@ namespace DrataVan.Views.Activation
                                 "Trial Expired", MessageBoxButtons.OK, MessageBoxIcon.Information, null);
                             // Hidden before exiting so the tray icon is removed at once.
                             MainFormMdi.NotifyIcon.Visible = false;
-                            Application.Exit();
+                            Environment.Exit(0);
                         });
             }
         }
