@@ -554,6 +554,7 @@ namespace DrataVan
             _commandFormManagement.ShowCompanyForm(buttonItemShowCompany);
             _commandFormManagement.ShowManageDictionaryForm(buttonItemManageDictionary);
             _commandFormManagement.ShowSideBySide(buttonItemSideBySide);
+            _commandFormManagement.ShowEmailTemplateForm(buttonItemShowCorrespondence);
             _commandFormManagement.ShowNewDocumentNoClientForm(buttonItemShowCorrespondence);
             _commandFormManagement.ShowEmailUtilitiesChildForm(buttonItemEmailUtilities);
             _commandFormManagement.ShowEmailUtilitiesChildForm(buttonItemSettings);
@@ -620,7 +621,7 @@ namespace DrataVan
                         demoTickler.OriginalStartDate = DateTime.Today;
                         demoTickler.StartTime = DateTime.Today;
                         demoTickler.EndTime = DateTime.Today.AddDays(1);
-                        _ticklerRepository.SaveTickler(demoTickler, ApplicationSettings.CurrentUserId, false, Model.Model.Enums.Event.Tickler);
+                        _ticklerRepository.SaveTickler(demoTickler, ApplicationSettings.CurrentUserId, false, Model.Model.Enums.Event.Created);
                         BringDemoEventLogCurrent();
                     }
                 }

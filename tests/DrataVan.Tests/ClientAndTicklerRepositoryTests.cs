@@ -56,7 +56,7 @@ namespace DrataVan.Tests
             repository.UpdateClient(client);
 
             Assert.Equal("Bea " + _tag + "Logged", repository.GetClientName(client.ClientId));
-            Assert.Equal("Bea", BaseRepository.GetDatabase().Scalar<string>("SELECT FirstName FROM Client WHERE ClientId = '" + client.ClientId + "'"));
+            Assert.Equal("Bea", BaseRepository.GetDatabase().ValueOf("SELECT FirstName FROM Client WHERE ClientId = @Id", client.ClientId, r => r.GetString("FirstName")));
             Assert.Equal(new[] { "Client Add ", "Client Update " }, Events(client.ClientId));
 
             repository.DeleteClient(client.ClientId);
@@ -142,7 +142,7 @@ namespace DrataVan.Tests
 
             var bySequence = repository.GetTicklerTypesDictionary(new UserOption { Value = "Sequence" }).Keys.ToList();
             Assert.True(bySequence.IndexOf(second.TicklerTypeId) < bySequence.IndexOf(first.TicklerTypeId));
-            Assert.Equal(secondSequence, BaseRepository.GetDatabase().Scalar<long>("SELECT Sequence FROM TicklerType WHERE TicklerTypeId = '" + first.TicklerTypeId + "'"));
+            Assert.Equal(secondSequence, BaseRepository.GetDatabase().ValueOf("SELECT Sequence FROM TicklerType WHERE TicklerTypeId = @Id", first.TicklerTypeId, r => r.GetInt64("Sequence")));
             var alphabetical = repository.GetTicklerTypesDictionary(null).Keys.ToList();
             Assert.True(alphabetical.IndexOf(first.TicklerTypeId) < alphabetical.IndexOf(second.TicklerTypeId));
         }
@@ -177,7 +177,7 @@ namespace DrataVan.Tests
             repository.SaveTickler(NewTickler(client, DateTime.Today, "Two"), _fixture.UserId);
 
             repository.CompleteTicklers(client.ClientId, _fixture.UserId);
-            Assert.Equal(2L, BaseRepository.GetDatabase().Scalar<long>("SELECT count(*) FROM Tickler WHERE IsCompleted = 1 AND ClientId = '" + client.ClientId + "'"));
+            Assert.Equal(2L, BaseRepository.GetDatabase().ValueOf("SELECT count(*) AS N FROM Tickler WHERE IsCompleted = 1 AND ClientId = @Id", client.ClientId, r => r.GetInt64("N")));
             repository.DeleteTicklerByClientId(client.ClientId, _fixture.UserId);
 
             Assert.Empty(repository.GetTicklersByClientId(client.ClientId));
@@ -200,7 +200,7 @@ namespace DrataVan.Tests
             reminders.SaveReminder(new Reminder { TicklerId = tickler.TicklerId, ReminderTypeName = "Email", ReminderTime = DateTime.Today, IsActive = true });
             reminders.SaveReminder(new Reminder { TicklerId = tickler.TicklerId, ReminderTypeName = "Popup", ReminderTime = DateTime.Today, IsActive = true });
 
-            Assert.Equal(5, BaseRepository.GetDatabase().Scalar<long>("SELECT RepeatOnDayOfMonth FROM Recurrence WHERE RecurrenceId = " + recurrence.RecurrenceId));
+            Assert.Equal(5, BaseRepository.GetDatabase().ValueOf("SELECT RepeatOnDayOfMonth FROM Recurrence WHERE RecurrenceId = @Id", recurrence.RecurrenceId, r => r.GetInt64("RepeatOnDayOfMonth")));
             Assert.Equal(new[] { "Email", "Popup" }, reminders.GetRemindersByTicklerId((int)tickler.TicklerId).Select(r => r.ReminderTypeName).OrderBy(n => n));
             reminders.DeleteRemindersByTicklerId((int)tickler.TicklerId);
             recurrences.DeleteRecurrence((int)recurrence.RecurrenceId);

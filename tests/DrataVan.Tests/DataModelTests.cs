@@ -56,8 +56,8 @@ namespace DrataVan.Tests
             context.SaveChanges();
 
             Assert.True(tickler.TicklerId > 0);
-            var row = GetDatabase().Single("SELECT T.ClientId, T.UserId, T.BillableUnit, C.ClientTypeId, (SELECT count(*) FROM Reminder R WHERE R.TicklerId = T.TicklerId) AS Reminders, " +
-                                           "(SELECT count(*) FROM UserClient U WHERE U.ClientId = C.ClientId) AS Users FROM Tickler T JOIN Client C ON C.ClientId = T.ClientId WHERE T.TicklerId = " + tickler.TicklerId,
+            var row = GetDatabase().ValueOf("SELECT T.ClientId, T.UserId, T.BillableUnit, C.ClientTypeId, (SELECT count(*) FROM Reminder R WHERE R.TicklerId = T.TicklerId) AS Reminders, " +
+                                           "(SELECT count(*) FROM UserClient U WHERE U.ClientId = C.ClientId) AS Users FROM Tickler T JOIN Client C ON C.ClientId = T.ClientId WHERE T.TicklerId = @Id", tickler.TicklerId,
                 r => new { ClientId = r.GetString("ClientId"), UserId = r.GetString("UserId"), Billable = r.GetString("BillableUnit"), ClientTypeId = r.GetString("ClientTypeId"), Reminders = r.GetInt64("Reminders"), Users = r.GetInt64("Users") });
             Assert.Equal(new { ClientId = client.ClientId, UserId = _fixture.UserId, Billable = "1.25", ClientTypeId = client.ClientTypeId, Reminders = 1L, Users = 1L }, row);
         }
@@ -81,7 +81,7 @@ namespace DrataVan.Tests
             var client = NewClient("Before");
             DrataVanEntitiesContainer.Clients.AddObject(client);
             DrataVanEntitiesContainer.SaveChanges();
-            GetDatabase(_fixture.DatabasePath.Replace('/', '\\')).NonQuery("UPDATE Client SET LastName = 'After' WHERE ClientId = '" + client.ClientId + "'");
+            GetDatabase(_fixture.DatabasePath.Replace('/', '\\')).NonQuery("UPDATE Client SET LastName = 'After' WHERE ClientId = @ClientId", new { client.ClientId });
 
             RefreshDatabaseConnection();
 

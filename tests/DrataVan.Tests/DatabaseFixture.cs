@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data.Common;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -92,6 +94,15 @@ namespace DrataVan.Tests
         {
             SQLiteConnection.ClearAllPools();
             try { Directory.Delete(AppData, true); } catch (IOException) { }
+        }
+    }
+
+    public static class DatabaseReads
+    {
+        /// <summary>Reads one value of a query whose id is passed as the parameter @Id.</summary>
+        public static T ValueOf<T>(this Hypersonic.IDatabase database, string sql, object id, Func<Hypersonic.INullableReader, T> read)
+        {
+            return database.Single(sql, new List<DbParameter> { database.MakeParameter("@Id", id) }, read);
         }
     }
 }

@@ -102,7 +102,7 @@ namespace DrataVan.Tests
 
             users.DeleteUser(user.UserId);
             Assert.Null(users.GetUserByUserId(user.UserId));
-            Assert.Equal(0L, BaseRepository.GetDatabase().Scalar<long>("SELECT count(*) FROM UserClient WHERE UserId = '" + user.UserId + "'"));
+            Assert.Equal(0L, BaseRepository.GetDatabase().ValueOf("SELECT count(*) AS N FROM UserClient WHERE UserId = @Id", user.UserId, r => r.GetInt64("N")));
         }
 
         [Fact]
@@ -124,7 +124,7 @@ namespace DrataVan.Tests
             var other = BaseRepository.GetDatabase(_fixture.CreateDatabase(out otherUserId));
             options.SaveUserOptionValue(new UserOption { Name = "IsRestarting", Value = "True" }, other);
             options.SaveUserOptionValue(new UserOption { Name = "IsRestarting", Value = "False" }, other);
-            Assert.Equal("False", other.Scalar<string>("SELECT Value FROM UserOption WHERE Name = 'IsRestarting' AND UserId = '" + otherUserId + "'"));
+            Assert.Equal("False", other.ValueOf("SELECT Value FROM UserOption WHERE Name = 'IsRestarting' AND UserId = @Id", otherUserId, r => r.GetString("Value")));
             Assert.Equal(1L, other.Scalar<long>("SELECT count(*) FROM UserOption"));
             Assert.Null(options.GetOption("IsRestarting"));
         }
@@ -156,7 +156,7 @@ namespace DrataVan.Tests
 
             repository.DeleteTemplate(template.TemplateId);
             Assert.DoesNotContain(repository.GetAllTemplates(), t => t.TemplateId == template.TemplateId);
-            Assert.Equal(0L, BaseRepository.GetDatabase().Scalar<long>("SELECT count(*) FROM TemplateDetail WHERE TemplateId = '" + template.TemplateId + "'"));
+            Assert.Equal(0L, BaseRepository.GetDatabase().ValueOf("SELECT count(*) AS N FROM TemplateDetail WHERE TemplateId = @Id", template.TemplateId, r => r.GetInt64("N")));
         }
 
         [Fact]

@@ -510,7 +510,7 @@ namespace DrataVan.Common
             // heading.
             switch (feature)
             {
-                case Feature.TicklerTemplate:
+                case Feature.TicklerTemplates:
                     upgradeDialogMessage = UpgradeTicklerTemplateMessage;
                     break;
                 case Feature.Outlook:
@@ -539,7 +539,7 @@ namespace DrataVan.Common
             // offered as "Pro".
             switch (feature)
             {
-                case Feature.TicklerTemplate:
+                case Feature.TicklerTemplates:
                     version = "Pro";
                     break;
                 case Feature.Outlook:
@@ -583,7 +583,7 @@ namespace DrataVan.Common
             // An unlisted feature gets a help button with no text, no image and no handler.
             switch (feature)
             {
-                case Feature.TicklerTemplate:
+                case Feature.TicklerTemplates:
                     commandButtonUpgradeHelp.Text = string.Format("<font size=\"+2\">What are Tickler Templates?</font><br />See a description of how Tickler Templates can benefit you.");
                     commandButtonUpgradeHelp.Image = Resources.Template;
                     commandButtonUpgradeHelp.Executed += ShowHelpWindowForTicklerTemplates;
@@ -625,7 +625,7 @@ namespace DrataVan.Common
         static void ShowHelpWindowForTicklerTemplates(object sender, EventArgs e)
         {
             TaskDialog.Close(eTaskDialogResult.No);
-            FeatureDescription form = FeatureDescription.Instance(Feature.TicklerTemplate, null);
+            FeatureDescription form = FeatureDescription.Instance(Feature.TicklerTemplates, null);
             FormManagementCommandService.OpenForm(form, true);
         }
 

@@ -80,7 +80,7 @@ namespace DrataVan.Services.CommandServices
         {
             // In edit mode every field on the detail form is filled from the selected stored
             // client. Any other mode is set to "add", and only the title is set.
-            if (MainFormMDI.AddEditMode == "edit")
+            if (AddClientChildForm.Mode == Mode.Update)
             {
                 CurrentClient = _clientService.GetClientByClientId(MainFormMDI.SelectedClientId, true);
                 ClientDetailChildForm.Text = string.Format("Edit {0} Details", TermHelper.GetSingular(Term.Client));
@@ -538,6 +538,7 @@ namespace DrataVan.Services.CommandServices
                             TicklerGridChildForm.Reload();
                             AddClientChildForm.Close();
                         }
+                        ResetGrid();
                     }
                 }
             });

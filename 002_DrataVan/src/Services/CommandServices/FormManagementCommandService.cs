@@ -939,7 +939,7 @@ namespace DrataVan.Services.CommandServices
             PopulateTicklerTypeCombo(form.AddTicklerControl.TicklerType);
 
             form.CurrentTicklerId = MainFormMDI.CurrentTicklerId;
-            form.TicklerMode = Mode.Edit;
+            form.TicklerMode = Mode.Update;
             form.Text = string.Format("{0} Tickler", form.TicklerMode);
 
             // PopulateFields loads CurrentTickler, and the client name below is read from it, so

@@ -12,11 +12,6 @@ namespace DrataVan.Services.CommandServices
     {
         private readonly Command _commandExitApplication = new Command();
 
-        public Command CommandExitApplication
-        {
-            get { return _commandExitApplication; }
-        }
-
         public void ExitApplication(ButtonItem button)
         {
             _commandExitApplication.Executed -= ExitApplication;

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using DrataVan.Services.CommandServices;
 
 namespace DrataVan.Views.Dialogs
 {
@@ -33,17 +32,12 @@ namespace DrataVan.Views.Dialogs
         }
 
         /// <summary>
-        /// Shows this window, reloads the open grids once it is painted and closes it.
+        /// Shows this window while Utility.RefreshOpenGrids reloads the open grids; that task closes it.
         /// </summary>
         public void ReloadOpenGrids()
         {
             Show();
-            Refresh();
-            var forms = GlobalSetup.Resolve<IFormManagementCommandService>();
-            if (forms.IsFormOpen("TicklerGridChildForm")) forms.TicklerGridChildForm.ReloadData();
-            if (forms.IsFormOpen("CalendarChildForm")) new CalendarCommandService().LoadTicklers();
-            if (forms.IsFormOpen("ClientGridChildForm")) forms.ClientGridChildForm.ResetClientGrid();
-            Close();
+            Common.Utility.RefreshOpenGrids(this).Start();
         }
     }
 }

@@ -1847,7 +1847,6 @@ namespace DrataVan.Views.Ticklers
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
             this.ClientSize = new System.Drawing.Size(614, 521);
             this.Controls.Add(this.panel2);
             this.Name = "TicklerGridChildForm";
