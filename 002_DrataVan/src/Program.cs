@@ -56,10 +56,10 @@ namespace DrataVan
             Common.Utility.DetermineEdition();
             if (!NewInstallation)
             {
-                // Falls back to the first stored user when no current-user pointer exists; if
-                // there are no users at all, user is null and the next line throws.
-                var user = UserRepository.CurrentUser ?? userRepository.GetUsers().FirstOrDefault();
-                ApplicationSettings.CurrentUserId = user.UserId;
+                // Falls back to the sole stored user when no current-user pointer exists; with
+                // several users the id stays empty so that ShowMultiUserFormFail offers the choice.
+                var user = UserRepository.CurrentUser ?? (userRepository.GetUsers().Count() == 1 ? userRepository.GetUsers().First() : null);
+                ApplicationSettings.CurrentUserId = user?.UserId;
                 if (AppSettings.IsRestarting)
                 {
                     var userOption = new UserOption {Name = "IsRestarting", Value = "False"};

@@ -96,6 +96,18 @@ namespace DrataVan.Tests
         }
 
         [Fact]
+        public void DetailsViewShowsTheClientBeingEdited()
+        {
+            var client = _clients.SaveClient(new Client { ClientId = Guid.NewGuid().ToString(), FirstName = "Ann", LastName = _tag, IsActive = true });
+            MainFormMDI.SelectedClientId = client.ClientId;
+            AddClientChildForm.Instance().Mode = Mode.Update;
+            _service.ClientDetailChildForm_Load();
+
+            Assert.Equal(_tag, ClientDetailChildForm.Instance().LastName);
+            AddClientChildForm.Instance().Dispose();
+        }
+
+        [Fact]
         public void TypeIsRequiredAndInvalidInputIsNotSaved()
         {
             var form = NewClientForm(Guid.Empty.ToString());

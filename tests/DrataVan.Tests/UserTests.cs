@@ -109,7 +109,7 @@ namespace DrataVan.Tests
 
             Assert.Null(_users.GetUserByUserId(user.UserId));
             Press.Call(new TicklerUtility(), "TicklerOverdueNotificationProcess", null, null);
-            Assert.Equal(ApplicationSettings.CurrentUserId, Model.Repositories.BaseRepository.GetDatabase().Scalar<string>("SELECT UserId FROM Tickler WHERE TicklerId = " + tickler.TicklerId));
+            Assert.Equal(ApplicationSettings.CurrentUserId, Model.Repositories.BaseRepository.GetDatabase().ValueOf("SELECT UserId FROM Tickler WHERE TicklerId = @Id", tickler.TicklerId, r => r.GetString("UserId")));
         }
     }
 }

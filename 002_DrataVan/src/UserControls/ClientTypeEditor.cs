@@ -124,11 +124,6 @@ namespace DrataVan.UserControls
             _subscribers.Remove(subscriber);
         }
 
-        public void HideCloseButton()
-        {
-            buttonClose.Visible = false;
-        }
-
         private void LoadClientTypeMaintenanceGrid()
         {
             listViewClientType.Items.Clear();

@@ -45,6 +45,7 @@ namespace DrataVan.Utility
 		private Model.Model.Company _company;
 		private TimeSpan _notificationStartTime;
 		private BackgroundWorker _notificationWorker;
+		private Timer _timer;
 
 		private User _currentUser;
 		private User CurrentUser
@@ -300,9 +301,9 @@ namespace DrataVan.Utility
 			}
 			else
 			{
-				nextStartInterval = DateTime.Now.TimeOfDay.Subtract(_notificationStartTime);
+				nextStartInterval = TimeSpan.FromDays(1) - DateTime.Now.TimeOfDay.Subtract(_notificationStartTime);
 			}
-			var timer = new Timer(StartBackgroundTicklerNotification, null, nextStartInterval, new TimeSpan(0));
+			_timer = new Timer(StartBackgroundTicklerNotification, null, nextStartInterval, new TimeSpan(0));
 		}
 
 		private static UserOption GetOption(string val)

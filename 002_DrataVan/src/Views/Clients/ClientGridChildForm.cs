@@ -680,6 +680,7 @@ namespace DrataVan.Views.Clients
         /// </summary>
         private void deleteSelectedClientButton_Click(object sender, EventArgs e)
         {
+            ClientDataGridView.EndEdit(); // a box ticked in the current cell counts too
             DialogResult confirmWindowResult = MessageBoxEx.Show(this, string.Format("Are you sure you want to delete all checked {0}?", TermHelper.TermClients), "Delete Confirmation", MessageBoxButtons.OKCancel);
             if (confirmWindowResult == DialogResult.OK) {
                 foreach (DataGridViewRow dr in ClientDataGridView.Rows) {
