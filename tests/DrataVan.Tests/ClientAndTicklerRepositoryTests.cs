@@ -109,6 +109,10 @@ namespace DrataVan.Tests
             var stored = repository.GetTicklerResultByTicklerId(tickler.TicklerId);
             Assert.True(stored.IsCompleted);
             Assert.Equal("Changed", stored.Description);
+
+            tickler.EndTime = tickler.StartTime.AddHours(3);
+            repository.SaveTickler(tickler, _fixture.UserId);
+            Assert.Equal(tickler.EndTime, repository.GetTicklerByTicklerId((int)tickler.TicklerId).EndTime);
         }
 
         /// <summary>Moving them is TicklerTests' overdue run.</summary>

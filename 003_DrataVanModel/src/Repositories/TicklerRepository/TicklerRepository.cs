@@ -303,14 +303,14 @@ namespace DrataVan.Model.Repositories.TicklerRepository
         }
 
         /// <summary>
-        /// Only the fields listed here count as a change. Edits to EndTime, OriginalStartDate and
-        /// similar fields alone are not saved by SaveTickler. UserId counts only in multi-user
-        /// mode.
+        /// Only the fields listed here count as a change. Edits to OriginalStartDate and similar
+        /// fields alone are not saved by SaveTickler. UserId counts only in multi-user mode.
         /// </summary>
         private static bool TicklerChanged(Tickler oldTickler, Tickler newTickler)
         {
             if (oldTickler.Description != newTickler.Description) return true;
             if (oldTickler.StartTime != newTickler.StartTime) return true;
+            if (oldTickler.EndTime != newTickler.EndTime) return true;
             if (oldTickler.Subject != newTickler.Subject) return true;
             if (oldTickler.Location != newTickler.Location) return true;
             if (oldTickler.TicklerTypeId != newTickler.TicklerTypeId) return true;
