@@ -112,7 +112,7 @@ namespace DrataVan.Tests
 
             tickler.EndTime = tickler.StartTime.AddHours(3);
             repository.SaveTickler(tickler, _fixture.UserId);
-            Assert.Equal(tickler.EndTime, repository.GetTicklerByTicklerId((int)tickler.TicklerId).EndTime);
+            Assert.Equal(tickler.EndTime, BaseRepository.GetDatabase().ValueOf("SELECT EndTime FROM Tickler WHERE TicklerId = @Id", tickler.TicklerId, r => r.GetDateTime("EndTime")));
         }
 
         /// <summary>Moving them is TicklerTests' overdue run.</summary>
