@@ -105,4 +105,27 @@ namespace DrataVan.Tests
             return database.Single(sql, new List<DbParameter> { database.MakeParameter("@Id", id) }, read);
         }
     }
+
+    /// <summary>
+    /// A test class that runs on a database of its own and puts the shared one back afterwards.
+    /// </summary>
+    public abstract class OwnDatabaseTests : IDisposable
+    {
+        protected readonly DatabaseFixture _fixture;
+        protected readonly string _tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        protected OwnDatabaseTests(DatabaseFixture fixture)
+        {
+            _fixture = fixture;
+            string userId;
+            fixture.UseDatabase(fixture.CreateDatabase(out userId));
+            ApplicationSettings.CurrentUserId = userId;
+        }
+
+        public void Dispose()
+        {
+            _fixture.UseDatabase(_fixture.DatabasePath);
+            ApplicationSettings.CurrentUserId = _fixture.UserId;
+        }
+    }
 }

@@ -23,24 +23,12 @@ namespace DrataVan.Tests
     /// Runs on a database of its own: the overdue run moves every overdue tickler it finds.
     /// </summary>
     [Collection("Database")]
-    public class TicklerTests : IDisposable
+    public class TicklerTests : OwnDatabaseTests
     {
-        private readonly DatabaseFixture _fixture;
-        private readonly string _tag = Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly ITicklerRepository _ticklers = GlobalSetup.Resolve<ITicklerRepository>();
 
-        public TicklerTests(DatabaseFixture fixture)
+        public TicklerTests(DatabaseFixture fixture) : base(fixture)
         {
-            _fixture = fixture;
-            string userId;
-            fixture.UseDatabase(fixture.CreateDatabase(out userId));
-            ApplicationSettings.CurrentUserId = userId;
-        }
-
-        public void Dispose()
-        {
-            _fixture.UseDatabase(_fixture.DatabasePath);
-            ApplicationSettings.CurrentUserId = _fixture.UserId;
         }
 
         private string CallTypeId

@@ -18,24 +18,12 @@ namespace DrataVan.Tests
     /// Runs on a database of its own, so the shared one keeps its single user.
     /// </summary>
     [Collection("Database")]
-    public class UserTests : IDisposable
+    public class UserTests : OwnDatabaseTests
     {
-        private readonly DatabaseFixture _fixture;
-        private readonly string _tag = Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly IUserRepository _users = GlobalSetup.Resolve<IUserRepository>();
 
-        public UserTests(DatabaseFixture fixture)
+        public UserTests(DatabaseFixture fixture) : base(fixture)
         {
-            _fixture = fixture;
-            string userId;
-            fixture.UseDatabase(fixture.CreateDatabase(out userId));
-            ApplicationSettings.CurrentUserId = userId;
-        }
-
-        public void Dispose()
-        {
-            _fixture.UseDatabase(_fixture.DatabasePath);
-            ApplicationSettings.CurrentUserId = _fixture.UserId;
         }
 
         private User SaveUser(string firstName)
