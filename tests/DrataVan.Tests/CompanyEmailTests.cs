@@ -268,6 +268,15 @@ namespace DrataVan.Tests
             catch (SocketException) { return false; }
         }
 
+        /// <summary>The local SMTP server, writing each message it takes into maildir/new.</summary>
+        internal static Process StartSmtp(string maildir, int port)
+        {
+            foreach (var folder in new[] { "tmp", "new", "cur" }) Directory.CreateDirectory(Path.Combine(maildir, folder));
+            var smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", string.Format("-m aiosmtpd -n -l 127.0.0.1:{0} -c aiosmtpd.handlers.Mailbox {1}", port, maildir)) { UseShellExecute = false });
+            for (var i = 0; i < 50 && !Listening(port); i++) Thread.Sleep(100);
+            return smtp;
+        }
+
         [Fact]
         public void EmailReachesTheSmtpServerWithItsAttachment()
         {
@@ -275,13 +284,11 @@ namespace DrataVan.Tests
             var port = FormDriver.FreePort();
             var attachment = Path.Combine(_fixture.AppData, "agenda.txt");
             File.WriteAllText(attachment, "Agenda for Monday");
-            foreach (var folder in new[] { "tmp", "new", "cur" }) Directory.CreateDirectory(Path.Combine(maildir, folder));
-            using (var smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", string.Format("-m aiosmtpd -n -l 127.0.0.1:{0} -c aiosmtpd.handlers.Mailbox {1}", port, maildir)) { UseShellExecute = false }))
+            using (var smtp = StartSmtp(maildir, port))
             using (FormDriver.WebStandIn("1.0.0.0"))
             {
                 try
                 {
-                    for (var i = 0; i < 50 && !Listening(port); i++) Thread.Sleep(100);
                     var settings = new SmtpSettings { Server = "127.0.0.1", PortNumber = port, UserName = string.Empty };
 
                     var sent = EmailHelper.SendEmail(_fixture.UserId, settings, "me@acme.example", "Hello", "<p>Hi <b>Bob</b></p>", null,

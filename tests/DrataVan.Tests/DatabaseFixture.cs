@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Xml.Linq;
 using DrataVan.Common;
 using DrataVan.Model.Repositories;
+using DrataVan.Model.Repositories.UserRepository;
 using Xunit;
 
 namespace DrataVan.Tests
@@ -120,12 +121,14 @@ namespace DrataVan.Tests
             string userId;
             fixture.UseDatabase(fixture.CreateDatabase(out userId));
             ApplicationSettings.CurrentUserId = userId;
+            UserRepository.ResetCurrentUser();
         }
 
         public void Dispose()
         {
             _fixture.UseDatabase(_fixture.DatabasePath);
             ApplicationSettings.CurrentUserId = _fixture.UserId;
+            UserRepository.ResetCurrentUser();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -11,9 +12,11 @@ using DrataVan.Model.Model.Enums;
 using DrataVan.Model.Repositories.ClientRepository;
 using DrataVan.Model.Repositories.TicklerRepository;
 using DrataVan.Model.Repositories.TicklerTypeRepository;
+using DrataVan.Model.Repositories.UserOptionRepository;
 using DrataVan.UserControls;
 using DrataVan.Utility;
 using DrataVan.Views.Calendar;
+using DrataVan.Views.Email;
 using DrataVan.Views.TicklerType;
 using Xunit;
 
@@ -127,12 +130,42 @@ namespace DrataVan.Tests
         {
             var overdue = SaveTickler(true, DateTime.Today.AddDays(-2).AddHours(9.5));
             var inactive = SaveTickler(false, DateTime.Today.AddDays(-2).AddHours(9.5));
-            Press.Call(new TicklerUtility(), "TicklerOverdueNotificationProcess", null, null);
+            var maildir = Path.Combine(_fixture.AppData, "notice" + _tag);
+            var port = FormDriver.FreePort();
+            var options = GlobalSetup.Resolve<IUserOptionRepository>();
+            options.SaveValue(ApplicationSettings.CurrentUserId, "FromEmail", "crm@acme.example");
+            options.SaveValue(ApplicationSettings.CurrentUserId, "Server", "127.0.0.1");
+            options.SaveValue(ApplicationSettings.CurrentUserId, "PortNumber", port);
+            var notifier = new TicklerUtility();
+            typeof(TicklerUtility).GetField("_company", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(notifier, new Company { NotificationEmail = "alerts@acme.example" });
+            using (var smtp = CompanyEmailTests.StartSmtp(maildir, port))
+            using (FormDriver.WebStandIn("1.0.0.0"))
+            {
+                Press.Call(notifier, "TicklerOverdueNotificationProcess", null, null);
+                smtp.Kill();
+            }
+            var notice = File.ReadAllText(Directory.GetFiles(Path.Combine(maildir, "new")).Single());
+            Assert.Contains("From: crm@acme.example", notice);
+            Assert.Contains("Daily Overdue Task Alert", notice);
 
             var moved = _ticklers.GetTicklerByTicklerId((int)overdue.TicklerId);
             Assert.Equal(DateTime.Today.AddHours(9.5), moved.StartTime);
             Assert.Equal(DateTime.Today, moved.NotificationSentDate);
             Assert.Equal(DateTime.Today.AddDays(-2).AddHours(9.5), _ticklers.GetTicklerByTicklerId((int)inactive.TicklerId).StartTime);
+        }
+
+        [Fact]
+        public void EmailSettingsAreSavedForTheCurrentUser()
+        {
+            var settings = EmailUtilitiesChildForm.Instance;
+            FormDriver.Find<TextBox>(settings, "textBoxFromEmail").Text = "crm@acme.example";
+            FormDriver.Find<TextBox>(settings, "textBoxServer").Text = "smtp.acme.example";
+            FormDriver.Find<TextBox>(settings, "textBoxPort").Text = "2525";
+            FormDriver.DismissingDialogs(() => Press.Button(FormDriver.Find<Button>(settings, "buttonSave")));
+
+            var options = GlobalSetup.Resolve<IUserOptionRepository>();
+            Assert.Equal(new[] { "crm@acme.example", "smtp.acme.example", "2525", "False" },
+                new[] { "FromEmail", "Server", "PortNumber", "UseOutlook" }.Select(key => options.GetValueByUserIdAndKey(ApplicationSettings.CurrentUserId, key)));
         }
 
         [Fact]

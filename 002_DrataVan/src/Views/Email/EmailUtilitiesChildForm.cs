@@ -23,6 +23,7 @@ namespace DrataVan.Views.Email
         private readonly CheckBox checkBoxUseOutlook = new CheckBox { Name = "checkBoxUseOutlook", Text = "Send e-mail through Outlook", AutoSize = true };
         private readonly ComboBox comboBoxOutlookAccount = new ComboBox { Name = "comboBoxOutlookAccount", DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly CheckBox checkBoxUseOutlookForTicklers = new CheckBox { Name = "checkBoxUseOutlookForTicklers", Text = "Keep ticklers in Outlook", AutoSize = true };
+        private readonly TextBox textBoxFromEmail = new TextBox { Name = "textBoxFromEmail" };
         private readonly TextBox textBoxServer = new TextBox { Name = "textBoxServer" };
         private readonly TextBox textBoxPort = new TextBox { Name = "textBoxPort" };
         private readonly TextBox textBoxUserName = new TextBox { Name = "textBoxUserName" };
@@ -66,6 +67,7 @@ namespace DrataVan.Views.Email
 
             checkBoxUseOutlook.Checked = bool.TryParse(option("UseOutlook"), out value) && value;
             checkBoxUseOutlookForTicklers.Checked = bool.TryParse(option("UseOutlookForTicklers"), out value) && value;
+            textBoxFromEmail.Text = option("FromEmail");
             textBoxServer.Text = option("Server");
             textBoxPort.Text = option("PortNumber");
             textBoxUserName.Text = option("UserName");
@@ -115,6 +117,7 @@ namespace DrataVan.Views.Email
             _optionRepository.SaveValue(CurrentUserId, "UseOutlook", checkBoxUseOutlook.Checked);
             _optionRepository.SaveValue(CurrentUserId, "OutlookAccount", Convert.ToString(comboBoxOutlookAccount.SelectedItem));
             _optionRepository.SaveValue(CurrentUserId, "UseOutlookForTicklers", checkBoxUseOutlookForTicklers.Checked);
+            _optionRepository.SaveValue(CurrentUserId, "FromEmail", textBoxFromEmail.Text.Trim());
             _optionRepository.SaveValue(CurrentUserId, "Server", smtp.Server);
             _optionRepository.SaveValue(CurrentUserId, "PortNumber", smtp.PortNumber);
             _optionRepository.SaveValue(CurrentUserId, "UserName", smtp.UserName);
@@ -159,6 +162,7 @@ namespace DrataVan.Views.Email
             addRow("Outlook:", checkBoxUseOutlook);
             addRow("Outlook account:", comboBoxOutlookAccount);
             addRow("Ticklers:", checkBoxUseOutlookForTicklers);
+            addRow("From address:", textBoxFromEmail);
             addRow("SMTP server:", textBoxServer);
             addRow("Port:", textBoxPort);
             addRow("User name:", textBoxUserName);
@@ -174,7 +178,7 @@ namespace DrataVan.Views.Email
             SuspendLayout();
             Controls.Add(panel);
             Controls.Add(buttons);
-            ClientSize = new Size(420, 330);
+            ClientSize = new Size(420, 356);
             Name = "EmailUtilitiesChildForm";
             Text = "Email Settings";
             Activated += EmailUtilitiesChildForm_Activated;
