@@ -95,6 +95,15 @@ namespace DevComponents.DotNetBar.Controls
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
+
+        /// <summary>Owner-drawn items are drawn by the control itself (text of the DisplayMember).</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0) TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     public class TextBoxDropDown : TextBox

@@ -1,10 +1,12 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using DrataVan.Common;
 using DrataVan.Model.Model;
 using DrataVan.Model.Repositories.UserOptionRepository;
 using DrataVan.Model.Repositories.UserRepository;
 using DrataVan.Utility;
+using DrataVan.Views.Email;
 using Xunit;
 
 namespace DrataVan.Tests
@@ -24,6 +26,18 @@ namespace DrataVan.Tests
             fixture.UseDatabase(fixture.DatabasePath);
             ApplicationSettings.CurrentUserId = fixture.UserId;
             Environment.SetEnvironmentVariable("OUTLOOK_STANDIN_DIR", Path.Combine(fixture.AppData, "outlook"));
+        }
+
+        [Fact]
+        public void OutlookTestMailGoesThroughTheAccountChosenBeforeItIsSaved()
+        {
+            var settings = EmailUtilitiesChildForm.Instance;
+            FormDriver.Find<CheckBox>(settings, "checkBoxUseOutlook").Checked = true;
+            FormDriver.Find<ComboBox>(settings, "comboBoxOutlookAccount").SelectedIndex = 0;
+            FormDriver.DismissingDialogs(() => Press.Button(FormDriver.Find<Button>(settings, "buttonTest")));
+            settings.Dispose();
+
+            Assert.Contains("Subject: DrataVan test e-mail", File.ReadAllText(Path.Combine(_fixture.AppData, "outlook", "mail.txt")));
         }
 
         [Fact]

@@ -90,9 +90,9 @@ namespace DrataVan.Reports
         {
             _printDocument.DocumentName = Text;
             _printDocument.DefaultPageSettings.Landscape = IsLandscape;
-            using (var preview = new PrintPreviewDialog { Document = _printDocument, Width = 900, Height = 700 })
+            using (var dialog = new PrintDialog { Document = _printDocument, UseEXDialog = true })
             {
-                preview.ShowDialog(this);
+                if (dialog.ShowDialog(this) == DialogResult.OK) _printDocument.Print();
             }
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DrataVan.Common;
 using DrataVan.Common.Dialog;
+using DrataVan.Model.Model;
 using DrataVan.Model.Repositories.UserOptionRepository;
 using DrataVan.Utility;
 
@@ -135,8 +136,9 @@ namespace DrataVan.Views.Email
             const string subject = "DrataVan test e-mail";
             const string body = "<html><body>This is a test e-mail sent from the e-mail settings.</body></html>";
             var address = textBoxTestAddress.Text.Trim();
+            var account = (OutlookUtility.GetOutlookAccounts() ?? new OutlookAccount[0]).FirstOrDefault(a => a.DisplayName == Convert.ToString(comboBoxOutlookAccount.SelectedItem));
             var sent = checkBoxUseOutlook.Checked
-                ? EmailHelper.SendEmailViaOutloook(CurrentUserId, null, subject, body, null, null, null, null, string.Empty, true)
+                ? EmailHelper.SendEmailViaOutloook(CurrentUserId, account == null ? null : account.SmtpAddress, subject, body, null, null, null, null, string.Empty, true)
                 : address.Length > 0 && EmailHelper.SendEmail(CurrentUserId, TypedSmtpSettings(), address, subject, body, null, null, null, address, string.Empty);
             ErrorMessage.ShowDialog(sent ? "The test e-mail was sent." : "The test e-mail was not sent.", "Test E-mail",
                                     MessageBoxButtons.OK, sent ? MessageBoxIcon.Information : MessageBoxIcon.Warning, this);
@@ -156,7 +158,7 @@ namespace DrataVan.Views.Email
             {
                 panel.RowStyles.Add(new RowStyle(SizeType.Absolute, 26F));
                 panel.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left });
-                control.Dock = DockStyle.Fill;
+                control.Anchor = AnchorStyles.Left | AnchorStyles.Right;
                 panel.Controls.Add(control);
             };
             addRow("Outlook:", checkBoxUseOutlook);
