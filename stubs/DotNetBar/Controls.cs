@@ -85,6 +85,9 @@ namespace DevComponents.DotNetBar.Controls
         public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
         public eDotNetBarStyle Style { get; set; }
+
+        /// <summary>Null text is taken as empty, as the control does (Mono's MaskedTextBox throws on null).</summary>
+        public override string Text { get { return base.Text; } set { base.Text = value ?? string.Empty; } }
     }
 
     public class ListViewEx : ListView

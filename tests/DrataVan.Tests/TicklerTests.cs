@@ -100,6 +100,14 @@ namespace DrataVan.Tests
         }
 
         [Fact]
+        public void TicklerTypesWindowIsWideEnoughForItsEditor()
+        {
+            var window = TicklerTypeMaintenanceChildForm.Instance();
+            Assert.True(FormDriver.Find<Control>(window, "buttonMoveUp").Right <= window.ClientSize.Width);
+            window.Dispose();
+        }
+
+        [Fact]
         public void TicklerInThePastIsRefused()
         {
             var tickler = SaveTickler(true, DateTime.Today.AddDays(5));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DrataVan.Common;
@@ -34,19 +35,20 @@ namespace DrataVan.Tests
         /// <summary>
         /// Shows the user editor on the user (null: a new one), types the three fields and presses
         /// Save; the message boxes raised are closed and their captions returned. The editor is
-        /// cancelled when Save left it open.
+        /// cancelled when Save did not end it with OK.
         /// </summary>
         private static List<string> Edit(User user, string firstName, string lastName, string initials, bool isActive = true)
         {
             var editor = UserEditorModal.Instance();
             var captions = FormDriver.WhileShown(editor, () =>
             {
+                editor.DialogResult = DialogResult.None; // Mono keeps the last dialog's result
                 FormDriver.Find<TextBox>(editor, "textBoxFirstName").Text = firstName;
                 FormDriver.Find<TextBox>(editor, "textBoxLastName").Text = lastName;
                 FormDriver.Find<TextBox>(editor, "textBoxInitials").Text = initials;
                 FormDriver.Find<CheckBox>(editor, "checkBoxIsActive").Checked = isActive;
                 FormDriver.Find<Button>(editor, "buttonSaveAddUser").PerformClick();
-                if (editor.Visible) FormDriver.Find<Button>(editor, "buttonCancelAddUser").PerformClick();
+                if (editor.DialogResult != DialogResult.OK) FormDriver.Find<Button>(editor, "buttonCancelAddUser").PerformClick();
             });
             if (editor.ShowDialog(user, "User") == DialogResult.OK) captions.Add("Saved");
             return captions;
@@ -80,6 +82,24 @@ namespace DrataVan.Tests
             ApplicationSettings.CurrentUserId = current.UserId;
             Assert.Equal(new[] { "Error" }, Edit(current, "Ann", _tag, "AL", false));
             Assert.Equal(new[] { "Saved" }, Edit(SaveUser("Cy"), "Cy", _tag, "CL", false));
+        }
+
+        [Fact]
+        public void ManageUsersDropsAUserDeletedFromTheUserList()
+        {
+            var user = SaveUser("Ann");
+            var manage = UserMaintenanceChildForm.Instance();
+            var rows = FormDriver.Find<ListView>(manage, "listViewUsers").Items;
+            Assert.Contains(rows.Cast<ListViewItem>(), i => (string)i.Tag == user.UserId);
+
+            var deleteButton = new ButtonItem();
+            GlobalSetup.Resolve<IUserCommandService>().DeleteSelectedUser(deleteButton);
+            MainFormMDI.SelectedUserId = user.UserId;
+            Press.Item(deleteButton);
+            Press.Call(manage, "OnActivated", EventArgs.Empty);
+
+            Assert.DoesNotContain(rows.Cast<ListViewItem>(), i => (string)i.Tag == user.UserId);
+            manage.Dispose();
         }
 
         [Fact]

@@ -808,8 +808,9 @@ namespace DrataVan.Views.Calendar
         {
             AddAppointmentChildForm form = AddAppointmentChildForm.Instance();
             // With no selection, GetValueOrDefault yields DateTime.MinValue, which pre-fills the
-            // new appointment's date and start time.
-            form.DateStart.Value = form.DateEnd.Value = CalendarViewControl.DateSelectionStart.GetValueOrDefault();
+            // new appointment's date and start time. The start is set first: its change handler
+            // moves the end, so the end date is set after it.
+            form.DateEnd.Value = form.DateStart.Value = CalendarViewControl.DateSelectionStart.GetValueOrDefault();
             form.TimeStart.Value = CalendarViewControl.DateSelectionStart.GetValueOrDefault();
             // A new appointment defaults to one hour long.
             form.TimeEnd.Value = form.TimeStart.Value.AddHours(1);

@@ -24,8 +24,9 @@ namespace DrataVan.Views.ClientType
         {
             ClientTypeEditor = new ClientTypeEditor { Dock = DockStyle.Fill, Name = "ClientTypeEditor" };
             ClientTypeEditor.ButtonClose += (o, e) => Close();
+            // The editor has already scaled itself to the font, so the window takes its width.
+            ClientSize = new Size(ClientTypeEditor.Width, 300);
             Controls.Add(ClientTypeEditor);
-            ClientSize = new Size(514, 300);
             Name = "ClientTypeMaintenanceChildForm";
             Text = string.Format("{0} Types", TermHelper.TermClient);
             Activated += (o, e) => MainFormMdi.UpdateSelectionCommandsState();

@@ -79,7 +79,6 @@ namespace DrataVan.Views.MultiUser
             // 
             this.buttonSaveAddUser.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.buttonSaveAddUser.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonSaveAddUser.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonSaveAddUser.Location = new System.Drawing.Point(276, 125);
             this.buttonSaveAddUser.Name = "buttonSaveAddUser";
             this.buttonSaveAddUser.Size = new System.Drawing.Size(75, 23);

@@ -126,18 +126,19 @@ namespace DrataVan.Views.MultiUser
 
         private void buttonSaveAddUser_Click(object sender, EventArgs e)
         {
-            // Save hides rather than closes, so the instance survives and the caller can still
-            // read the fields through GetUser.
+            // Only a valid save ends the dialog with OK (Mono ends it on a button's DialogResult
+            // before the click is handled); a modal form is hidden, not disposed, so the caller
+            // can still read the fields through GetUser.
             _canceled = false;
             if (ValidateInput())
             {
                 _isValid = true;
-                Hide();
+                DialogResult = DialogResult.OK;
             }
             else
             {
-                // Marks the form invalid so FormClosing cancels the close that the button's OK
-                // DialogResult would trigger.
+                // Marks the form invalid so FormClosing blocks every close until a valid save or
+                // Cancel.
                 _isValid = false;
             }
         }

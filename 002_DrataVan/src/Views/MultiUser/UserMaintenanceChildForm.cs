@@ -66,7 +66,8 @@ namespace DrataVan.Views.MultiUser
             {
                 SubscribeToUserUpdates(TicklerGridChildForm.Instance());
             }
-            Activated += (o, e) => MainFormMdi.UpdateSelectionCommandsState();
+            // Users deleted or added elsewhere (the user list) show once the window is active again.
+            Activated += (o, e) => { LoadUserMaintenanceGrid(); MainFormMdi.UpdateSelectionCommandsState(); };
             Disposed += (o, e) => MainFormMdi.UpdateSelectionCommandsState();
         }
 

@@ -25,8 +25,9 @@ namespace DrataVan.Views.TicklerType
         {
             TicklerTypeEditor = new TicklerTypeEditor { Dock = DockStyle.Fill, Name = "TicklerTypeEditor" };
             TicklerTypeEditor.ButtonClose += (o, e) => Close();
+            // The editor has already scaled itself to the font, so the window takes its width.
+            ClientSize = new Size(TicklerTypeEditor.Width, 300);
             Controls.Add(TicklerTypeEditor);
-            ClientSize = new Size(514, 300);
             Name = "TicklerTypeMaintenanceChildForm";
             Text = string.Format("{0} Types", TermHelper.TermTickler);
             Activated += (o, e) => MainFormMdi.UpdateSelectionCommandsState();
