@@ -61,8 +61,24 @@ namespace DrataVan.Tests
             Assert.Equal(new[] { "Saved" }, Edit(user, " Bea ", _tag, "BL"));
             _users.UpdateUser(UserEditorModal.Instance().GetUser());
 
-            Assert.Equal("Bea|BL|ann@example.com", Model.Repositories.BaseRepository.GetDatabase().Scalar<string>(
-                "SELECT FirstName || '|' || Initials || '|' || EmailAddress FROM User WHERE UserId = '" + user.UserId + "'"));
+            Assert.Equal("Bea|BL|ann@example.com", Model.Repositories.BaseRepository.GetDatabase().ValueOf(
+                "SELECT FirstName || '|' || Initials || '|' || EmailAddress AS Value FROM User WHERE UserId = @Id", user.UserId, r => r.GetString("Value")));
+        }
+
+        [Fact]
+        public void SavingFromAViewOtherThanDetailsKeepsTheUsersDetails()
+        {
+            var user = SaveUser("Ann");
+            user.Profession = "Broker";
+            _users.UpdateUser(user);
+            var command = (UserCommandService)GlobalSetup.Resolve<IUserCommandService>();
+            MainFormMDI.SelectedUserId = user.UserId;
+            MainFormMDI.AddEditMode = "edit";
+            command.LoadForm();
+            command.SaveUser(); // the All Fields view is active, not the detail form
+
+            Assert.Equal("Ann|Broker", Model.Repositories.BaseRepository.GetDatabase().ValueOf(
+                "SELECT FirstName || '|' || Profession AS Value FROM User WHERE UserId = @Id", user.UserId, r => r.GetString("Value")));
         }
 
         [Fact]

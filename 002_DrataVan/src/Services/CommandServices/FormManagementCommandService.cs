@@ -392,6 +392,7 @@ namespace DrataVan.Services.CommandServices
 
         private void ShowGeneralUserAddForm(object sender, EventArgs e)
         {
+            MainFormMDI.AddEditMode = "add";
             OpenForm(AddUserChildForm);
             MainFormMDI.UpdateSelectionCommandsState();
         }

@@ -252,6 +252,7 @@ namespace DrataVan.Services.CommandServices
                 SaveUser();
                 ResetGrid();
 
+                ClearForm();
                 _currentUser = null;
                 MainFormMDI.AddEditMode = "";
 
@@ -487,9 +488,9 @@ namespace DrataVan.Services.CommandServices
             if (string.IsNullOrEmpty(_currentUser.UserId) || _currentUser.UserId == Guid.Empty.ToString()) {
                 _currentUser.UserId = Guid.NewGuid().ToString();
             }
-            // The short form is used only if it is the active MDI child; otherwise every field is
-            // taken from the detail form.
-            if (MainFormMDI.ActiveMdiChild is AddUserChildForm) {
+            // The detail form is used only if it is the active MDI child; otherwise (the short form
+            // or the All Fields view) every field is taken from the short form.
+            if (!(MainFormMDI.ActiveMdiChild is UserDetailChildForm)) {
                 // A blank name only shows the message. The save below still runs with the earlier
                 // field values.
                 if (string.IsNullOrEmpty(AddUserChildForm.UserName.Trim())) {
@@ -556,8 +557,29 @@ namespace DrataVan.Services.CommandServices
                     _currentUser.Notes = AddUserChildForm.Comment;
                 }
             } else { // Save from UserDetail
-                // Detail-form save. Name, home and mailing fields shown on that form are not
-                // copied back here; only business, personal-extra and account fields are.
+                // Detail-form save: every field that UserDetailChildForm_Load fills is copied back.
+                _currentUser.Title = UserDetailChildForm.Title;
+                _currentUser.Suffix = UserDetailChildForm.Suffix;
+                _currentUser.FirstName = UserDetailChildForm.FirstName;
+                _currentUser.MiddleName = UserDetailChildForm.MiddleName;
+                _currentUser.LastName = UserDetailChildForm.LastName;
+                if (!string.IsNullOrEmpty(UserDetailChildForm.Birthdate) && UserDetailChildForm.Birthdate != "  /  /")
+                    _currentUser.Birthday = Convert.ToDateTime(UserDetailChildForm.Birthdate);
+                _currentUser.HomeStreet = UserDetailChildForm.HomeStreet;
+                _currentUser.HomeStreet2 = UserDetailChildForm.HomeStreet2;
+                _currentUser.HomeStreet3 = UserDetailChildForm.HomeStreet3;
+                _currentUser.HomeAddressPOBox = UserDetailChildForm.HomePOBox;
+                _currentUser.HomeCity = UserDetailChildForm.HomeCity;
+                _currentUser.HomeState = UserDetailChildForm.HomeState;
+                _currentUser.HomePostalCode = UserDetailChildForm.HomeZip;
+                _currentUser.OtherStreet = UserDetailChildForm.MailingStreet;
+                _currentUser.OtherStreet2 = UserDetailChildForm.MailingStreet2;
+                _currentUser.OtherStreet3 = UserDetailChildForm.MailingStreet3;
+                _currentUser.OtherAddressPOBox = UserDetailChildForm.MailingPOBox;
+                _currentUser.OtherCity = UserDetailChildForm.MailingCity;
+                _currentUser.OtherState = UserDetailChildForm.MailingState;
+                _currentUser.OtherPostalCode = UserDetailChildForm.MailingZip;
+
                 _currentUser.Account = UserDetailChildForm.Account;
                 _currentUser.BillingInformation = UserDetailChildForm.BillingInformation;
                 _currentUser.User4 = UserDetailChildForm.ServiceProvided;
