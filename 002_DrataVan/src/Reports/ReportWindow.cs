@@ -98,7 +98,8 @@ namespace DrataVan.Reports
 
         /// <summary>
         /// Every page starts with the title and period. A one-row report is printed as one
-        /// "name: value" line a column; longer reports as a table continued over pages.
+        /// "name: value" line a column; longer reports as a table continued over pages. Cells get
+        /// no height: Mono's printer graphics draw nothing into a rectangle with a height.
         /// </summary>
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -128,14 +129,14 @@ namespace DrataVan.Reports
                 var width = bounds.Width / (float)columns.Count;
                 for (var i = 0; i < columns.Count; i++)
                 {
-                    e.Graphics.DrawString(HeaderText(columns[i].ColumnName), boldFont, Brushes.Black, new RectangleF(bounds.Left + i * width, y, width, lineHeight));
+                    e.Graphics.DrawString(HeaderText(columns[i].ColumnName), boldFont, Brushes.Black, new RectangleF(bounds.Left + i * width, y, width, 0));
                 }
                 y += lineHeight;
                 for (; _printRow < _table.Rows.Count && y + lineHeight <= bounds.Bottom; _printRow++, y += lineHeight)
                 {
                     for (var i = 0; i < columns.Count; i++)
                     {
-                        e.Graphics.DrawString(Convert.ToString(_table.Rows[_printRow][columns[i]]), Font, Brushes.Black, new RectangleF(bounds.Left + i * width, y, width, lineHeight));
+                        e.Graphics.DrawString(Convert.ToString(_table.Rows[_printRow][columns[i]]), Font, Brushes.Black, new RectangleF(bounds.Left + i * width, y, width, 0));
                     }
                 }
                 e.HasMorePages = _printRow < _table.Rows.Count;

@@ -676,7 +676,10 @@ namespace DrataVan.Services.CommandServices
 
         private void ShowNewDocumentForm(object sender, EventArgs e)
         {
-            OpenForm(NewDocumentForm, false);
+            // Opened from the modal tickler window: under Mono only a window shown modally over
+            // it gets the keyboard.
+            NewDocumentForm.ShowDialog();
+            NewDocumentForm.Dispose();
             MainFormMDI.UpdateSelectionCommandsState();
         }
 

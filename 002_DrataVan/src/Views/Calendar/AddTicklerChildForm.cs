@@ -1514,13 +1514,13 @@ namespace DrataVan.Views.Calendar
                 {
                     newEmail.ClientEmail = _clientEmail;
                 }
-                newEmail.Show();
-                newEmail.Activate();
                 // When the mail window reports the mail client is not usable, it is closed
-                // straight away.
+                // straight away. It is shown modally: this dialog is modal, and under Mono only a
+                // window shown modally over it gets the keyboard.
                 if (newEmail.IsOutlookOk)
                 {
                     MainFormMdi.UpdateSelectionCommandsState();
+                    newEmail.ShowDialog(this);
                 }
 
                 else
