@@ -131,6 +131,7 @@ namespace DrataVan.Tests
                     // The first start creates the database behind the wait window, then asks for the user's details.
                     var dialog = WaitForWindow("Enter your user information");
                     var at = Geometry(dialog);
+                    Thread.Sleep(2000); // the dialog is mapped before it takes input
                     Click(at[0] + 199, at[1] + 64, "Ada");
                     Click(at[0] + 199, at[1] + 93, "Lovelace");
                     Click(at[0] + 168, at[1] + 122, "AL");

@@ -66,6 +66,17 @@ namespace DrataVan.Tests
         }
 
         [Fact]
+        public void HomeAddressIsCopiedToTheMailingAddress()
+        {
+            var details = Views.User.UserDetailChildForm.Instance();
+            FormDriver.Find<Control>(details, "HomeStreetTextBoxX").Text = "1 Elm St";
+            FormDriver.Find<Control>(details, "HomeCityTextBoxX").Text = "Springfield";
+            FormDriver.Find<CheckBox>(details, "IsHomeAddressMailAddressCheckBoxX").Checked = true;
+
+            Assert.Equal(new[] { "1 Elm St", "Springfield" }, new[] { "MailingStreetTextBoxX", "MailingCityTextBoxX" }.Select(name => FormDriver.Find<Control>(details, name).Text));
+        }
+
+        [Fact]
         public void SavingFromAViewOtherThanDetailsKeepsTheUsersDetails()
         {
             var user = SaveUser("Ann");
