@@ -149,8 +149,8 @@ namespace DrataVan.Tests
             using (var smtp = CompanyEmailTests.StartSmtp(maildir, port))
             using (FormDriver.WebStandIn("1.0.0.0"))
             {
-                Press.Call(notifier, "TicklerOverdueNotificationProcess", null, null);
-                smtp.Kill();
+                try { Press.Call(notifier, "TicklerOverdueNotificationProcess", null, null); }
+                finally { smtp.Kill(); }
             }
             var notice = File.ReadAllText(Directory.GetFiles(Path.Combine(maildir, "new")).Single());
             Assert.Contains("From: crm@acme.example", notice);
