@@ -108,6 +108,38 @@ namespace DrataVan.Tests
         }
 
         [Fact]
+        public void AddressDialogServesASecondEditInTheSameRun()
+        {
+            var form = NewClientForm(NewType().ClientTypeId);
+            var dialog = (Form)GlobalSetup.Resolve<IAddressDetail>();
+            foreach (var handler in new[] { "BusinessAddressTextBoxXClick", "HomeAddressTextBoxXClick" })
+            {
+                FormDriver.WhileShown(dialog, () => Press.Button(FormDriver.Find<Control>(dialog, "buttonOk")));
+                Press.Call(form, handler, null, EventArgs.Empty);
+            }
+
+            Assert.NotNull(form.BusinessAddress);
+            Assert.NotNull(form.HomeAddress);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ClientTickedJustBeforeInactivateSelectedIsInactivated()
+        {
+            var client = _clients.SaveClient(new Client { ClientId = Guid.NewGuid().ToString(), FirstName = "Ann", LastName = _tag, IsActive = true });
+            var form = ClientGridChildForm.Instance();
+            form.Show();
+            var grid = FormDriver.Find<DataGridView>(form, "ClientDataGridView");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == client.ClientId).Cells["Select"];
+            grid.BeginEdit(false);
+            ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true; // ticked, the cell still in edit
+            FormDriver.DismissingDialogs(() => Press.Call(form, "inactivateSelectedClientButton_Click", null, EventArgs.Empty), answer: DialogResult.OK);
+
+            Assert.False(_clients.GetClientByClientId(client.ClientId, true).IsActive);
+            form.Dispose();
+        }
+
+        [Fact]
         public void TypeIsRequiredAndInvalidInputIsNotSaved()
         {
             var form = NewClientForm(Guid.Empty.ToString());

@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using DrataVan.Common;
 using DrataVan.Common.Enums;
 using DrataVan.Model.Model;
@@ -15,6 +16,7 @@ using DrataVan.Model.Repositories.ClientRepository;
 using DrataVan.Model.Repositories.CompanyRepository;
 using DrataVan.Model.Repositories.EventLogRepository;
 using DrataVan.Model.Repositories.TemplateRepository;
+using DrataVan.Services.CommandServices;
 using DrataVan.UserControls;
 using DrataVan.Views.Attachment;
 using DrataVan.Views.Document;
@@ -37,9 +39,9 @@ namespace DrataVan.Tests
 
         /// <summary>
         /// The closed boxes are disposed afterwards: Mono makes a box an owned form of the active
-        /// window, and one finalized undisposed crashes the run.
+        /// window, and one finalized undisposed crashes the run. A box is closed with the answer.
         /// </summary>
-        public static List<string> DismissingDialogs(Action action, Form keep = null)
+        public static List<string> DismissingDialogs(Action action, Form keep = null, DialogResult answer = DialogResult.Cancel)
         {
             var dialogs = new List<Form>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -49,7 +51,7 @@ namespace DrataVan.Tests
                     foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != keep).ToList())
                     {
                         dialogs.Add(dialog);
-                        dialog.Close();
+                        if (answer == DialogResult.Cancel) dialog.Close(); else dialog.DialogResult = answer;
                     }
                 };
                 timer.Start();
@@ -219,6 +221,18 @@ namespace DrataVan.Tests
             Assert.Equal(ActionType.INSERT, added.Single().ActionType);
             Assert.Equal(new[] { "small.txt", _fixture.AppData, "Tickler" }, new[] { attachment.FileName, attachment.Path, attachment.Type });
             modal.Close();
+        }
+
+        [Fact]
+        public void CorrespondenceOpensOncePerClickAfterSeveralTicklerWindows()
+        {
+            MainFormMDI.SelectedClientId = SaveClient("Letters").ClientId;
+            var service = GlobalSetup.Resolve<IFormManagementCommandService>();
+            var button = new ButtonItem();
+            service.ShowNewDocumentForm(button); // each tickler window binds its Correspondence button
+            service.ShowNewDocumentForm(button);
+
+            Assert.Single(FormDriver.DismissingDialogs(() => Press.Item(button)));
         }
 
         [Fact]

@@ -146,11 +146,13 @@ namespace DrataVan.UserControls
 			childForm.Owner = ParentForm;
 			childForm.StartPosition = FormStartPosition.CenterParent;
 			childForm.SaveActionType = ActionType.Save;
-			childForm.Show();
 			// Instance returns the same form each time, so the handler is removed before it is
-			// attached again; otherwise one save would raise it once per earlier click.
+			// attached again; otherwise one save would raise it once per earlier click. The form is
+			// shown modally: the Attachments window is modal, and under Mono only a window shown
+			// modally over it gets the keyboard.
 			childForm.AttachmentAdded -= AttachmentChildForm_AttachmentAdded;
 			childForm.AttachmentAdded += AttachmentChildForm_AttachmentAdded;
+			childForm.ShowDialog();
 		}
 
 		private void buttonUpdate_Click(object sender, EventArgs e)
@@ -162,11 +164,11 @@ namespace DrataVan.UserControls
 				childForm.Text = "Update Attachment";
 				childForm.Owner = ParentForm;
 				childForm.SaveActionType = ActionType.Update;
-				childForm.Show();
 				// Same order as Add; the form gets the selected row's attachment, which may be
 				// null if the Tag is not an Attachment.
 				childForm.AttachmentAdded -= AttachmentChildForm_AttachmentAdded;
 				childForm.AttachmentAdded += AttachmentChildForm_AttachmentAdded;
+				childForm.ShowDialog();
 			}
 			else
 			{

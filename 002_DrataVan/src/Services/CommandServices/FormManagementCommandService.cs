@@ -664,12 +664,14 @@ namespace DrataVan.Services.CommandServices
 
         public void ShowNewDocumentForm(ButtonItem button)
         {
+            _commandShowNewDocumentForm.Executed -= ShowNewDocumentForm;
             _commandShowNewDocumentForm.Executed += ShowNewDocumentForm;
             button.Command = _commandShowNewDocumentForm;
         }
 
         public void ShowNewDocumentForm(ButtonX button)
         {
+            _commandShowNewDocumentForm.Executed -= ShowNewDocumentForm;
             _commandShowNewDocumentForm.Executed += ShowNewDocumentForm;
             button.Command = _commandShowNewDocumentForm;
         }

@@ -11,7 +11,7 @@ namespace DrataVan.Views.Attachment
     /// <summary>
     /// Picks the file and description of a tickler attachment. Save refuses a missing file or one
     /// larger than AppSettings.MaxAttachmentSize, raises AttachmentAdded with SaveActionType and
-    /// hides the window; an update changes the attachment it was given.
+    /// closes the dialog; an update changes the attachment it was given.
     /// </summary>
     public class AttachmentEditorModal : BaseChildForm
     {
@@ -83,7 +83,7 @@ namespace DrataVan.Views.Attachment
             attachment.Path = Path.GetDirectoryName(file);
             attachment.Description = textBoxDescription.Text.Trim();
 
-            Hide();
+            DialogResult = DialogResult.OK;
             if (AttachmentAdded != null) AttachmentAdded(this, new AttachmentEventArgs(SaveActionType, attachment));
         }
 
@@ -94,7 +94,7 @@ namespace DrataVan.Views.Attachment
             var buttonCancel = new Button { Name = "buttonCancel", Text = "Cancel", Location = new Point(396, 80), Size = new Size(75, 23) };
             buttonBrowse.Click += buttonBrowse_Click;
             buttonSave.Click += buttonSave_Click;
-            buttonCancel.Click += (s, e) => Hide();
+            buttonCancel.Click += (s, e) => DialogResult = DialogResult.Cancel;
 
             SuspendLayout();
             Controls.AddRange(new Control[]

@@ -238,10 +238,7 @@ namespace DrataVan.Views.Clients
         private AddressProjection EditAddress(AddressProjection address)
         {
             address = address ?? new AddressProjection();
-            using (var addressDetail = GlobalSetup.Resolve<IAddressDetail>())
-            {
-                return addressDetail.ShowDialog(address) == DialogResult.OK ? address : null;
-            }
+            return GlobalSetup.Resolve<IAddressDetail>().ShowDialog(address) == DialogResult.OK ? address : null;
         }
 
         /// <summary>

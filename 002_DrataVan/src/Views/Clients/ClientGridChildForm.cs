@@ -714,6 +714,7 @@ namespace DrataVan.Views.Clients
         /// </summary>
         private void inactivateSelectedClientButton_Click(object sender, EventArgs e)
         {
+            ClientDataGridView.EndEdit(); // a box ticked in the current cell counts too
             DialogResult confirmWindowResult = MessageBoxEx.Show(this, string.Format("Are you sure you want to inactivate all checked {0}?", TermHelper.TermClients), "Inactivate Confirmation", MessageBoxButtons.OKCancel);
             if (confirmWindowResult == DialogResult.OK) {
                 foreach (DataGridViewRow dr in ClientDataGridView.Rows) {
