@@ -739,14 +739,15 @@ Database Path: {2}",
 
         /// <summary>
         /// Application.Exit raises closing on each open form with CloseReason.ApplicationExitCall,
-        /// which MainFormFormClosing does not cancel. Under Mono, Application.Exit disposes the main
-        /// window before its children, whose Disposed handlers would build a new one, so the
-        /// children are closed first; and a dialog's message loop takes the quit message while the
-        /// main loop goes on, so the process is ended once the forms are closed.
+        /// which MainFormFormClosing does not cancel. Under Mono, the children of the main window
+        /// are disposed after it, and their Disposed handlers call Instance, so Instance is told
+        /// not to build a new main window (whose constructor would start the notifications); and
+        /// a dialog's message loop takes the quit message while the main loop goes on, so the
+        /// process is ended once the forms are closed.
         /// </summary>
         private static void ExitApplication()
         {
-            foreach (var child in _mainFormMDI.MdiChildren) child.Close();
+            _isExiting = true;
             var cancelEventArgs = new CancelEventArgs(false);
             Application.Exit(cancelEventArgs);
             if (!cancelEventArgs.Cancel) Environment.Exit(0);

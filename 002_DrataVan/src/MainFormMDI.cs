@@ -229,9 +229,10 @@ namespace DrataVan
         #region Static Fields
         /// <summary>
         /// Backing field for Instance. It is replaced only when it is null or the form it holds has
-        /// been disposed.
+        /// been disposed, and never once the application is exiting.
         /// </summary>
         private static MainFormMDI _mainFormMDI;
+        private static bool _isExiting;
         private static string _addEditMode = string.Empty;
         /// <summary>
         /// Each read delegates to CalendarChildForm.Instance. This property caches nothing.
@@ -348,13 +349,13 @@ namespace DrataVan
 
         /// <summary>
         /// Returns the one shared main form and builds a new one once the old one has been
-        /// disposed. The labels below are set again on every call, not only when the form is
+        /// disposed, except while the application exits. The labels below are set again on every call, not only when the form is
         /// created, so terms changed after creation show up the next time Instance is called.
         /// Manage Users visibility is also re-read from IsMultiuser on every call.
         /// </summary>
         public static MainFormMDI Instance()
         {
-            if (_mainFormMDI == null || _mainFormMDI.IsDisposed)
+            if (_mainFormMDI == null || (_mainFormMDI.IsDisposed && !_isExiting))
                 _mainFormMDI = new MainFormMDI();
 
             _mainFormMDI.buttonNavItemShowClientList.Text = string.Format("List {0}", TermHelper.TermClients);

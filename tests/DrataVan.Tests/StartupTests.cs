@@ -115,7 +115,7 @@ namespace DrataVan.Tests
         }
 
         [Fact]
-        public void MainWindowOpensOnAFreshHomeDirectory()
+        public void MainWindowOpensOnAFreshHomeDirectoryAndExitLeavesTheNoticeForTheNextStart()
         {
             var home = Path.Combine(_fixture.AppData, "home" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
@@ -137,11 +137,44 @@ namespace DrataVan.Tests
                     Click(at[0] + 168, at[1] + 122, "AL");
                     Click(at[0] + 366, at[1] + 146, null);
                     Assert.NotNull(WaitForWindow("^DrataVan"));
-                    Assert.True(File.Exists(Path.Combine(home, ".config", "DrataVan", "DrataVan.sqlite")));
+                    var path = Path.Combine(home, ".config", "DrataVan", "DrataVan.sqlite");
+                    Assert.True(File.Exists(path));
+
+                    // A birthday and the e-mail settings added while the program runs wait for the
+                    // next start: File > Exit > Exit builds no new main window that sends the notice.
+                    var activation = Geometry(WaitForWindow("Activation"));
+                    Thread.Sleep(2000); // the start's own notice has run
+                    var database = BaseRepository.GetDatabase(path);
+                    var userId = database.Scalar<string>("SELECT UserId FROM User");
+                    var port = FormDriver.FreePort();
+                    foreach (var option in new[] { "FromEmail=crm@acme.example", "Server=127.0.0.1", "PortNumber=" + port })
+                        database.NonQuery<dynamic>("INSERT INTO UserOption(UserOptionId, UserId, Name, Value) VALUES (@Id, @UserId, @Name, @Value)",
+                            new { Id = Guid.NewGuid().ToString(), UserId = userId, Name = option.Split('=')[0], Value = option.Split('=')[1] });
+                    database.NonQuery<dynamic>("UPDATE Company SET NotificationEmail = @Email", new { Email = "alerts@acme.example" });
+                    database.NonQuery<dynamic>("INSERT INTO Client(ClientId, FirstName, Birthday, IsActive, IsBirthdayReminder) VALUES (@Id, @Name, @Birthday, 1, 1)",
+                        new { Id = Guid.NewGuid().ToString(), Name = "Ada", Birthday = DateTime.Today.AddDays(1) });
+                    var maildir = Path.Combine(home, "mail");
+                    using (var smtp = CompanyEmailTests.StartSmtp(maildir, port))
+                    {
+                        try
+                        {
+                            Click(activation[0] + 384, activation[1] + 251, null);
+                            at = Geometry(WaitForWindow("^DrataVan"));
+                            Click(at[0] + 39, at[1] + 12, null);
+                            Click(at[0] + 56, at[1] + 102, null);
+                            at = Geometry(WaitForWindow("^Exit DrataVan"));
+                            Click(at[0] + 234, at[1] + 134, null);
+                            Assert.True(process.WaitForExit(20000));
+                            Thread.Sleep(2000);
+                        }
+                        finally { smtp.Kill(); }
+                    }
+                    Assert.Empty(Directory.GetFiles(Path.Combine(maildir, "new")));
+                    Assert.Equal(0L, database.Scalar<long>("SELECT COUNT(*) FROM Client WHERE BirthdayReminderSentDate IS NOT NULL"));
                 }
                 finally
                 {
-                    process.Kill();
+                    if (!process.HasExited) process.Kill();
                 }
             }
         }
