@@ -1,7 +1,8 @@
 // Stand-in for DotNetBar's forms and ribbon: Office2007Form/Office2007RibbonForm are plain Forms;
 // RibbonControl shows the File button and one tab per visible RibbonTabItem over its RibbonPanels,
 // RibbonBar shows its items on a ToolStrip, and RibbonBarMergeContainers of the active MDI child are
-// merged into the main form's ribbon as extra tabs.
+// merged into the main form's ribbon as extra tabs. When a panel's bars are wider than the panel, the
+// bars with AutoOverflowEnabled collapse, rightmost first, into one button that drops down their items.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -22,6 +23,19 @@ namespace DevComponents.DotNetBar
         public ElementStyle Style { get; } = new ElementStyle();
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
         public ElementStyle StyleMouseOver { get; } = new ElementStyle();
+
+        /// <summary>Bars docked left lie right to left in Controls order, so the rightmost ones collapse first.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            var bars = Controls.OfType<RibbonBar>().Where(b => b.Visible).ToList();
+            int over = bars.Sum(b => b.ExpandedWidth) - (ClientSize.Width - Padding.Horizontal);
+            foreach (var bar in bars)
+            {
+                bar.Collapsed = over > 0 && bar.AutoOverflowEnabled && bar.CollapsedWidth < bar.ExpandedWidth;
+                if (bar.Collapsed) over -= bar.ExpandedWidth - bar.CollapsedWidth;
+            }
+            base.OnLayout(e);
+        }
     }
 
     public class RibbonBarMergeContainer : RibbonPanel
@@ -166,12 +180,12 @@ namespace DevComponents.DotNetBar
     public class RibbonBar : ContainerControl
     {
         readonly ToolStrip _strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, CanOverflow = false, AutoSize = false, ImageScalingSize = new Size(32, 32) };
-        bool _layingOut;
+        bool _layingOut, _collapsed;
 
         public RibbonBar()
         {
             Controls.Add(_strip);
-            Items.Changed += (s, e) => { BaseItem.Fill(_strip.Items, Items, false); PerformLayout(); };
+            Items.Changed += (s, e) => { Render(); PerformLayout(); };
             _strip.Layout += (s, e) => { if (!_layingOut) PerformLayout(); };
             SetStyle(ControlStyles.ResizeRedraw, true);
         }
@@ -190,6 +204,34 @@ namespace DevComponents.DotNetBar
 
         int TitleHeight { get { return Font.Height + 4; } }
 
+        /// <summary>The width with every item shown, as last laid out so.</summary>
+        internal int ExpandedWidth { get; private set; }
+
+        internal int CollapsedWidth
+        {
+            get
+            {
+                using (var button = new ToolStripDropDownButton(Markup.Strip(Text)) { Font = _strip.Font })
+                    return Math.Max(button.GetPreferredSize(Size.Empty).Width + _strip.Padding.Horizontal + 2, TextRenderer.MeasureText(Markup.Strip(Text) ?? "", Font).Width) + 6;
+            }
+        }
+
+        /// <summary>A collapsed bar shows one button, titled like the bar, whose drop-down holds its items.</summary>
+        internal bool Collapsed
+        {
+            get { return _collapsed; }
+            set { if (_collapsed != value) { _collapsed = value; Render(); PerformLayout(); } }
+        }
+
+        void Render()
+        {
+            if (!_collapsed) { BaseItem.Fill(_strip.Items, Items, false); return; }
+            var button = new ToolStripDropDownButton(Markup.Strip(Text)) { AutoToolTip = false };
+            BaseItem.Fill(button.DropDownItems, Items, true);
+            BaseItem.Fill(_strip.Items, new BaseItem[0], false);
+            _strip.Items.Add(button);
+        }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
@@ -207,6 +249,7 @@ namespace DevComponents.DotNetBar
                 if (Items.Count > 0)
                 {
                     int width = Math.Max(MinimumSize.Width, Math.Max(_strip.GetPreferredSize(Size.Empty).Width, TextRenderer.MeasureText(Text ?? "", Font).Width) + 6);
+                    if (!_collapsed) ExpandedWidth = width;
                     if (width != Width) Width = width;
                     _strip.Width = Width - 1;
                 }
@@ -215,7 +258,7 @@ namespace DevComponents.DotNetBar
             finally { _layingOut = false; }
         }
 
-        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); PerformLayout(); Invalidate(); }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (_collapsed) Render(); PerformLayout(); Invalidate(); }
 
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -2,6 +2,8 @@
 // CheckBoxProperties and PopupClosedEventArgs: a combo box whose drop-down is a sizable popup of
 // check boxes, one per item of its DataSource, kept in step both ways with the item's ValueMember
 // property (e.g. ObjectSelectionWrapper.Selected). The box shows the DisplayMember text of its item.
+// The popup is a ToolStripDropDown, not a Form, so it stays out of Application.OpenForms; its
+// bottom edge is a grip that sizes it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,22 +16,29 @@ namespace PresentationControls
 {
     public class CheckBoxComboBox : ComboBox, IMessageFilter
     {
-        private readonly Form _popup;
+        private const int Grip = 6;
+        private readonly ToolStripDropDown _popup;
         private readonly FlowLayoutPanel _list;
+        private Point? _sizingFrom;
 
         public CheckBoxComboBox()
         {
             CheckBoxItems = new CheckBoxComboBoxItemList();
             CheckBoxProperties = new CheckBoxProperties();
             DisplayMemberSingleItem = string.Empty;
-            _list = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
-            _popup = new Form
+            _list = new FlowLayoutPanel { AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            var host = new ToolStripControlHost(_list) { AutoSize = false, Margin = Padding.Empty };
+            _popup = new ToolStripDropDown { AutoClose = false, AutoSize = false, Padding = new Padding(1, 1, 1, Grip), Size = new Size(200, 160) };
+            _popup.Items.Add(host);
+            _popup.Layout += (s, e) => host.Size = _popup.DisplayRectangle.Size;
+            _popup.PerformLayout(); // the layout gives the list its Parent
+            _popup.MouseDown += (s, e) => _sizingFrom = e.Y >= _popup.Height - Grip ? (Point?)new Point(e.X - _popup.Width, e.Y - _popup.Height) : null;
+            _popup.MouseMove += (s, e) =>
             {
-                FormBorderStyle = FormBorderStyle.SizableToolWindow, ControlBox = false, Text = string.Empty,
-                ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Size = new Size(200, 160)
+                _popup.Cursor = e.Y >= _popup.Height - Grip ? Cursors.SizeNWSE : Cursors.Default;
+                if (_sizingFrom != null) _popup.Size = new Size(Math.Max(Width, e.X - _sizingFrom.Value.X), Math.Max(40, e.Y - _sizingFrom.Value.Y));
             };
-            _popup.Controls.Add(_list);
-            _popup.Deactivate += (s, e) => ClosePopup();
+            _popup.MouseUp += (s, e) => _sizingFrom = null;
         }
 
         public event EventHandler CheckBoxCheckedChanged;
@@ -46,7 +55,7 @@ namespace PresentationControls
         public string DisplayMemberSingleItem { get; set; }
 
         /// <summary>
-        /// The list of check boxes; its Parent is the popup window, whose size may be set.
+        /// The list of check boxes; its Parent is the drop-down, whose size may be set.
         /// </summary>
         public Control DropDownControl { get { return _list; } }
 
@@ -90,9 +99,8 @@ namespace PresentationControls
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            _popup.Location = PointToScreen(new Point(0, Height));
             _popup.Width = Math.Max(_popup.Width, Width);
-            _popup.Show(TopLevelControl as Form);
+            _popup.Show(this, new Point(0, Height));
             Application.AddMessageFilter(this);
         }
 
@@ -118,7 +126,7 @@ namespace PresentationControls
         {
             if (!_popup.Visible) return;
             Application.RemoveMessageFilter(this);
-            _popup.Hide();
+            _popup.Close();
             OnDropDownClosed(EventArgs.Empty);
             if (PopupClosed != null) PopupClosed(this, new PopupClosedEventArgs(_popup.Height, _popup.Width));
         }

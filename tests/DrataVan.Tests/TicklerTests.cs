@@ -17,7 +17,10 @@ using DrataVan.UserControls;
 using DrataVan.Utility;
 using DrataVan.Views.Calendar;
 using DrataVan.Views.Email;
+using DrataVan.Services.CommandServices;
 using DrataVan.Views.TicklerType;
+using DrataVan.Views.Ticklers;
+using PresentationControls;
 using Xunit;
 
 namespace DrataVan.Tests
@@ -191,6 +194,26 @@ namespace DrataVan.Tests
 
             Assert.Equal(new[] { new DateTime(2030, 1, 7, 9, 0, 0), new DateTime(2030, 1, 9, 9, 0, 0), new DateTime(2030, 1, 16, 14, 30, 0) }, series.Select(t => t.StartTime));
             Assert.Equal(new[] { false, true, false }, series.Select(t => t.IsMultiDayOrAllDayEvent));
+        }
+
+        [Fact]
+        public void TypeFilterOpensAndTakesTypeChangesAfterSideBySideClosesTheOtherWindows()
+        {
+            var grid = TicklerGridChildForm.Instance();
+            Press.Call(grid, "TicklerGridChildFormLoad", null, EventArgs.Empty);
+            var types = FormDriver.Find<CheckBoxComboBox>(grid, "TicklerTypeComboBox");
+            Press.Call(types, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Press.Call(types, "ClosePopup"); // its size is saved, and set again on each type change
+            try
+            {
+                // Side by Side closes every open form but the calendar, the list and the main window.
+                typeof(FormManagementCommandService).GetMethod("CloseAllForms", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                grid.RefreshTicklerType(); // what Tickler Types > Add, Update and Delete run
+                Press.Call(types, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.True(types.DropDownControl.Visible);
+                Press.Call(types, "ClosePopup");
+            }
+            finally { grid.Dispose(); }
         }
     }
 }
