@@ -349,9 +349,10 @@ namespace DrataVan
 
         /// <summary>
         /// Returns the one shared main form and builds a new one once the old one has been
-        /// disposed, except while the application exits. The labels below are set again on every call, not only when the form is
+        /// disposed. The labels below are set again on every call, not only when the form is
         /// created, so terms changed after creation show up the next time Instance is called.
         /// Manage Users visibility is also re-read from IsMultiuser on every call.
+        /// While the application exits, no new form is built.
         /// </summary>
         public static MainFormMDI Instance()
         {

@@ -211,8 +211,9 @@ namespace DevComponents.DotNetBar
         {
             get
             {
-                using (var button = new ToolStripDropDownButton(Markup.Strip(Text)) { Font = _strip.Font })
-                    return Math.Max(button.GetPreferredSize(Size.Empty).Width + _strip.Padding.Horizontal + 2, TextRenderer.MeasureText(Markup.Strip(Text) ?? "", Font).Width) + 6;
+                var title = Markup.Strip(Text) ?? "";
+                using (var button = new ToolStripDropDownButton(title) { Font = _strip.Font })
+                    return Math.Max(button.GetPreferredSize(Size.Empty).Width + _strip.Padding.Horizontal + 2, TextRenderer.MeasureText(title, Font).Width) + 6;
             }
         }
 
