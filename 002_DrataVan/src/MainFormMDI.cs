@@ -352,11 +352,13 @@ namespace DrataVan
         /// disposed. The labels below are set again on every call, not only when the form is
         /// created, so terms changed after creation show up the next time Instance is called.
         /// Manage Users visibility is also re-read from IsMultiuser on every call.
-        /// While the application exits, no new form is built.
+        /// While the application exits, the form is returned as it is: no new form is built, and
+        /// no label is set on the form being disposed.
         /// </summary>
         public static MainFormMDI Instance()
         {
-            if (_mainFormMDI == null || (_mainFormMDI.IsDisposed && !_isExiting))
+            if (_isExiting) return _mainFormMDI;
+            if (_mainFormMDI == null || _mainFormMDI.IsDisposed)
                 _mainFormMDI = new MainFormMDI();
 
             _mainFormMDI.buttonNavItemShowClientList.Text = string.Format("List {0}", TermHelper.TermClients);

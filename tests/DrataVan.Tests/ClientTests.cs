@@ -108,18 +108,25 @@ namespace DrataVan.Tests
         }
 
         [Fact]
-        public void AddressDialogServesASecondEditInTheSameRun()
+        public void AddressDialogServesASecondEditInTheSameRunWithOnlyItsOwnStateAndCountry()
         {
             var form = NewClientForm(NewType().ClientTypeId);
             var dialog = (Form)GlobalSetup.Resolve<IAddressDetail>();
             foreach (var handler in new[] { "BusinessAddressTextBoxXClick", "HomeAddressTextBoxXClick" })
             {
-                FormDriver.WhileShown(dialog, () => Press.Button(FormDriver.Find<Control>(dialog, "buttonOk")));
+                var pick = handler.StartsWith("Business");
+                FormDriver.WhileShown(dialog, () =>
+                {
+                    if (pick) FormDriver.Find<ComboBox>(dialog, "comboBoxState").SelectedIndex = FormDriver.Find<ComboBox>(dialog, "comboBoxCountry").SelectedIndex = 1;
+                    Press.Button(FormDriver.Find<Control>(dialog, "buttonOk"));
+                });
                 Press.Call(form, handler, null, EventArgs.Empty);
             }
 
-            Assert.NotNull(form.BusinessAddress);
-            Assert.NotNull(form.HomeAddress);
+            Assert.NotNull(form.BusinessAddress.State.StateAbbreviation);
+            Assert.NotNull(form.BusinessAddress.Country.CountryName);
+            Assert.Null(form.HomeAddress.State.StateAbbreviation);
+            Assert.Null(form.HomeAddress.Country.CountryName);
             form.Dispose();
         }
 

@@ -224,6 +224,30 @@ namespace DrataVan.Tests
         }
 
         [Fact]
+        public void AttachmentSavedInALaterAttachmentsWindowReachesOnlyThatWindow()
+        {
+            var file = Path.Combine(_fixture.AppData, "note.txt");
+            File.WriteAllText(file, "hello");
+            var modal = AttachmentEditorModal.Instance();
+            var saved = new[] { new List<AttachmentEventArgs>(), new List<AttachmentEventArgs>() };
+            foreach (var log in saved)
+            {
+                var window = new AttachmentChildForm(new List<Attachment>());
+                window.AttachmentActionPerformed += (s, e) => log.Add(e);
+                window.Show();
+                FormDriver.WhileShown(modal, () =>
+                {
+                    FormDriver.Find<TextBox>(modal, "textBoxFile").Text = file;
+                    FormDriver.Find<Button>(modal, "buttonSave").PerformClick();
+                });
+                Press.Button(FormDriver.Find<Control>(window, "buttonAdd"));
+                window.Dispose();
+            }
+
+            Assert.Equal(new[] { 1, 1 }, saved.Select(log => log.Count));
+        }
+
+        [Fact]
         public void CorrespondenceOpensOncePerClickAfterSeveralTicklerWindows()
         {
             MainFormMDI.SelectedClientId = SaveClient("Letters").ClientId;

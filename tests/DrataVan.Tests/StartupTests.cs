@@ -141,7 +141,8 @@ namespace DrataVan.Tests
                     Assert.True(File.Exists(path));
 
                     // A birthday and the e-mail settings added while the program runs wait for the
-                    // next start: File > Exit > Exit builds no new main window that sends the notice.
+                    // next start: File > Exit > Exit, with a window maximized, builds no new main window
+                    // that sends the notice, and ends the program.
                     var activation = Geometry(WaitForWindow("Activation"));
                     Thread.Sleep(2000); // the start's own notice has run
                     var database = BaseRepository.GetDatabase(path);
@@ -160,8 +161,10 @@ namespace DrataVan.Tests
                         {
                             Click(activation[0] + 384, activation[1] + 251, null);
                             at = Geometry(WaitForWindow("^DrataVan"));
-                            Click(at[0] + 39, at[1] + 12, null);
-                            Click(at[0] + 56, at[1] + 102, null);
+                            XDoTool(string.Format("mousemove {0} {1} click --repeat 2 --delay 80 1", at[0] + 100, at[1] + 177)); // the calendar maximized
+                            Thread.Sleep(1000);
+                            Click(at[0] + 39, at[1] + 31, null);
+                            Click(at[0] + 56, at[1] + 121, null);
                             at = Geometry(WaitForWindow("^Exit DrataVan"));
                             Click(at[0] + 234, at[1] + 134, null);
                             Assert.True(process.WaitForExit(20000));

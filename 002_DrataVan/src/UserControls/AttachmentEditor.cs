@@ -146,13 +146,13 @@ namespace DrataVan.UserControls
 			childForm.Owner = ParentForm;
 			childForm.StartPosition = FormStartPosition.CenterParent;
 			childForm.SaveActionType = ActionType.Save;
-			// Instance returns the same form each time, so the handler is removed before it is
-			// attached again; otherwise one save would raise it once per earlier click. The form is
-			// shown modally: the Attachments window is modal, and under Mono only a window shown
-			// modally over it gets the keyboard.
-			childForm.AttachmentAdded -= AttachmentChildForm_AttachmentAdded;
+			// Instance returns the same form each time, so the handler is attached only while the
+			// form is shown; otherwise one save would also reach earlier Attachments windows. The
+			// form is shown modally: the Attachments window is modal, and under Mono only a window
+			// shown modally over it gets the keyboard.
 			childForm.AttachmentAdded += AttachmentChildForm_AttachmentAdded;
 			childForm.ShowDialog();
+			childForm.AttachmentAdded -= AttachmentChildForm_AttachmentAdded;
 		}
 
 		private void buttonUpdate_Click(object sender, EventArgs e)
@@ -166,9 +166,9 @@ namespace DrataVan.UserControls
 				childForm.SaveActionType = ActionType.Update;
 				// Same order as Add; the form gets the selected row's attachment, which may be
 				// null if the Tag is not an Attachment.
-				childForm.AttachmentAdded -= AttachmentChildForm_AttachmentAdded;
 				childForm.AttachmentAdded += AttachmentChildForm_AttachmentAdded;
 				childForm.ShowDialog();
+				childForm.AttachmentAdded -= AttachmentChildForm_AttachmentAdded;
 			}
 			else
 			{

@@ -48,10 +48,12 @@ namespace DrataVan.Views.Clients
             CancelButton = buttonCancel;
 
             var repository = GlobalSetup.Resolve<IStateAndCountryRepository>();
-            _comboBoxState.DataSource = repository.GetStates().ToList();
+            // Items, not a DataSource: a bound list keeps a current row, so under Mono a null
+            // SelectedItem would leave the earlier edit's state and country selected.
             _comboBoxState.DisplayMember = "StateName";
-            _comboBoxCountry.DataSource = repository.GetCountries().ToList();
+            _comboBoxState.Items.AddRange(repository.GetStates().ToArray<object>());
             _comboBoxCountry.DisplayMember = "CountryName";
+            _comboBoxCountry.Items.AddRange(repository.GetCountries().ToArray<object>());
         }
 
         public DialogResult ShowDialog(AddressProjection address)
@@ -61,9 +63,9 @@ namespace DrataVan.Views.Clients
             _textBoxCity.Text = address.City;
             _textBoxZip.Text = address.Zip;
             CreateControl();
-            _comboBoxState.SelectedItem = ((System.Collections.Generic.List<State>)_comboBoxState.DataSource)
+            _comboBoxState.SelectedItem = _comboBoxState.Items.Cast<State>()
                 .FirstOrDefault(s => address.State != null && s.StateAbbreviation == address.State.StateAbbreviation);
-            _comboBoxCountry.SelectedItem = ((System.Collections.Generic.List<Country>)_comboBoxCountry.DataSource)
+            _comboBoxCountry.SelectedItem = _comboBoxCountry.Items.Cast<Country>()
                 .FirstOrDefault(c => address.Country != null && c.CountryName == address.Country.CountryName);
 
             var result = ShowDialog();
