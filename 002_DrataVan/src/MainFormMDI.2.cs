@@ -105,7 +105,7 @@ namespace DrataVan
 
             _commandFormManagement.ShowSideBySide(null, null);
 
-            bool showStartup = false;
+            bool showStartup = ShowStartupForm();
 
             ShowTipsOnStartup();
 

@@ -160,6 +160,8 @@ namespace DrataVan.Tests
                         try
                         {
                             Click(activation[0] + 384, activation[1] + 251, null);
+                            at = Geometry(WaitForWindow("^DrataVan Startup"));
+                            Click(at[0] + 142, at[1] + 131, null); // Start Working
                             at = Geometry(WaitForWindow("^DrataVan"));
                             XDoTool(string.Format("mousemove {0} {1} click --repeat 2 --delay 80 1", at[0] + 100, at[1] + 177)); // the calendar maximized
                             Thread.Sleep(1000);
