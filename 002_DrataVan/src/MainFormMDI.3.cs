@@ -345,12 +345,21 @@ namespace DrataVan
 					return;
 			}
 
+			Task createTask = null;
 			var waitForm = WaitForm.Instance(NewDataBaseWaitMessage, t =>
 			{
-				return CreateDatabase(t, company);
+				createTask = CreateDatabase(t, company);
+				return createTask;
 			});
 			// ShowDialog blocks until the continuation in CreateDatabase closes the wait form.
 			waitForm.ShowDialog();
+			if (createTask != null && createTask.IsFaulted)
+			{
+				ErrorMessage.ShowDialog(string.Format("The new database could not be created.{0}{0}{1}",
+						Environment.NewLine, createTask.Exception.GetBaseException().Message),
+					"Database", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			DialogResult result = ErrorMessage.ShowDialog(
 				string.Format("The new database has been created. {0} will now close and attempt to restart." +
 				              "  If {0} does not restart, then you may start it.",
