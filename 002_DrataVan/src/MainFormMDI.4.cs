@@ -1110,6 +1110,13 @@ namespace DrataVan
             this.ribbonControlMain.Controls.Add(this.ribbonPanel1);
             this.ribbonControlMain.Controls.Add(this.ribbonPanelTicklers);
             this.ribbonControlMain.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ribbonControlMain.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.ribbonTabItemHome,
+            this.ribbonTabItemClients,
+            this.ribbonTabItemTicklers,
+            this.ribbonTabItemMarketing,
+            this.ribbonTabItemReports,
+            this.ribbonTabItemUsers});
             this.ribbonControlMain.KeyTipsEnabled = false;
             this.ribbonControlMain.KeyTipsFont = new System.Drawing.Font("Tahoma", 7F);
             this.ribbonControlMain.Location = new System.Drawing.Point(5, 1);

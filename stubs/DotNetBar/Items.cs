@@ -201,7 +201,6 @@ namespace DevComponents.DotNetBar
             set
             {
                 _panel = value;
-                if (value != null) value.TabItem = this;
                 (value?.Parent as RibbonControl)?.RebuildTabs();
             }
         }

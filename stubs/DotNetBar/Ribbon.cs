@@ -1,5 +1,5 @@
 // Stand-in for DotNetBar's forms and ribbon: Office2007Form/Office2007RibbonForm are plain Forms;
-// RibbonControl shows the File button and one tab per visible RibbonTabItem over its RibbonPanels,
+// RibbonControl shows the File button and one tab per visible RibbonTabItem of its Items over their RibbonPanels,
 // RibbonBar shows its items on a ToolStrip, and RibbonBarMergeContainers of the active MDI child are
 // merged into the main form's ribbon as extra tabs. When a panel's bars are wider than the panel, the
 // bars with AutoOverflowEnabled collapse, rightmost first, into one button that drops down their items.
@@ -18,7 +18,6 @@ namespace DevComponents.DotNetBar
 
     public class RibbonPanel : Panel
     {
-        internal RibbonTabItem TabItem;
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public ElementStyle Style { get; } = new ElementStyle();
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
@@ -60,8 +59,10 @@ namespace DevComponents.DotNetBar
         {
             Controls.Add(_tabs);
             QuickToolbarItems.Changed += (s, e) => RebuildTabs();
+            Items.Changed += (s, e) => RebuildTabs();
         }
 
+        public SubItemsCollection Items { get; } = new SubItemsCollection();
         public SubItemsCollection QuickToolbarItems { get; } = new SubItemsCollection();
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public SystemTextStrings SystemText { get; } = new SystemTextStrings();
@@ -76,9 +77,8 @@ namespace DevComponents.DotNetBar
         {
             get
             {
-                var panels = Controls.OfType<RibbonPanel>().ToList();
-                var tabs = panels.Where(p => !(p is RibbonBarMergeContainer) && p.TabItem != null).Select(p => p.TabItem).ToList();
-                foreach (var m in panels.OfType<RibbonBarMergeContainer>())
+                var tabs = Items.OfType<RibbonTabItem>().ToList();
+                foreach (var m in Controls.OfType<RibbonBarMergeContainer>())
                     tabs.Insert(Math.Min(Math.Max(m.MergeRibbonTabItemIndex, 0), tabs.Count), m.RibbonTabItem);
                 return tabs;
             }
