@@ -265,7 +265,7 @@ namespace DrataVan.Services.CommandServices
             // Appointments, and ticklers whose subject contains "free dratavan consultation" in any
             // case, show their subject and location. Other ticklers show the client name and
             // tickler type instead.
-            if (tickler.IsAppointment || tickler.Subject.ToLower().Contains("free dratavan consultation"))
+            if (tickler.IsAppointment || (tickler.Subject != null && tickler.Subject.ToLower().Contains("free dratavan consultation")))
             {
                 if (!String.IsNullOrEmpty(tickler.Subject))
                 {
