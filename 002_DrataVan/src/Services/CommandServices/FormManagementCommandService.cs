@@ -867,10 +867,10 @@ namespace DrataVan.Services.CommandServices
 
             // Checks whether the calendar's selected start is earlier than today at midnight.
             // GetValueOrDefault turns an empty selection into DateTime.MinValue, so no selection
-            // counts as a past date and the tickler date becomes now. The round trip through
-            // "MM/dd/yyyy" drops the time part. For example, at 3:40 PM on the 10th it yields the
+            // counts as a past date and the tickler date becomes now. DateTime.Today drops the
+            // time part. For example, at 3:40 PM on the 10th it yields the
             // 10th at 00:00, so a selection on the 10th itself still counts as today and is kept.
-            if(CalendarChildForm.CalendarViewControl.DateSelectionStart.GetValueOrDefault() < Convert.ToDateTime(DateTime.Now.ToString("MM/dd/yyyy")))
+            if(CalendarChildForm.CalendarViewControl.DateSelectionStart.GetValueOrDefault() < DateTime.Today)
             {
                 form.TicklerDate.Value = DateTime.Now;
             }
