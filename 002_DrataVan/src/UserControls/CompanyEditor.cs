@@ -729,10 +729,9 @@ namespace DrataVan.UserControls
         /// </summary>
         private void FormatCountry()
         {
-            // Nothing is formatted until a company has been loaded, so a country change before
-            // PopulateControl finds a record keeps the default "City, State Zip" layout and the
-            // state combo.
-            if (_company == null) return;
+            // The layout is switched even before a company has been loaded; the stored state is
+            // only applied once PopulateControl finds a record.
+            string storedState = _company == null ? null : _company.State;
 
             if (IsCountryUnitedStates)
             {
@@ -743,7 +742,7 @@ namespace DrataVan.UserControls
                 // FirstOrDefault on a dictionary yields a default pair whose Key is null when the
                 // stored state is not found, so the null check leaves the current selection
                 // untouched instead of throwing.
-                string key = _states.Where(c => c.Key == _company.State).FirstOrDefault().Key;
+                string key = _states.Where(c => c.Key == storedState).FirstOrDefault().Key;
                 if (key != null) comboBoxCompanyState.SelectedValue = key;
             }
             else
@@ -751,7 +750,7 @@ namespace DrataVan.UserControls
                 labelCityStateZip.Text = CountryNotUnitedStates;
                 textboxProvince.Visible = true;
                 comboBoxCompanyState.Visible = false;
-                textboxProvince.Text = _company.State;
+                textboxProvince.Text = storedState;
             }
         }
 
