@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DrataVan.Common;
@@ -621,7 +622,7 @@ namespace DrataVan.Views.Calendar
                                 PopulateFields();
                                 doIsSelectedIndexChangedHandler = true;
 
-                                if(buttonSaveAddTickler != null)
+                                if(buttonSaveAddTickler != null && TicklerMode == Enums.Mode.Edit)
                                 {
                                     // Adds another save handler to the current button, so the main
                                     // show path and this one both run on one click.
@@ -828,26 +829,26 @@ namespace DrataVan.Views.Calendar
                 if (addTicklerControl.IsCompleted.Checked && !string.IsNullOrEmpty(addTicklerControl.TicklerNextDate.Text))
                 {
                     // The date is formatted as MM/dd/yyyy and parsed back with Convert.ToDateTime,
-                    // which assumes a culture that reads month first.
-                    string nextDate = String.Format("{0} {1}", addTicklerControl.TicklerNextDate.Value.Date.ToString("MM/dd/yyyy"), addTicklerControl.TicklerNextTime.Value.TimeOfDay);
+                    // both in the invariant culture, which reads month first.
+                    string nextDate = String.Format("{0} {1}", addTicklerControl.TicklerNextDate.Value.Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), addTicklerControl.TicklerNextTime.Value.TimeOfDay);
                     futureTickler = new Tickler
                     {
-                        OriginalStartDate = Convert.ToDateTime(nextDate),
-                        StartTime = Convert.ToDateTime(nextDate),
+                        OriginalStartDate = Convert.ToDateTime(nextDate, CultureInfo.InvariantCulture),
+                        StartTime = Convert.ToDateTime(nextDate, CultureInfo.InvariantCulture),
                         Description = addTicklerControl.Description.Text.Trim(),
                         Subject = ClientName + @": " + addTicklerControl.TicklerType.Text,
                         TicklerTypeId = (string)addTicklerControl.TicklerType.SelectedValue,
                         ClientId = this.ClientId,
                         IsCompleted = false,
                         IsMultiDayOrAllDayEvent = addTicklerControl.TicklerNextTime.Value.Date <= DateTime.MinValue,
-                        EndTime = TicklerUtility.GetEndTime(addTicklerControl.TicklerNextTime.Value.Date <= DateTime.MinValue, nextDate),
+                        EndTime = TicklerUtility.GetEndTime(addTicklerControl.TicklerNextTime.Value.Date <= DateTime.MinValue, Convert.ToDateTime(nextDate, CultureInfo.InvariantCulture)),
                         UserId = userId
                     };
                     createNextTickler = true;
                 }
 
 
-                string date = String.Format("{0} {1}", TicklerDate.Value.Date.ToString("MM/dd/yyyy"), TicklerTime.Value.TimeOfDay);
+                string date = String.Format("{0} {1}", TicklerDate.Value.Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), TicklerTime.Value.TimeOfDay);
                 
                 // Billable units apply only to completed ticklers. An uncompleted save clears any
                 // stored value.
@@ -864,8 +865,8 @@ namespace DrataVan.Views.Calendar
                         _currentTickler.BillableUnit = null;
                 }
                 
-                _currentTickler.OriginalStartDate = Convert.ToDateTime(date);
-                _currentTickler.StartTime = Convert.ToDateTime(date);
+                _currentTickler.OriginalStartDate = Convert.ToDateTime(date, CultureInfo.InvariantCulture);
+                _currentTickler.StartTime = Convert.ToDateTime(date, CultureInfo.InvariantCulture);
                 _currentTickler.IsMultiDayOrAllDayEvent = TicklerTime.Value.Date <= DateTime.MinValue;
                 _currentTickler.EndTime = TicklerUtility.GetEndTime(_currentTickler.IsMultiDayOrAllDayEvent, _currentTickler.StartTime);
                 _currentTickler.ClientId = ClientId;
@@ -995,7 +996,11 @@ namespace DrataVan.Views.Calendar
                 //determine if the form should be read-only or not
 
                 if (isCompleted)
+                {
                     doIsCompleteCheckedHandler = false;
+                    _description = _currentTickler.Description;
+                    _ticklerTypeId = _currentTickler.TicklerTypeId;
+                }
 
                 cboClient.Enabled = !isCompleted;
 
@@ -1650,9 +1655,9 @@ namespace DrataVan.Views.Calendar
                     // only.
                     template.TemplateDetails.Insert(0, templateDetail);
                     
-                    // Passing false anchors the series on today rather than on the form's chosen
-                    // date.
-                    var x = CreateTicklersFromScratch(template, false);
+                    // Passing true anchors the series on the form's chosen date rather than on
+                    // today.
+                    var x = CreateTicklersFromScratch(template, true);
 
                     AddRowsToTemplateGrid(x);
                 }
