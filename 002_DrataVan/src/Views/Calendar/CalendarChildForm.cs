@@ -32,6 +32,8 @@ namespace DrataVan.Views.Calendar
 
         private static CalendarChildForm _calendarChildForm;
         private Balloon _appointmentBalloon;
+        private ButtonItem _timeLineNavMenu;
+        private ButtonItem _timeLineCondensedMenu;
 
         #region Constructors
 
@@ -294,8 +296,20 @@ namespace DrataVan.Views.Calendar
                 }
             }
 
-            // The timeline entries are added to the shared context menu on every right-click in
-            // the timeline, so repeated clicks keep appending more items.
+            // The timeline entries are rebuilt on every right-click in the timeline; those added
+            // by the previous right-click are removed from the shared context menu first.
+            if (_timeLineNavMenu != null)
+            {
+                InContentContextMenu.SubItems.Remove(_timeLineNavMenu);
+                _timeLineNavMenu = null;
+            }
+
+            if (_timeLineCondensedMenu != null)
+            {
+                InContentContextMenu.SubItems.Remove(_timeLineCondensedMenu);
+                _timeLineCondensedMenu = null;
+            }
+
             if (view is TimeLineView)
             {
                 ButtonItem item =
@@ -303,12 +317,14 @@ namespace DrataVan.Views.Calendar
                 ButtonItem navMenu = item;
                 navMenu.Click += BiPageNavigatorClick;
                 InContentContextMenu.SubItems.Add(navMenu);
+                _timeLineNavMenu = navMenu;
                 if (CalendarView.TimeLineCondensedViewVisibility ==
                     eCondensedViewVisibility.Hidden)
                 {
                     ButtonItem condensedMenu = new ButtonItem("", "Show Condensed View");
                     condensedMenu.Click += BiCondensedClick;
                     InContentContextMenu.SubItems.Add(condensedMenu);
+                    _timeLineCondensedMenu = condensedMenu;
                 }
             }
 
