@@ -69,7 +69,9 @@ namespace DrataVan.Views.ClientType
 		{
 			// A closed form is disposed, so a fresh one is created after Cancel. Save only hides
 			// the form, so the same instance is reused.
-			if (_clientTypeEditorModal == null || _clientTypeEditorModal.IsDisposed)
+			if (_clientTypeEditorModal == null || _clientTypeEditorModal.IsDisposed
+				|| (_clientTypeEditorModal._colorComboBox == null
+					&& ApplicationSettings.ColorCodePreference == ColorCodePreference.ClientTypes))
 			{
 				_clientTypeEditorModal = new ClientTypeEditorModal();
 			}
