@@ -228,7 +228,7 @@ namespace DrataVan.Views.Clients
             ribbonBarMergeContainerClient.ResumeLayout(false);
             ribbonBar4.ResumeLayout(false);
             ResumeLayout(false);
-            MdiChildActivate += BaseClientGridChildFormActivated;
+            Activated += BaseClientGridChildFormActivated;
         }
 
         #endregion
@@ -257,7 +257,7 @@ namespace DrataVan.Views.Clients
 
         #region Events
         /// <summary>
-        /// Selects the Clients ribbon tab each time this form's MdiChildActivate event fires.
+        /// Selects the Clients ribbon tab each time this form's Activated event fires.
         /// </summary>
         private void BaseClientGridChildFormActivated(object sender, EventArgs e)
         {
