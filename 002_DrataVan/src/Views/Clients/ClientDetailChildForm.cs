@@ -415,15 +415,16 @@ namespace DrataVan.Views.Clients
         }
 
         /// <summary>
-        /// This runs on every change of the box, including unchecking. Unchecking therefore also
-        /// wipes the business address and copies the home address again. The mailing address is a
+        /// This acts only when the box becomes checked; unchecking leaves every field as it is.
+        /// Checking wipes the business address and copies the home address. The mailing address is a
         /// copy made at that moment, so later edits to the home address are not carried over.
         /// </summary>
         private void IsHomeAddressMailAddressCheckBoxX_CheckedChanged(object sender, EventArgs e)
         {
+            if (!IsHomeAddressMailAddressCheckBoxX.Checked) return;
             // The two mail-to options exclude each other. Setting the other box raises that box's
-            // CheckedChanged handler when its value actually changes, and that handler clears the
-            // home address and sets this box back to false.
+            // CheckedChanged handler when its value actually changes, and that handler returns at
+            // once because that box is then unchecked.
             IsBusinessAddressMailAddressCheckBoxX.Checked = false;
 
             //Clear business fields
@@ -452,13 +453,14 @@ namespace DrataVan.Views.Clients
 
         }
         /// <summary>
-        /// This is the mirror of the home handler. It also runs on unchecking, so any change wipes
+        /// This is the mirror of the home handler. It acts only on checking, which wipes
         /// the home address and copies the business address into the mailing fields.
         /// </summary>
         private void IsBusinessAddressMailAddressCheckBoxX_CheckedChanged(object sender, EventArgs e)
         {
+            if (!IsBusinessAddressMailAddressCheckBoxX.Checked) return;
             // Unchecking the home box can raise its handler when the value changes. That handler
-            // clears the business address and would then leave empty text for this method to copy.
+            // returns at once because the home box is then unchecked.
             IsHomeAddressMailAddressCheckBoxX.Checked = false;
 
             //Clear home fields
