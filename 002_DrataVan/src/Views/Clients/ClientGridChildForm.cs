@@ -492,7 +492,7 @@ namespace DrataVan.Views.Clients
 		/// </summary>
 		private void ShowEditForm(DataGridView grid)
 		{
-			if (grid != null) {
+			if (grid != null && grid.CurrentCell != null) {
 				//make sure this is a valid row
 				if (grid.Rows[grid.CurrentCell.RowIndex].DataBoundItem != null) {
 					System.Windows.Forms.DataGridViewSelectedRowCollection selectedRows = grid.SelectedRows;
