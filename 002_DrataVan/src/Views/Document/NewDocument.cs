@@ -195,7 +195,7 @@ namespace DrataVan.Views.Document
                 // Pointing the save dialog at the opened file means a later Save As starts in that
                 // file's folder and offers that name.
                 _saveCorrespondenceDialog.InitialDirectory = currentDocument;
-                _saveCorrespondenceDialog.FileName = _openCorrespondenceDialog.SafeFileName;
+                _saveCorrespondenceDialog.FileName = _openCorrespondenceDialog.FileName;
                 _openCorrespondenceDialog.FileName = string.Empty; //resets the opendialog when reopening
                 // Loading the file counts as a clean state. Save stays off until the user edits
                 // the text.
@@ -333,6 +333,7 @@ namespace DrataVan.Views.Document
                 // Any failure while saving, updating the client or logging ends up here with a
                 // single generic message.
                 MessageBox.Show(@"Document was not saved.", @"Document Status");
+                result = DialogResult.Cancel;
             }
             BodyTextControl.Focus();
 
