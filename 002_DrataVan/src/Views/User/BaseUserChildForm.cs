@@ -34,6 +34,7 @@ namespace DrataVan.Views.User
         protected BaseUserChildForm()
         {
             InitializeComponent();
+            UserRibbonContainer = ribbonBarMergeContainerUser;
         }
 
         private void BaseUserChildFormActivated(object sender, EventArgs e)
@@ -232,7 +233,7 @@ namespace DrataVan.Views.User
             this.Text = "";
             this.ribbonBarMergeContainerUser.ResumeLayout(false);
             this.ResumeLayout(false);
-            this.MdiChildActivate += new EventHandler(this.BaseUserChildFormActivated);
+            this.Activated += new EventHandler(this.BaseUserChildFormActivated);
             this.components = new System.ComponentModel.Container();
             this.AutoScaleMode = AutoScaleMode.Font;
         }
