@@ -233,7 +233,7 @@ namespace DrataVan.Views.User
 		public string Mileage                      { get { return MileageTextBoxX.Text; }                      set { MileageTextBoxX.Text = value; } }
 		public string BillingInformation           { get { return BillingInformationTextBoxX.Text; }           set { BillingInformationTextBoxX.Text = value; } }
 		//---===Personal===---
-        public string Anniversary { get { if (AnniversaryMaskedTextBoxAdv.Text == "__/__/____") { return "" ;} else { return AnniversaryMaskedTextBoxAdv.Text; } } set { AnniversaryMaskedTextBoxAdv.Text = value; } }
+        public string Anniversary { get { if (AnniversaryMaskedTextBoxAdv.Text == "__/__/____" || AnniversaryMaskedTextBoxAdv.Text.Replace("/", "").Trim() == "") { return "" ;} else { return AnniversaryMaskedTextBoxAdv.Text; } } set { AnniversaryMaskedTextBoxAdv.Text = value; } }
 		public string Gender                       { get { return GenderTextBoxX.Text; }                       set { GenderTextBoxX.Text = value; } }
 		public string Spouse                       { get { return SpouseTextBoxX.Text; }                       set { SpouseTextBoxX.Text = value; } }
 		public string Children                     { get { return ChildrenTextBoxX.Text; }                     set { ChildrenTextBoxX.Text = value; } }
@@ -245,11 +245,11 @@ namespace DrataVan.Views.User
 		public string Suffix                       { get { return SuffixTextBoxX.Text; }                       set { SuffixTextBoxX.Text = value; } }
         /// <summary>
         /// Birthdate and Anniversary both use the mask "00/00/0000" with IncludeLiterals and the
-        /// default '_' prompt. An untouched box therefore reads "__/__/____", and that exact text
-        /// is turned into "" here. A partly typed value such as "12/__/____" does not match and is
-        /// returned as is. The setter writes the raw string straight into the mask.
+        /// default '_' prompt. Text excludes prompts, so an untouched box reads only separators and
+        /// spaces, and that text is turned into "" here. A partly typed value such as "12/  /" does
+        /// not match and is returned as is. The setter writes the raw string straight into the mask.
         /// </summary>
-        public string Birthdate { get { if (BirthdateMaskedTextBoxAdv.Text == "__/__/____") { return ""; } else { return BirthdateMaskedTextBoxAdv.Text; } } set { BirthdateMaskedTextBoxAdv.Text = value; } }
+        public string Birthdate { get { if (BirthdateMaskedTextBoxAdv.Text == "__/__/____" || BirthdateMaskedTextBoxAdv.Text.Replace("/", "").Trim() == "") { return ""; } else { return BirthdateMaskedTextBoxAdv.Text; } } set { BirthdateMaskedTextBoxAdv.Text = value; } }
 		public string HomeStreet                   { get { return HomeStreetTextBoxX.Text; }                   set { HomeStreetTextBoxX.Text = value; } }
 		public string HomeStreet2                  { get { return HomeStreet2TextBoxX.Text; }                  set { HomeStreet2TextBoxX.Text = value; } }
 		public string HomeStreet3                  { get { return HomeStreet3TextBoxX.Text; }                  set { HomeStreet3TextBoxX.Text = value; } }
