@@ -84,7 +84,7 @@ namespace DrataVan.Model.Model
             {
                 // 12-hour time without AM/PM, so 14:05 shows as "2:05"; a null StartTime gives
                 // ":".
-                return string.Format("{0:h}:{0:mm}", StartTime);
+                return string.Format("{0:%h}:{0:mm}", StartTime);
             }
         }
 
@@ -92,7 +92,7 @@ namespace DrataVan.Model.Model
         {
             get
             {
-                return string.Format("{0:h}:{0:mm}", EndTime);
+                return string.Format("{0:%h}:{0:mm}", EndTime);
             }
         }
     }
