@@ -83,10 +83,13 @@ namespace DrataVan.Model.Repositories.ClientRepository
             // Clamps the day to the current year's month length, so a 29 February birthday becomes
             // 28 February in non-leap years instead of throwing.
             int day = Math.Min(birthday.Day, DateTime.DaysInMonth(DateTime.Today.Year, birthday.Month));
-            // Only the current calendar year is checked, so a window crossing 31 December misses
-            // early-January birthdays.
+            // The current and the next calendar year are checked, so a window crossing 31 December
+            // also matches early-January birthdays.
             var bdayInCurrentYear = new DateTime(DateTime.Today.Year, birthday.Month, day);
-            return bdayInCurrentYear >= today && bdayInCurrentYear <= endDate;
+            int nextYear = DateTime.Today.Year + 1;
+            var bdayInNextYear = new DateTime(nextYear, birthday.Month, Math.Min(birthday.Day, DateTime.DaysInMonth(nextYear, birthday.Month)));
+            return (bdayInCurrentYear >= today && bdayInCurrentYear <= endDate)
+                   || (bdayInNextYear >= today && bdayInNextYear <= endDate);
         }
 
         public IEnumerable<Client> GetClients()
