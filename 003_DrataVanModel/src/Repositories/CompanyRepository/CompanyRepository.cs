@@ -32,7 +32,17 @@ namespace DrataVan.Model.Repositories.CompanyRepository
 
             // Argument order here is database first, which selects the SQL overload instead of the
             // entity-container one.
-            return InsertCompany(database, company);
+            var inserted = InsertCompany(database, company);
+
+            // The store assigns CompanyId on insert, so read it back so that a later save of the
+            // returned object updates the stored row.
+            var stored = GetCompany(database);
+            if (stored != null)
+            {
+                inserted.CompanyId = stored.CompanyId;
+            }
+
+            return inserted;
         }
 
         /// <summary>
