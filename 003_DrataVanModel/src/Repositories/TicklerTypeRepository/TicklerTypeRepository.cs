@@ -31,7 +31,7 @@ using DrataVan.Common;
 
         public void UpdateAllSequences()
         {
-            var tts = GetAllTicklerTypes();
+            var tts = GetAllTicklerTypes().ToList();
             // Renumbers only when some type still has sequence 0; otherwise user-set order is
             // kept.
             if (tts.Where(t => t.Sequence == 0).Count() > 0)
