@@ -91,6 +91,15 @@ namespace DrataVan.Tests
         }
 
         [Fact]
+        public void BirthdayReminderLooksIntoTheNextYear()
+        {
+            var client = new ClientRepository().SaveClient(new Client { ClientId = Guid.NewGuid().ToString(), LastName = _tag, IsActive = true,
+                IsBirthdayReminder = true, Birthday = new DateTime(1980, 1, 1) });
+
+            Assert.Contains(new ClientRepository().GetClientsWithBirthdayReminders(365), c => c.ClientId == client.ClientId);
+        }
+
+        [Fact]
         public void TicklerIsSavedChangedAndCompletedWithItsEventLog()
         {
             var client = SaveClient("Tickled");

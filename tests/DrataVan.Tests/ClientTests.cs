@@ -16,6 +16,7 @@ using DrataVan.Services.CommandServices;
 using DrataVan.UserControls;
 using DrataVan.Utility;
 using DrataVan.Views.Clients;
+using DrataVan.Views.ClientType;
 using Xunit;
 
 namespace DrataVan.Tests
@@ -108,6 +109,36 @@ namespace DrataVan.Tests
         }
 
         [Fact]
+        public void MailingAddressComesFromTheBoxTickedLastAndUntickingKeepsBothAddresses()
+        {
+            var details = ClientDetailChildForm.Instance();
+            var home = FormDriver.Find<CheckBox>(details, "IsHomeAddressMailAddressCheckBoxX");
+            var business = FormDriver.Find<CheckBox>(details, "IsBusinessAddressMailAddressCheckBoxX");
+            business.Checked = true;
+            details.HomeStreet = "1 Home Rd";
+            home.Checked = true;
+            Assert.Equal(new object[] { true, false, "1 Home Rd" }, new object[] { home.Checked, business.Checked, details.MailingStreet });
+
+            details.BusinessStreet = "2 Work Ave";
+            home.Checked = false;
+            Assert.Equal(new[] { "1 Home Rd", "2 Work Ave" }, new[] { details.HomeStreet, details.BusinessStreet });
+            details.Dispose();
+        }
+
+        [Fact]
+        public void DoubleClickOnAListFilteredToNoClientsOpensNothing()
+        {
+            var form = ClientGridChildForm.Instance();
+            form.Show();
+            FormDriver.Find<TextBox>(form, "searchName").Text = "nobody" + _tag;
+            var grid = FormDriver.Find<DataGridView>(form, "ClientDataGridView");
+            Press.Call(form, "ClientDataGridView_DoubleClick", grid, EventArgs.Empty);
+
+            Assert.Equal(0, grid.Rows.Count);
+            form.Dispose();
+        }
+
+        [Fact]
         public void AddressDialogServesASecondEditInTheSameRunWithOnlyItsOwnStateAndCountry()
         {
             var form = NewClientForm(NewType().ClientTypeId);
@@ -179,6 +210,29 @@ namespace DrataVan.Tests
 
             Assert.Equal(new[] { "Warning" }, captions);
             Assert.Contains(GlobalSetup.Resolve<IClientTypeRepository>().GetAllClientTypes(), t => t.ClientTypeId == type.ClientTypeId);
+        }
+
+        [Fact]
+        public void ClientTypeOpensAfterColoursSwitchToClientTypes()
+        {
+            var type = NewType();
+            var preference = ApplicationSettings.ColorCodePreference;
+            ApplicationSettings.ColorCodePreference = ColorCodePreference.None;
+            ClientTypeEditorModal.Instance().Dispose();
+            ClientTypeEditorModal.Instance(); // the kept dialog, built while colours follow nothing
+            ApplicationSettings.ColorCodePreference = ColorCodePreference.ClientTypes;
+            try
+            {
+                var editor = new ClientTypeEditor();
+                var window = new Form();
+                window.Controls.Add(editor);
+                window.Show();
+                FormDriver.Find<ListView>(editor, "listViewClientType").Items.Cast<ListViewItem>().Single(i => (string)i.Tag == type.ClientTypeId).Selected = true;
+                FormDriver.WhileShown(ClientTypeEditorModal.Instance(), () => { });
+                Press.Button(FormDriver.Find<Control>(editor, "buttonUpdate"));
+                window.Dispose();
+            }
+            finally { ApplicationSettings.ColorCodePreference = preference; }
         }
 
         [Fact]
