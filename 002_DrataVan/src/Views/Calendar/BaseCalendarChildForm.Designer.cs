@@ -219,7 +219,7 @@ namespace DrataVan.Views.Calendar
             this.Controls.Add(this.ribbonBarMergeContainerCalendar);
             this.Name = "BaseCalendarChildForm";
             this.Load += new System.EventHandler(this.BaseCalendarChildFormLoad);
-            this.MdiChildActivate += new System.EventHandler(this.BaseCalendarChildFormActivated);
+            this.Activated += new System.EventHandler(this.BaseCalendarChildFormActivated);
             this.ribbonBarMergeContainerCalendar.ResumeLayout(false);
             this.ResumeLayout(false);
 
