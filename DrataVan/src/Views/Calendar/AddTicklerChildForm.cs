@@ -360,7 +360,7 @@ namespace DrataVan.Views.Calendar
         /// </summary>
         public void ShowAndSetClientId(string clientId, string name, IWin32Window window)
         {
-            System.Action ex = () =>
+            System.Action showForm = () =>
             {
             LoadClientDropdown(null);
             var client = _clientRepository.GetClientByClientId(clientId);
@@ -395,7 +395,7 @@ namespace DrataVan.Views.Calendar
             Utility.SelectCurrentComboBoxItem(cboClient, clientId);
             ShowDialog(window);
             };
-            CheckForTicklerTypes(ex);
+            CheckForTicklerTypes(showForm);
         }
 
         private void CheckForTicklerTypes(System.Action executeWhenTicklerTypesArePresent)
@@ -422,7 +422,7 @@ namespace DrataVan.Views.Calendar
             ClearForm();
             TicklerMode = ticklerMode;
 
-            System.Action ex = delegate
+            System.Action showForm = delegate
             {
                 LoadClientDropdown(null);
                 clientLabel.Visible = true;
@@ -463,7 +463,7 @@ namespace DrataVan.Views.Calendar
 
                 ShowDialog(window);
             };
-            CheckForTicklerTypes(ex);
+            CheckForTicklerTypes(showForm);
         }
 
         /// <summary>
@@ -582,9 +582,9 @@ namespace DrataVan.Views.Calendar
                 // name the event to open ("UpdateClient").
                 if(eventLog != null && Enum.IsDefined(typeof(Event), eventLog.EventType + eventLog.Event))
                 {
-                    var everEvent = (Event)Enum.Parse(typeof(Event), eventLog.EventType + eventLog.Event, true);
+                    var logEvent = (Event)Enum.Parse(typeof(Event), eventLog.EventType + eventLog.Event, true);
 
-                    switch(everEvent)
+                    switch(logEvent)
                     {
                         case Event.DeleteClient:
                         break;
@@ -1267,7 +1267,7 @@ namespace DrataVan.Views.Calendar
         {
             cboClient.SelectedIndex = 0;
             System.Action<object, EventArgs> onClick = (a, b) => { };
-            System.Action ex = () =>
+            System.Action showForm = () =>
             {
                 LoadClientDropdown(null);
                 errorProvider1.Clear();
@@ -1296,7 +1296,7 @@ namespace DrataVan.Views.Calendar
             buttonSaveAddTickler.Click += onClick.Invoke;
             ShowDialog();
             };
-            CheckForTicklerTypes(ex);
+            CheckForTicklerTypes(showForm);
         }
 
         private void CancelAddTickler(object sender, EventArgs e)
@@ -1322,7 +1322,7 @@ namespace DrataVan.Views.Calendar
             buttonCancelAddTickler.Click += CancelAddTickler;
             cboClient.SelectedIndex = 0;
             System.Action<object, EventArgs> onClick;
-            System.Action ex = () =>
+            System.Action showForm = () =>
             {
             LoadClientDropdown(clientId);
             MainFormMdi.UpdateSelectionCommandsState();
@@ -1353,7 +1353,7 @@ namespace DrataVan.Views.Calendar
             buttonSaveAddTickler.Click += onClick.Invoke;
             ShowDialog();
             };
-            CheckForTicklerTypes(ex);
+            CheckForTicklerTypes(showForm);
         }
 
         /// <summary>
@@ -1657,9 +1657,9 @@ namespace DrataVan.Views.Calendar
                     
                     // Passing true anchors the series on the form's chosen date rather than on
                     // today.
-                    var x = CreateTicklersFromScratch(template, true);
+                    var series = CreateTicklersFromScratch(template, true);
 
-                    AddRowsToTemplateGrid(x);
+                    AddRowsToTemplateGrid(series);
                 }
             }
             else
@@ -1729,16 +1729,16 @@ namespace DrataVan.Views.Calendar
                     template.TemplateDetails.Insert(0, templateDetail);
 
                     // True keeps the first row's own date instead of moving it to today.
-                    var x = CreateTicklersFromScratch(template, true);
+                    var series = CreateTicklersFromScratch(template, true);
 
-                    AddRowsToTemplateGrid(x);
+                    AddRowsToTemplateGrid(series);
                 }
             }
             else
             {
-                var x = CreateTicklersFromScratch(template, false);
+                var series = CreateTicklersFromScratch(template, false);
 
-                AddRowsToTemplateGrid(x);
+                AddRowsToTemplateGrid(series);
             }
             TaskDialog.Close(eTaskDialogResult.Cancel);
         }
@@ -1858,7 +1858,7 @@ namespace DrataVan.Views.Calendar
             // Seed for the running date. The first detail overwrites it through the assignment at
             // the end of the loop, so this value only matters if the first detail's Sequence is
             // not 0.
-            DateTime tmp = DateTime.Today;
+            DateTime runningDate = DateTime.Today;
             var itemMultiDayOrAllDayEvent = false;
 
             foreach (TemplateDetail templateDetail in template.TemplateDetails)
@@ -1883,16 +1883,16 @@ namespace DrataVan.Views.Calendar
                     {
                         // Without recalculation the anchor always lands on today. Only the hour
                         // and minute of StartTime are kept, and seconds are zeroed.
-                        var todayMinusOtherDate = System.DateTime.Today;
+                        var today = System.DateTime.Today;
                         if (templateDetail.IsMultiDayOrAllDayEvent)
                         {
-                            tickler.StartTime = new DateTime(todayMinusOtherDate.Year, todayMinusOtherDate.Month,
-                                            todayMinusOtherDate.Day, 0, 0, 0);
+                            tickler.StartTime = new DateTime(today.Year, today.Month,
+                                            today.Day, 0, 0, 0);
                         }
                         else
                         {
-                            tickler.StartTime = new DateTime(todayMinusOtherDate.Year, todayMinusOtherDate.Month,
-                                            todayMinusOtherDate.Day, templateDetail.StartTime.Value.Hour,
+                            tickler.StartTime = new DateTime(today.Year, today.Month,
+                                            today.Day, templateDetail.StartTime.Value.Hour,
                                             templateDetail.StartTime.Value.Minute, 0);
                         }
 
@@ -1906,31 +1906,31 @@ namespace DrataVan.Views.Calendar
                     // Delay must have a value for every non-anchor detail, or Value throws. Months
                     // and Years use the whole-number value because AddMonths and AddYears take an
                     // int.
-                    double it = templateDetail.Delay.Value;
+                    double delay = templateDetail.Delay.Value;
                     var wholeNumber = templateDetail.Delay.Value;
                     switch (templateDetail.Unit)
                     {
                         case TicklerUnit.Minutes:
-                            tmp = tmp.AddMinutes(it);
+                            runningDate = runningDate.AddMinutes(delay);
                             break;
                         case TicklerUnit.Hours:
-                            tmp = tmp.AddHours(it);
+                            runningDate = runningDate.AddHours(delay);
                             break;
                         case TicklerUnit.Days:
-                            tmp = tmp.AddDays(it);
+                            runningDate = runningDate.AddDays(delay);
                             break;
                         case TicklerUnit.Weeks:
                             // Weeks are converted to days, so 1.5 weeks adds 10.5 days.
-                            tmp = tmp.AddDays(it * 7);
+                            runningDate = runningDate.AddDays(delay * 7);
                             break;
                         case TicklerUnit.Months:
-                            tmp = tmp.AddMonths(wholeNumber);
+                            runningDate = runningDate.AddMonths(wholeNumber);
                             break;
                         case TicklerUnit.Years:
-                            tmp = tmp.AddYears(wholeNumber);
+                            runningDate = runningDate.AddYears(wholeNumber);
                             break;
                         default:
-                            tmp = tmp.AddDays(it);
+                            runningDate = runningDate.AddDays(delay);
                             break;
                     }
                     // An explicit StartTime always wins and forces a timed item. A Minutes or
@@ -1944,23 +1944,23 @@ namespace DrataVan.Views.Calendar
                             // Keeps the offset date but replaces its time of day with the detail's
                             // own time. Example: a running date of Mar 3 14:30 with a detail time
                             // of 09:00 gives Mar 3 09:00.
-                            tickler.StartTime = new DateTime(tmp.Year, tmp.Month, tmp.Day, date.Hour, date.Minute, 0);
+                            tickler.StartTime = new DateTime(runningDate.Year, runningDate.Month, runningDate.Day, date.Hour, date.Minute, 0);
                             itemMultiDayOrAllDayEvent = tickler.IsMultiDayOrAllDayEvent = false;
                         }
                         else
                         {
-                            tickler.StartTime = tmp;
+                            tickler.StartTime = runningDate;
                         }
                     }
                     else
                     {
-                        tickler.StartTime = tmp;
+                        tickler.StartTime = runningDate;
                         itemMultiDayOrAllDayEvent = tickler.IsMultiDayOrAllDayEvent = true;
                     }
                 }
                 // Chains the next offset from this item's actual start, including any time
                 // override just applied.
-                tmp = tickler.StartTime;
+                runningDate = tickler.StartTime;
                 ticklers.Add(tickler);
             }
             return ticklers;
