@@ -328,12 +328,12 @@ namespace DrataVan
 		{
 			TaskDialog.Close(eTaskDialogResult.Custom1);
 
-			DialogResult result1 = ErrorMessage.ShowDialog(
+			DialogResult copyCompany = ErrorMessage.ShowDialog(
 				"Do you wish to copy existing company information to the new database?",
 				"Company", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			Company company;
 			// Cancel, or closing the box, returns before anything is created.
-			switch (result1)
+			switch (copyCompany)
 			{
 				case DialogResult.Yes:
 					company = _companyRepository.GetCompany();

@@ -252,8 +252,7 @@ namespace DrataVan
             }
             else
             {
-                var paths2 = new ApplicationPaths();
-                var defaultDatabasePath = paths2.GetDatabasePath();
+                var defaultDatabasePath = paths.GetDatabasePath();
                 var databaseUpdater = new DatabaseUpdater();
                 databaseUpdater.UpdateDatabase(defaultDatabasePath);
             }

@@ -554,21 +554,21 @@ namespace DrataVan.Model.Repositories.TicklerRepository
         /// </summary>
         private bool UseOutlook()
         {
-            var option = _optionRepository.GetByUserIdAndKey(UserRepository.UserRepository.CurrentUser.UserId, "UseOutlook");
-            var option2 = _optionRepository.GetByUserIdAndKey(UserRepository.UserRepository.CurrentUser.UserId, "UseOutlookForTicklers");
-            bool opt2 = false;
-            if (option2 != null && option2.Value != String.Empty)
+            var outlookOption = _optionRepository.GetByUserIdAndKey(UserRepository.UserRepository.CurrentUser.UserId, "UseOutlook");
+            var ticklersOption = _optionRepository.GetByUserIdAndKey(UserRepository.UserRepository.CurrentUser.UserId, "UseOutlookForTicklers");
+            bool useForTicklers = false;
+            if (ticklersOption != null && ticklersOption.Value != String.Empty)
             {
-                opt2 = Convert.ToBoolean(option2.Value);
+                useForTicklers = Convert.ToBoolean(ticklersOption.Value);
             }
-            var opt = false;
-            if (option != null && option.Value != String.Empty)
+            var useOutlook = false;
+            if (outlookOption != null && outlookOption.Value != String.Empty)
             {
-                opt = Convert.ToBoolean(option.Value);
+                useOutlook = Convert.ToBoolean(outlookOption.Value);
             }
-            if (opt2)
+            if (useForTicklers)
             {
-                return opt;
+                return useOutlook;
             }
             else
             {
