@@ -483,7 +483,7 @@ namespace DrataVan
 			Environment.Exit(0);
 		}
 
-		private void buttonItem10_Click(object sender, EventArgs e)
+		private void buttonItemIncompleteTasks_Click(object sender, EventArgs e)
 		{
 			Reports.IncompleteTasksReport report = new Reports.IncompleteTasksReport(null, "");
 			var filters = new CommonReportFilter((f, u) =>

@@ -41,9 +41,9 @@ namespace DrataVan
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.buttonItemNewEmail = new DevComponents.DotNetBar.ButtonItem();
             this.buttonItemShowCorrespondence = new DevComponents.DotNetBar.ButtonItem();
-            this.buttonItem10 = new DevComponents.DotNetBar.ButtonItem();
+            this.buttonItemIncompleteTasks = new DevComponents.DotNetBar.ButtonItem();
             this.buttonItemClientListReport = new DevComponents.DotNetBar.ButtonItem();
-            this.buttonItem20 = new DevComponents.DotNetBar.ButtonItem();
+            this.buttonItemCurrentTasks = new DevComponents.DotNetBar.ButtonItem();
             this.buttonItemShowCalendar = new DevComponents.DotNetBar.ButtonItem();
             this.TicklerListButton = new DevComponents.DotNetBar.ButtonItem();
             this.buttonItemSideBySide = new DevComponents.DotNetBar.ButtonItem();
@@ -203,15 +203,15 @@ namespace DrataVan
             this.buttonItemShowCorrespondence.SubItemsExpandWidth = 14;
             this.buttonItemShowCorrespondence.Text = "<div align=\"center\">Document</div>";
             // 
-            // buttonItem10
+            // buttonItemIncompleteTasks
             // 
-            this.buttonItem10.Image = global::DrataVan.Properties.Resources.Report_IncompleteTicklers;
-            this.buttonItem10.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
-            this.buttonItem10.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-            this.buttonItem10.Name = "buttonItem10";
-            this.buttonItem10.SubItemsExpandWidth = 14;
-            this.buttonItem10.Text = "<div align=\"center\">Incomplete Tasks</div>";
-            this.buttonItem10.Click += new System.EventHandler(this.buttonItem10_Click);
+            this.buttonItemIncompleteTasks.Image = global::DrataVan.Properties.Resources.Report_IncompleteTicklers;
+            this.buttonItemIncompleteTasks.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.buttonItemIncompleteTasks.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+            this.buttonItemIncompleteTasks.Name = "buttonItemIncompleteTasks";
+            this.buttonItemIncompleteTasks.SubItemsExpandWidth = 14;
+            this.buttonItemIncompleteTasks.Text = "<div align=\"center\">Incomplete Tasks</div>";
+            this.buttonItemIncompleteTasks.Click += new System.EventHandler(this.buttonItemIncompleteTasks_Click);
             // 
             // buttonItemClientListReport
             // 
@@ -221,17 +221,17 @@ namespace DrataVan
             this.buttonItemClientListReport.Name = "buttonItemClientListReport";
             this.buttonItemClientListReport.SubItemsExpandWidth = 14;
             this.buttonItemClientListReport.Text = "<div align=\"center\">{0} List</div>";
-            this.buttonItemClientListReport.Click += new System.EventHandler(this.buttonItem19_Click);
+            this.buttonItemClientListReport.Click += new System.EventHandler(this.buttonItemClientListReport_Click);
             // 
-            // buttonItem20
+            // buttonItemCurrentTasks
             // 
-            this.buttonItem20.Image = global::DrataVan.Properties.Resources.Report_CurrentTask;
-            this.buttonItem20.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
-            this.buttonItem20.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-            this.buttonItem20.Name = "buttonItem20";
-            this.buttonItem20.SubItemsExpandWidth = 14;
-            this.buttonItem20.Text = "<div align=\"center\">Current Tasks</div>";
-            this.buttonItem20.Click += new System.EventHandler(this.buttonItem20_Click);
+            this.buttonItemCurrentTasks.Image = global::DrataVan.Properties.Resources.Report_CurrentTask;
+            this.buttonItemCurrentTasks.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.buttonItemCurrentTasks.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+            this.buttonItemCurrentTasks.Name = "buttonItemCurrentTasks";
+            this.buttonItemCurrentTasks.SubItemsExpandWidth = 14;
+            this.buttonItemCurrentTasks.Text = "<div align=\"center\">Current Tasks</div>";
+            this.buttonItemCurrentTasks.Click += new System.EventHandler(this.buttonItemCurrentTasks_Click);
             // 
             // buttonItemShowCalendar
             // 
@@ -891,9 +891,9 @@ namespace DrataVan
             this.ribbonBarReports.Dock = System.Windows.Forms.DockStyle.Left;
             this.ribbonBarReports.Font = new System.Drawing.Font("Calibri", 8.25F);
             this.ribbonBarReports.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.buttonItem10,
+            this.buttonItemIncompleteTasks,
             this.buttonItemClientListReport,
-            this.buttonItem20,
+            this.buttonItemCurrentTasks,
             this.buttonItemBillable});
             this.ribbonBarReports.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
             this.ribbonBarReports.Location = new System.Drawing.Point(858, 0);

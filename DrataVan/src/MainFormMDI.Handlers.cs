@@ -376,13 +376,13 @@ Database Path: {2}",
             return eTaskDialogButton.Ok;
         }
 
-        private void buttonItem19_Click(object sender, EventArgs e)
+        private void buttonItemClientListReport_Click(object sender, EventArgs e)
         {
             ClientsReport report = new ClientsReport();
             report.Show();
         }
 
-        private void buttonItem20_Click(object sender, EventArgs e)
+        private void buttonItemCurrentTasks_Click(object sender, EventArgs e)
         {
             IncompleteTasksReport report = new IncompleteTasksReport(null, "");
 
@@ -390,15 +390,15 @@ Database Path: {2}",
                 (filters, userIds) =>
                 {
                     // The first filter must be a date range filter. An empty list makes First
-                    // throw, and any other filter type leaves vs null.
-                    IDateRangeFilter vs = filters.First() as IDateRangeFilter;
-                    IDateRange range = vs.GetDateFilter();
+                    // throw, and any other filter type leaves dateRangeFilter null.
+                    IDateRangeFilter dateRangeFilter = filters.First() as IDateRangeFilter;
+                    IDateRange range = dateRangeFilter.GetDateFilter();
 
-                    DrataVan.Model.Repositories.ReportRepository.ReportRepository reportReposotory
+                    DrataVan.Model.Repositories.ReportRepository.ReportRepository reportRepository
                         = new Model.Repositories.ReportRepository.ReportRepository();
                     SetReportingPeriod(range.From, range.To);
-                    var r = reportReposotory.GetCurrentTasks(range.From, range.To);
-                    report.Set(r, "DrataVan.Reports.CurrentTasks.frx");
+                    var tasks = reportRepository.GetCurrentTasks(range.From, range.To);
+                    report.Set(tasks, "DrataVan.Reports.CurrentTasks.frx");
                     report.Show();
                 },
                 "Current Tasks Report Filter",
@@ -426,11 +426,11 @@ Database Path: {2}",
                 AssemblyName name = assm.GetName();
                 Version version = name.Version;
 
-                ShowUpdateVesionNag(version);
+                ShowUpdateVersionNag(version);
             }
         }
 
-        private void ShowUpdateVesionNag(Version version)
+        private void ShowUpdateVersionNag(Version version)
         {
             Version availableVersion = CheckForNewVersion(version);
 

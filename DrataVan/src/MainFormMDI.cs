@@ -124,9 +124,9 @@ namespace DrataVan
         private ButtonItem buttonItemUserAllFields;
         private ButtonItem buttonItemDeleteUser;
         private ButtonItem NewTicklerButton;
-        private ButtonItem buttonItem10;
+        private ButtonItem buttonItemIncompleteTasks;
         private ButtonItem buttonItemClientListReport;
-        private ButtonItem buttonItem20;
+        private ButtonItem buttonItemCurrentTasks;
         private ButtonItem buttonItemShowCalendar;
         private ButtonItem buttonItemSideBySide;
         private ButtonItem TicklerListButton;

@@ -17,9 +17,9 @@ namespace DrataVan.Views
     {
         private UserOption option;
         private System.ComponentModel.IContainer components = null;
-        private DevComponents.DotNetBar.ButtonX buttonX1;
-        private DevComponents.DotNetBar.ButtonX buttonX2;
-        private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxX1;
+        private DevComponents.DotNetBar.ButtonX buttonViewHelp;
+        private DevComponents.DotNetBar.ButtonX buttonStartWorking;
+        private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxDoNotShow;
         /// <summary>
         /// Option name under which the per-user choice is stored.
         /// </summary>
@@ -31,12 +31,12 @@ namespace DrataVan.Views
             this.InitializeComponent();
         }
 
-        private void buttonX2_Click(object sender, EventArgs e)
+        private void buttonStartWorking_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        private void checkBoxX1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxDoNotShow_CheckedChanged(object sender, EventArgs e)
         {
             IUserRepository repo = GlobalSetup.Resolve<IUserRepository>();
             // Matches the signed-in user by id. When no user matches, the choice is not saved.
@@ -55,7 +55,7 @@ namespace DrataVan.Views
             opt = opt ?? this.userOptionRepository.GetByUserIdAndKey(user.UserId, showStartupKey);
             // The stored value is the inverse of the box: ticking "Do not show" stores "False"
             // under ShowStartupOverlay.
-            bool value = !this.checkBoxX1.Checked;
+            bool value = !this.checkBoxDoNotShow.Checked;
 
             if (opt == null)
             {
@@ -80,7 +80,7 @@ namespace DrataVan.Views
             this.userOptionRepository.Update(opt);
         }
 
-        private void buttonX1_Click(object sender, EventArgs e)
+        private void buttonViewHelp_Click(object sender, EventArgs e)
         {
             // Help.pdf is expected beside the executable. Process.Start opens it with the viewer
             // registered for .pdf files.
@@ -107,57 +107,57 @@ namespace DrataVan.Views
 
         private void InitializeComponent()
         {
-            this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
-            this.buttonX2 = new DevComponents.DotNetBar.ButtonX();
-            this.checkBoxX1 = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.buttonViewHelp = new DevComponents.DotNetBar.ButtonX();
+            this.buttonStartWorking = new DevComponents.DotNetBar.ButtonX();
+            this.checkBoxDoNotShow = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.SuspendLayout();
             // 
-            // buttonX1
+            // buttonViewHelp
             // 
-            this.buttonX1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.buttonX1.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonX1.Image = global::DrataVan.Properties.Resources.Help1;
-            this.buttonX1.Location = new System.Drawing.Point(73, 50);
-            this.buttonX1.Name = "buttonX1";
-            this.buttonX1.Size = new System.Drawing.Size(138, 45);
-            this.buttonX1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.buttonX1.TabIndex = 0;
-            this.buttonX1.Text = "&View Help...";
-            this.buttonX1.Click += new System.EventHandler(this.buttonX1_Click);
+            this.buttonViewHelp.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonViewHelp.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonViewHelp.Image = global::DrataVan.Properties.Resources.Help1;
+            this.buttonViewHelp.Location = new System.Drawing.Point(73, 50);
+            this.buttonViewHelp.Name = "buttonViewHelp";
+            this.buttonViewHelp.Size = new System.Drawing.Size(138, 45);
+            this.buttonViewHelp.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.buttonViewHelp.TabIndex = 0;
+            this.buttonViewHelp.Text = "&View Help...";
+            this.buttonViewHelp.Click += new System.EventHandler(this.buttonViewHelp_Click);
             // 
-            // buttonX2
+            // buttonStartWorking
             // 
-            this.buttonX2.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.buttonX2.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonX2.Image = global::DrataVan.Properties.Resources.ButtonForward;
-            this.buttonX2.Location = new System.Drawing.Point(73, 109);
-            this.buttonX2.Name = "buttonX2";
-            this.buttonX2.Size = new System.Drawing.Size(138, 45);
-            this.buttonX2.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.buttonX2.TabIndex = 1;
-            this.buttonX2.Text = "&Start Working";
-            this.buttonX2.Click += new System.EventHandler(this.buttonX2_Click);
+            this.buttonStartWorking.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonStartWorking.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonStartWorking.Image = global::DrataVan.Properties.Resources.ButtonForward;
+            this.buttonStartWorking.Location = new System.Drawing.Point(73, 109);
+            this.buttonStartWorking.Name = "buttonStartWorking";
+            this.buttonStartWorking.Size = new System.Drawing.Size(138, 45);
+            this.buttonStartWorking.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.buttonStartWorking.TabIndex = 1;
+            this.buttonStartWorking.Text = "&Start Working";
+            this.buttonStartWorking.Click += new System.EventHandler(this.buttonStartWorking_Click);
             // 
-            // checkBoxX1
+            // checkBoxDoNotShow
             // 
-            this.checkBoxX1.BackgroundStyle.Class = "";
-            this.checkBoxX1.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.checkBoxX1.Location = new System.Drawing.Point(43, 209);
-            this.checkBoxX1.Name = "checkBoxX1";
-            this.checkBoxX1.Size = new System.Drawing.Size(199, 23);
-            this.checkBoxX1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.checkBoxX1.TabIndex = 2;
-            this.checkBoxX1.Text = "Do not show this screen at Start Up";
-            this.checkBoxX1.CheckedChanged += new System.EventHandler(this.checkBoxX1_CheckedChanged);
+            this.checkBoxDoNotShow.BackgroundStyle.Class = "";
+            this.checkBoxDoNotShow.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.checkBoxDoNotShow.Location = new System.Drawing.Point(43, 209);
+            this.checkBoxDoNotShow.Name = "checkBoxDoNotShow";
+            this.checkBoxDoNotShow.Size = new System.Drawing.Size(199, 23);
+            this.checkBoxDoNotShow.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.checkBoxDoNotShow.TabIndex = 2;
+            this.checkBoxDoNotShow.Text = "Do not show this screen at Start Up";
+            this.checkBoxDoNotShow.CheckedChanged += new System.EventHandler(this.checkBoxDoNotShow_CheckedChanged);
             // 
             // Startup
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(284, 262);
-            this.Controls.Add(this.checkBoxX1);
-            this.Controls.Add(this.buttonX2);
-            this.Controls.Add(this.buttonX1);
+            this.Controls.Add(this.checkBoxDoNotShow);
+            this.Controls.Add(this.buttonStartWorking);
+            this.Controls.Add(this.buttonViewHelp);
             this.Name = "Startup";
             this.Text = "DrataVan Startup";
             this.ResumeLayout(false);

@@ -1410,7 +1410,7 @@ namespace DrataVan.Views.Ticklers
         /// After reloading, ticklers are also reloaded in the calendar, but only if the calendar
         /// form is open.
         /// </summary>
-        private void buttonItem1_Click(object sender, EventArgs e)
+        private void buttonItemUpdate_Click(object sender, EventArgs e)
         {
             this.ReloadData();
 
@@ -1454,7 +1454,7 @@ namespace DrataVan.Views.Ticklers
         private DevComponents.DotNetBar.ButtonItem ReportItemButtom;
         private DevComponents.DotNetBar.LabelX userFilterLabel;
         private CheckBoxComboBox UserComboBox;
-        private DevComponents.DotNetBar.ButtonItem buttonItem1;
+        private DevComponents.DotNetBar.ButtonItem buttonItemUpdate;
 
         protected override void Dispose(bool disposing)
         {
@@ -1495,7 +1495,7 @@ namespace DrataVan.Views.Ticklers
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.TicklerTypeComboBox = new CheckBoxComboBox();
             this.ribbonBar2 = new DevComponents.DotNetBar.RibbonBar();
-            this.buttonItem1 = new DevComponents.DotNetBar.ButtonItem();
+            this.buttonItemUpdate = new DevComponents.DotNetBar.ButtonItem();
             this.buttonItemShowAddTicklerForm = new DevComponents.DotNetBar.ButtonItem();
             this.buttonItemShowUpdateTicklerForm = new DevComponents.DotNetBar.ButtonItem();
             this.buttonItemShowCalendar = new DevComponents.DotNetBar.ButtonItem();
@@ -1760,7 +1760,7 @@ namespace DrataVan.Views.Ticklers
             this.ribbonBar2.ContainerControlProcessDialogKey = true;
             this.ribbonBar2.Dock = System.Windows.Forms.DockStyle.Left;
             this.ribbonBar2.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.buttonItem1,
+            this.buttonItemUpdate,
             this.buttonItemShowAddTicklerForm,
             this.buttonItemShowUpdateTicklerForm,
             this.buttonItemShowCalendar,
@@ -1777,14 +1777,14 @@ namespace DrataVan.Views.Ticklers
             this.ribbonBar2.TitleStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.ribbonBar2.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             // 
-            // buttonItem1
+            // buttonItemUpdate
             // 
-            this.buttonItem1.Image = global::DrataVan.Properties.Resources.Refresh;
-            this.buttonItem1.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-            this.buttonItem1.Name = "buttonItem1";
-            this.buttonItem1.SubItemsExpandWidth = 14;
-            this.buttonItem1.Text = "Update";
-            this.buttonItem1.Click += new System.EventHandler(this.buttonItem1_Click);
+            this.buttonItemUpdate.Image = global::DrataVan.Properties.Resources.Refresh;
+            this.buttonItemUpdate.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+            this.buttonItemUpdate.Name = "buttonItemUpdate";
+            this.buttonItemUpdate.SubItemsExpandWidth = 14;
+            this.buttonItemUpdate.Text = "Update";
+            this.buttonItemUpdate.Click += new System.EventHandler(this.buttonItemUpdate_Click);
             // 
             // buttonItemShowAddTicklerForm
             // 
