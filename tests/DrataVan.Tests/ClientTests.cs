@@ -79,7 +79,7 @@ namespace DrataVan.Tests
         }
 
         [Fact]
-        public void ClientFromTheFormIsSavedWithAYearlyBirthdayTickler()
+        public void ClientFromTheFormIsSavedWithAYearlyBirthdayTicklerThatClearingTheBirthdayRemoves()
         {
             var form = NewClientForm(NewType().ClientTypeId);
             form.Birthday = "03/15/1970";
@@ -93,6 +93,15 @@ namespace DrataVan.Tests
             var appointment = CalendarUtility.AddRecurrenceAndReminders(new CalendarCommandService().ConvertToAppointment(birthday), birthday);
             Assert.Equal(eRecurrencePatternType.Yearly, appointment.Recurrence.RecurrenceType);
             Assert.Single(appointment.Reminders);
+
+            MainFormMDI.SelectedClientId = client.ClientId;
+            form.Mode = Mode.Update;
+            _service.LoadForm();
+            form.Birthday = "";
+            form.IsBirthdayReminder = false;
+            Press.Button(form.SaveButton);
+            Assert.Null(Stored().Birthday);
+            Assert.Empty(GlobalSetup.Resolve<ITicklerRepository>().GetTicklersByClientId(client.ClientId));
             form.Dispose();
         }
 

@@ -300,6 +300,24 @@ namespace DrataVan.Tests
             Assert.DoesNotContain(GlobalSetup.Resolve<IClientRepository>().GetClients(), c => c.FirstName == "First Name");
         }
 
+        [Fact]
+        public void ImportKeepsAOneLetterLastFieldInItsColumnAndReadsEmptyAndOpenQuotedFiles()
+        {
+            var file = Path.Combine(_fixture.AppData, "initials.csv");
+            File.WriteAllLines(file, new[] { "First Name,Last Name,Middle Name", "Bob,Initials,J" });
+            var import = new ImportData();
+            import.parse(file);
+            import.BuildClients(new[] { 26, 2, 1 }, CheckState.Checked);
+            Assert.Equal(3, import.columnCount);
+            Assert.Equal("J", GlobalSetup.Resolve<IClientRepository>().GetClients().Single(c => c.LastName == "Initials").MiddleName);
+
+            File.WriteAllText(file, "");
+            new ImportData().parse(file);
+            File.WriteAllLines(file, new[] { "First Name,Last Name,Notes", "Eve,Hart,\"open note" });
+            import.parse(file);
+            Assert.Equal("open note", import.gridFiller[1, 2]);
+        }
+
         private static bool Listening(int port)
         {
             try { using (new TcpClient("127.0.0.1", port)) return true; }

@@ -136,26 +136,32 @@ namespace DrataVan.Tests
             form.Dispose();
         }
 
-        [Fact]
-        public void OverdueTicklersOfActiveClientsMoveToToday()
+        /// <summary>The overdue run for a company, sent through a local SMTP server; returns the notice.</summary>
+        private string NoticeOfARun(Company company)
         {
-            var overdue = SaveTickler(true, DateTime.Today.AddDays(-2).AddHours(9.5));
-            var inactive = SaveTickler(false, DateTime.Today.AddDays(-2).AddHours(9.5));
             var maildir = Path.Combine(_fixture.AppData, "notice" + _tag);
             var port = FormDriver.FreePort();
             var options = GlobalSetup.Resolve<IUserOptionRepository>();
-            options.SaveValue(ApplicationSettings.CurrentUserId, "FromEmail", "crm@acme.example");
             options.SaveValue(ApplicationSettings.CurrentUserId, "Server", "127.0.0.1");
             options.SaveValue(ApplicationSettings.CurrentUserId, "PortNumber", port);
             var notifier = new TicklerUtility();
-            typeof(TicklerUtility).GetField("_company", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(notifier, new Company { NotificationEmail = "alerts@acme.example" });
+            typeof(TicklerUtility).GetField("_company", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(notifier, company);
             using (var smtp = CompanyEmailTests.StartSmtp(maildir, port))
             using (FormDriver.WebStandIn("1.0.0.0"))
             {
                 try { Press.Call(notifier, "TicklerOverdueNotificationProcess", null, null); }
                 finally { smtp.Kill(); }
             }
-            var notice = File.ReadAllText(Directory.GetFiles(Path.Combine(maildir, "new")).Single());
+            return File.ReadAllText(Directory.GetFiles(Path.Combine(maildir, "new")).Single());
+        }
+
+        [Fact]
+        public void OverdueTicklersOfActiveClientsMoveToToday()
+        {
+            var overdue = SaveTickler(true, DateTime.Today.AddDays(-2).AddHours(9.5));
+            var inactive = SaveTickler(false, DateTime.Today.AddDays(-2).AddHours(9.5));
+            GlobalSetup.Resolve<IUserOptionRepository>().SaveValue(ApplicationSettings.CurrentUserId, "FromEmail", "crm@acme.example");
+            var notice = NoticeOfARun(new Company { NotificationEmail = "alerts@acme.example" });
             Assert.Contains("From: crm@acme.example", notice);
             Assert.Contains("Daily Overdue Task Alert", notice);
 
@@ -163,6 +169,19 @@ namespace DrataVan.Tests
             Assert.Equal(DateTime.Today.AddHours(9.5), moved.StartTime);
             Assert.Equal(DateTime.Today, moved.NotificationSentDate);
             Assert.Equal(DateTime.Today.AddDays(-2).AddHours(9.5), _ticklers.GetTicklerByTicklerId((int)inactive.TicklerId).StartTime);
+        }
+
+        [Fact]
+        public void OverdueRunNeedsNeitherACompanyNorASenderOption()
+        {
+            var first = SaveTickler(true, DateTime.Today.AddDays(-2).AddHours(9.5));
+            GlobalSetup.Resolve<IClientRepository>().SaveClient(new Client { ClientId = Guid.NewGuid().ToString(), FirstName = "Ann", LastName = _tag, IsActive = true,
+                IsBirthdayReminder = true, Birthday = DateTime.Today.AddDays(1).AddYears(-30) });
+            Press.Call(new TicklerUtility(), "TicklerOverdueNotificationProcess", null, null); // no company was read
+            Assert.Equal(DateTime.Today.AddHours(9.5), _ticklers.GetTicklerByTicklerId((int)first.TicklerId).StartTime);
+
+            SaveTickler(true, DateTime.Today.AddDays(-3).AddHours(9.5));
+            Assert.Contains("From: " + AppSettings.SmtpUser, NoticeOfARun(new Company { NotificationEmail = "alerts@acme.example" }));
         }
 
         [Fact]
@@ -194,6 +213,23 @@ namespace DrataVan.Tests
 
             Assert.Equal(new[] { new DateTime(2030, 1, 7, 9, 0, 0), new DateTime(2030, 1, 9, 9, 0, 0), new DateTime(2030, 1, 16, 14, 30, 0) }, series.Select(t => t.StartTime));
             Assert.Equal(new[] { false, true, false }, series.Select(t => t.IsMultiDayOrAllDayEvent));
+        }
+
+        [Fact]
+        public void UncheckingOneTypeAfterShowTicklersKeepsTheOtherTypes()
+        {
+            var grid = TicklerGridChildForm.Instance();
+            Press.Call(grid, "TicklerGridChildFormLoad", null, EventArgs.Empty);
+            try
+            {
+                grid.SetClientIds(new List<string>()); // Client List > Show Ticklers
+                grid.ReloadClientFilteredData();
+                var types = FormDriver.Find<CheckBoxComboBox>(grid, "TicklerTypeComboBox").CheckBoxItems;
+                types[0].Checked = true; // <All>
+                types[1].Checked = false;
+                Assert.Equal(new[] { false, false }.Concat(types.Skip(2).Select(t => true)), types.Select(t => t.Checked));
+            }
+            finally { grid.Dispose(); }
         }
 
         [Fact]

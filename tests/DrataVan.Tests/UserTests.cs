@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DrataVan.Common;
@@ -90,6 +92,59 @@ namespace DrataVan.Tests
 
             Assert.Equal("Ann|Broker", Model.Repositories.BaseRepository.GetDatabase().ValueOf(
                 "SELECT FirstName || '|' || Profession AS Value FROM User WHERE UserId = @Id", user.UserId, r => r.GetString("Value")));
+        }
+
+        [Fact]
+        public void NewUserAfterAnEditIsAddedWithItsWholeNameAndMonthFirstBirthday()
+        {
+            var edited = SaveUser("Ann");
+            var command = (UserCommandService)GlobalSetup.Resolve<IUserCommandService>();
+            MainFormMDI.SelectedUserId = edited.UserId;
+            MainFormMDI.AddEditMode = "edit";
+            command.LoadForm();
+            MainFormMDI.AddEditMode = "add"; // New User, with the edit neither saved nor cancelled
+            command.LoadForm();
+            var form = Views.User.AddUserChildForm.Instance();
+            form.UserName = "Bea Lee Van " + _tag + " ";
+            form.Birthday = "03/07/1980";
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try { command.SaveUser(); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+
+            var added = _users.GetUsers().Single(u => u.FirstName == "Bea");
+            Assert.NotEqual(edited.UserId, added.UserId);
+            Assert.Equal(new object[] { "Lee Van", _tag, new DateTime(1980, 3, 7) }, new object[] { added.MiddleName, added.LastName, added.Birthday });
+            Assert.Equal("Ann", _users.GetUserByUserId(edited.UserId).FirstName);
+
+            MainFormMDI.SelectedUserId = added.UserId;
+            MainFormMDI.AddEditMode = "edit";
+            command.LoadForm();
+            form.UserName = "Bea " + _tag; // the middle names taken out
+            command.SaveUser();
+            Assert.Null(_users.GetUserByUserId(added.UserId).MiddleName);
+        }
+
+        [Fact]
+        public void SaveAndContinueKeepsAddingAndANamelessUserIsNotSaved()
+        {
+            var command = (UserCommandService)GlobalSetup.Resolve<IUserCommandService>();
+            var saveAndContinue = new ButtonItem();
+            command.SaveAndContinueUser(saveAndContinue);
+            MainFormMDI.AddEditMode = "add";
+            command.LoadForm();
+            var form = Views.User.AddUserChildForm.Instance();
+            form.UserName = "Cy " + _tag;
+            form.Birthday = "12/3"; // typed only in part
+            Press.Item(saveAndContinue);
+            Assert.Equal("add", MainFormMDI.AddEditMode);
+
+            var count = _users.GetUsers().Count();
+            form.UserName = "";
+            form.UserCompanyName = "Acme";
+            Assert.Equal(new[] { "Error" }, FormDriver.DismissingDialogs(command.SaveUser));
+            Assert.Equal(count, _users.GetUsers().Count());
+            Assert.Equal("Cy", _users.GetUsers().Single(u => u.LastName == _tag).FirstName);
         }
 
         [Fact]

@@ -35,11 +35,16 @@ namespace DrataVan.Utility
 		private const string BirthdayBody = "<br />{0} is having a birthday on {1:MM/dd/yyyy}.";
 
 		/// <summary>
-		/// Read on every access, so a changed FromEmail option applies to the next email sent.
+		/// Read on every access, so a changed FromEmail option applies to the next email sent. Null
+		/// when the option is not set, and EmailHelper then sends from the configured SMTP user.
 		/// </summary>
 		private string MessageFrom
 		{
-			get { return GetOption("FromEmail").Value; }
+			get
+			{
+				var option = GetOption("FromEmail");
+				return option != null ? option.Value : null;
+			}
 		}
 
 		private Model.Model.Company _company;
@@ -286,7 +291,9 @@ namespace DrataVan.Utility
 				// The header wording depends on whether one client or several are listed.
 				var header = string.Format(BirthdayIntroduction, notificationClients.Count == 1 ? "You have a client with a birthday coming up." : "You have clients with birthdays coming up.");
 				var birthdayMessage = string.Format("{0}{1}", header, sb);
-				EmailHelper.SendEmail(CurrentUser.UserId, MessageFrom, BirthdaySubject, birthdayMessage, _company.NotificationEmail, string.Empty);
+				// Sent, like the overdue summary, only when a company notification address is set.
+				if (_company != null && !string.IsNullOrWhiteSpace(_company.NotificationEmail))
+					EmailHelper.SendEmail(CurrentUser.UserId, MessageFrom, BirthdaySubject, birthdayMessage, _company.NotificationEmail, string.Empty);
 			}
 
 			return notificationClients;

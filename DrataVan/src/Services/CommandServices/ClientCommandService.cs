@@ -775,14 +775,19 @@ namespace DrataVan.Services.CommandServices
                     client.JobTitle = AddClientChildForm.Title.Trim();
                 }
                 client.MiddleName = AddClientChildForm.ClientMiddleName == null ? null : AddClientChildForm.ClientMiddleName.Trim();
-                // Birthday and the reminder flag are copied only when a date was entered. With an
-                // empty date, both keep their previous values on the entity.
+                // Birthday and the reminder flag are copied when a date was entered. An empty date
+                // clears both, so the birthday tickler is removed on save.
                 if (!string.IsNullOrEmpty(AddClientChildForm.Birthday))
                 {
                     // The date text is already checked by DateTime.TryParse in the validator, so
                     // Convert.ToDateTime uses the same current-culture parsing.
                     client.Birthday = Convert.ToDateTime(AddClientChildForm.Birthday);
                     client.IsBirthdayReminder = AddClientChildForm.IsBirthdayReminder;
+                }
+                else
+                {
+                    client.Birthday = null;
+                    client.IsBirthdayReminder = false;
                 }
 
                 client.BusinessPhone = AddClientChildForm.OfficePhone == null ? null : AddClientChildForm.OfficePhone.Trim();

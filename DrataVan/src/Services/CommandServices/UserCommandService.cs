@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DrataVan.Views.User;
 using DevComponents.DotNetBar;
 using System.Linq;
@@ -220,8 +221,8 @@ namespace DrataVan.Services.CommandServices
         }
 
         /// <summary>
-        /// Does nothing unless a form was opened in add or edit mode. The form is cleared and the
-        /// mode emptied, so a further save needs the form reopened.
+        /// Does nothing unless a form was opened in add or edit mode. The form is cleared and left
+        /// in add mode, so the next save adds the user entered next.
         /// </summary>
         private void CommandSaveAndContinueUserExecuted(object sender, EventArgs e) {
             if (MainFormMDI.AddEditMode == "add" || MainFormMDI.AddEditMode == "edit") {
@@ -231,7 +232,7 @@ namespace DrataVan.Services.CommandServices
 
                 // Dropping the cached user means the next add starts from a blank User.
                 _currentUser = null;
-                MainFormMDI.AddEditMode = "";
+                MainFormMDI.AddEditMode = "add";
 
             }
         }
@@ -471,6 +472,8 @@ namespace DrataVan.Services.CommandServices
                         );
                 AddUserChildForm.Comment = _currentUser.Notes;
             } else {
+                // A user cached by an earlier edit is dropped, so the add starts from a blank User.
+                _currentUser = null;
                 MainFormMDI.AddEditMode = "add";
             }
 
@@ -491,34 +494,39 @@ namespace DrataVan.Services.CommandServices
             // The detail form is used only if it is the active MDI child; otherwise (the short form
             // or the All Fields view) every field is taken from the short form.
             if (!(MainFormMDI.ActiveMdiChild is UserDetailChildForm)) {
-                // A blank name only shows the message. The save below still runs with the earlier
-                // field values.
+                // A blank name shows the message and nothing is saved.
                 if (string.IsNullOrEmpty(AddUserChildForm.UserName.Trim())) {
                     ErrorMessage.Add(
                         "No name entered. Name is the minimum information required to save an User.");
                     ErrorMessage.Show();
+                    return;
                 } else {
-                    // The name is split on single spaces. Three parts give first, middle and last
-                    // ("Ann Lee Cole"); two give first and last. Any other count sets only
+                    // The name is split on spaces. Three or more parts give first, middle and last
+                    // ("Ann Lee Cole"; the words between the first and the last make the middle
+                    // name); two give first and last, with no middle name. One part sets only
                     // FirstName, leaving the stored middle and last names unchanged.
-                    var split = AddUserChildForm.UserName.Split(' ');
+                    var split = AddUserChildForm.UserName.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     switch (split.Length) {
-                        case 3:
-                            _currentUser.LastName = split[2];
-                            _currentUser.MiddleName = split[1];
+                        case 1:
                             break;
                         case 2:
                             _currentUser.LastName = split[1];
+                            _currentUser.MiddleName = null;
+                            break;
+                        default:
+                            _currentUser.LastName = split[split.Length - 1];
+                            _currentUser.MiddleName = string.Join(" ", split, 1, split.Length - 2);
                             break;
                     }
                     _currentUser.FirstName = split[0];
 
                     _currentUser.Company = AddUserChildForm.UserCompanyName;
                     _currentUser.JobTitle = AddUserChildForm.Title;
-                    // "  /  /" is the mask's text when no date is entered. Any other partial text
-                    // goes to Convert.ToDateTime, which throws if the text is not a valid date.
-                    if (AddUserChildForm.Birthday != "  /  /")
-                        _currentUser.Birthday = Convert.ToDateTime(AddUserChildForm.Birthday);
+                    // The mask takes the date month first, as LoadForm shows it. An empty or partly
+                    // filled date is not a date, and the stored birthday is kept.
+                    DateTime birthday;
+                    if (DateTime.TryParseExact(AddUserChildForm.Birthday, "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out birthday))
+                        _currentUser.Birthday = birthday;
 
                     _currentUser.BusinessPhone = AddUserChildForm.OfficePhone;
                     _currentUser.BusinessFax = AddUserChildForm.Fax;
@@ -563,8 +571,9 @@ namespace DrataVan.Services.CommandServices
                 _currentUser.FirstName = UserDetailChildForm.FirstName;
                 _currentUser.MiddleName = UserDetailChildForm.MiddleName;
                 _currentUser.LastName = UserDetailChildForm.LastName;
-                if (!string.IsNullOrEmpty(UserDetailChildForm.Birthdate) && UserDetailChildForm.Birthdate != "  /  /")
-                    _currentUser.Birthday = Convert.ToDateTime(UserDetailChildForm.Birthdate);
+                DateTime birthdate;
+                if (DateTime.TryParseExact(UserDetailChildForm.Birthdate, "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out birthdate))
+                    _currentUser.Birthday = birthdate;
                 _currentUser.HomeStreet = UserDetailChildForm.HomeStreet;
                 _currentUser.HomeStreet2 = UserDetailChildForm.HomeStreet2;
                 _currentUser.HomeStreet3 = UserDetailChildForm.HomeStreet3;
@@ -611,10 +620,11 @@ namespace DrataVan.Services.CommandServices
 
                 _currentUser.BusinessFax = UserDetailChildForm.BusinessFax;
 
-                // Skipped when the field is empty or shows only the mask, so an existing
-                // anniversary is kept.
-                if (!string.IsNullOrEmpty(UserDetailChildForm.Anniversary) && UserDetailChildForm.Anniversary != "  /  /")
-                    _currentUser.Anniversary = Convert.ToDateTime(UserDetailChildForm.Anniversary);
+                // Read month first, as UserDetailChildForm_Load shows it. Skipped when the field is
+                // empty, partly filled or shows only the mask, so an existing anniversary is kept.
+                DateTime anniversary;
+                if (DateTime.TryParseExact(UserDetailChildForm.Anniversary, "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out anniversary))
+                    _currentUser.Anniversary = anniversary;
 
                 _currentUser.Spouse = UserDetailChildForm.Spouse;
                 _currentUser.Children = UserDetailChildForm.Children;

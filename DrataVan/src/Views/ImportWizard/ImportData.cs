@@ -167,12 +167,13 @@ namespace DrataVan.Views.ImportWizard
                 }
 
                 int i = 0;
-                do
+                while (i < count)
                 {
                     Stack<char> stk = new Stack<char>();
 
                     // The '.' sentinel keeps Peek valid. Each quote pushes or pops, and the row
-                    // ends when the sentinel is back on top, after an even number of quotes.
+                    // ends when the sentinel is back on top, after an even number of quotes, or
+                    // at the last line.
                     stk.Push('.');
                     string tmpString = "";
 
@@ -194,10 +195,10 @@ namespace DrataVan.Views.ImportWizard
                         // Lines are joined with no separator: a,"b followed by c",d becomes
                         // a,"bc",d.
                         tmpString += strConverted;
-                    } while (stk.Peek() != '.');
+                    } while (stk.Peek() != '.' && i < count);
                     rows.Enqueue(tmpString);
                     returnVal++;
-                } while (i < count);
+                }
             }
 
             return returnVal;
@@ -269,7 +270,7 @@ namespace DrataVan.Views.ImportWizard
                     }
                     else
                     {
-                        while (chars[i] != '\"' && i < chars.Length)
+                        while (i < chars.Length && chars[i] != '\"')
                         {
                             word.Add(chars[i]);
                             i++;
@@ -305,7 +306,8 @@ namespace DrataVan.Views.ImportWizard
                     i++;
                 }
                 
-                if (i >= chars.Length - 1 )
+                // A delimiter that ends the row leaves one more, empty field.
+                if (i == chars.Length && chars[i - 1] == delimiter)
                 {
                     list.Add(" ");
                 }

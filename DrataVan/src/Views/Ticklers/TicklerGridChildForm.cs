@@ -1171,15 +1171,14 @@ namespace DrataVan.Views.Ticklers
                 // Reconciling from the "<All>" item checks or unchecks every type to match the
                 // current state of "<All>".
                 var allTickerTypes = TicklerTypeComboBox.CheckBoxItems.First(t => ((ObjectSelectionWrapper<SelectableEntityWithStringKey>)t.ComboBoxItem).Item.Id ==AllTickerTypeId);
+                // ReconcileCheckedItems attaches the handler again when it is done.
                 ReconcileCheckedItems(TicklerTypeComboBox, allTickerTypes, AllTickerTypeId);
-                TicklerTypeComboBox.CheckBoxCheckedChanged += checkBoxComboBoxSelectionChanged;
 
                 if (AllowUserFilter())
                 {
                     UserComboBox.CheckBoxCheckedChanged -= checkBoxComboBoxSelectionChanged;
                     var allUsers = UserComboBox.CheckBoxItems.First(t => ((ObjectSelectionWrapper<SelectableEntityWithStringKey>)t.ComboBoxItem).Item.Id == AllUserId);
                     ReconcileCheckedItems(UserComboBox, allUsers, AllUserId);
-                    UserComboBox.CheckBoxCheckedChanged += checkBoxComboBoxSelectionChanged;
                 }
 
                 // The saved pending, completed and overdue options are left untouched, because the
